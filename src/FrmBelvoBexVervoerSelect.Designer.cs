@@ -1,0 +1,26 @@
+using ScriptaUtil;
+using System.ComponentModel;
+
+namespace BelvoBex
+{
+    partial class FrmBelvoBexVervoerSelect
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Text = "FrmBelvoBexVervoerSelect";
+        }
+    }
+}
