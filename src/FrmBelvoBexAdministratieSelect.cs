@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using System.Data.SqlClient;
 
 namespace BelvoBex
 {
@@ -31,7 +30,7 @@ namespace BelvoBex
             // Asks the base form to reload the grid when this tab is activated again, so the new
             // entry shows up.
             pubVerversDGVonActivated = true;
-            clDrameviaUtil.FormulierOpTabblad(Frm, "Administraties");
+            clMisaUtil.FormulierOpTabblad(Frm, "Administraties");
 
             tbFormulierNaam.Text = "Administraties";
         }
@@ -47,7 +46,7 @@ namespace BelvoBex
             // Newest codes first, assuming codes sort by year.
             sqlAdmin += " order by AdminCode desc";
 
-            DataTable Admin = await clDrameviaData.dtAlgemeenAsync(sqlAdmin, "",false);
+            DataTable Admin = await clMisaData.dtAlgemeenAsync(sqlAdmin, "",false);
 
             // Columns are cleared before rebinding so the added columns are not stacked on top of
             // those from an earlier refresh.
@@ -123,7 +122,7 @@ namespace BelvoBex
                 Frm.pubAdminCode = dgvSelect.Rows[e.RowIndex].Cells["AdminCode"].Value.ToString();
 
                 pubVerversDGVonActivated = true;
-                clDrameviaUtil.FormulierOpTabblad(Frm, "Administraties");
+                clMisaUtil.FormulierOpTabblad(Frm, "Administraties");
 
             }
 
@@ -138,7 +137,7 @@ namespace BelvoBex
             Frm.pubMaakNieuweAdmin = true;
 
             pubVerversDGVonActivated = true;
-            clDrameviaUtil.FormulierOpTabblad(Frm, "Administraties");
+            clMisaUtil.FormulierOpTabblad(Frm, "Administraties");
         }
 
         private async void ToggleAdministratieNonActief(object sender, System.EventArgs e)

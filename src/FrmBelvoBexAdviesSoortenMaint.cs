@@ -1,4 +1,4 @@
-using DrameviaRelatieBeheer;
+using MisaRelatieBeheer;
 using ScriptaUtil;
 using System;
 using System.Threading.Tasks;
@@ -33,7 +33,7 @@ namespace BelvoBex
             // number.
             if (tbAdviesSoortNummer.Text == "")
             {
-                int AdviesSoortNummer = await clDrameviaUtil.HaalSysteemTabelIntOpNaam("AdviesSoortNummer");
+                int AdviesSoortNummer = await clMisaUtil.HaalSysteemTabelIntOpNaam("AdviesSoortNummer");
                 tbAdviesSoortNummer.Text = AdviesSoortNummer.ToString();
             }
 

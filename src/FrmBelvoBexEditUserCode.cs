@@ -181,7 +181,7 @@ namespace BelvoBex
                 // Single quotes in the user input are doubled, so the code is taken as one SQL
                 // string literal. Table and field names come from the fixed list in dtTabellen.
                 // count(*) always returns one row, so Rows[0] is present.
-                int Aantal = Convert.ToInt32((await clDrameviaData.dtAlgemeenAsync("Select count(*) as Aantal from " + TabelNaam + " where " + VeldNaam + " = '" + tbBestaand.Text.Replace("'", "''") + "'")).Rows[0]["Aantal"]);
+                int Aantal = Convert.ToInt32((await clMisaData.dtAlgemeenAsync("Select count(*) as Aantal from " + TabelNaam + " where " + VeldNaam + " = '" + tbBestaand.Text.Replace("'", "''") + "'")).Rows[0]["Aantal"]);
                 if (Aantal > 0)
                 {
                     // TestGedraaid is only ever set to true. It becomes true when at least one
@@ -264,7 +264,7 @@ namespace BelvoBex
                     }
                     // Updates run one at a time in the order of dtTabellen, each as its own
                     // statement.
-                    await clDrameviaData.RunSQL(sSQL);
+                    await clMisaData.RunSQL(sSQL);
                 }
             }
         }

@@ -10,7 +10,6 @@ using ScriptaUtil;
 using BelvoBex.Properties;
 using BelvoBex.DataLayer;
 using BelvoBex.DataLayer.EmployeeLeave;
-using BelvoBex.DataLayer.Vestigingen;
 
 
 

@@ -88,11 +88,11 @@ namespace BelvoBex
 			int enr = 0;
 
 			// The new row's key comes from the system table counter named "EmployeeTimeNumber".
-			enr = await clDrameviaUtil.HaalSysteemTabelIntOpNaam("EmployeeTimeNumber");
+			enr = await clMisaUtil.HaalSysteemTabelIntOpNaam("EmployeeTimeNumber");
 
 			// The total column stores tbCon_T_Tot as it stands. That box is refreshed only when
 			// one of the day boxes loses focus.
-			await clDrameviaData.RunSQL("Insert into MA" + Program.VestigingString + "EmployeeTime (EmployeeTimeNumber, Emp_Nr, Con_Time, Con_T_01, Con_T_02, Con_T_03, Con_T_04, Con_T_05, Con_T_06, Con_T_07, Con_T_Decl, Date_Start )"
+			await clMisaData.RunSQL("Insert into MA" + Program.VestigingString + "EmployeeTime (EmployeeTimeNumber, Emp_Nr, Con_Time, Con_T_01, Con_T_02, Con_T_03, Con_T_04, Con_T_05, Con_T_06, Con_T_07, Con_T_Decl, Date_Start )"
 				  + " Values ( " + enr + ", '" + SqlTekst(tbEmp_Nr.Text) + "', " + Convert.ToDouble(tbCon_T_Tot.Text) + ", " + Convert.ToDouble(tbCon_T_01.Text) + ", " + Convert.ToDouble(tbCon_T_02.Text) + ", " + Convert.ToDouble(tbCon_T_03.Text) + ", " + Convert.ToDouble(tbCon_T_04.Text) + ", " + Convert.ToDouble(tbCon_T_05.Text) + ", " + Convert.ToDouble(tbCon_T_06.Text) + ", " + Convert.ToDouble(tbCon_T_07.Text) + ", " + Convert.ToDouble(tbCon_T_Decl.Text) + ", " + ScriptaMySql.MaakMySqlDatum(tbIngangsDatum.Text) + ")");
 
 			VulDGV();
@@ -113,7 +113,7 @@ namespace BelvoBex
 			}
 
 			string sqlEmployeeTime = "Select * from MA" + Program.VestigingString + "EmployeeTime " + "where Emp_Nr = '" + SqlTekst(tbEmp_Nr.Text) + "' order by Date_Start DESC";
-			DataTable dtDGV = await clDrameviaData.dtAlgemeenAsync(sqlEmployeeTime, "");
+			DataTable dtDGV = await clMisaData.dtAlgemeenAsync(sqlEmployeeTime, "");
 
 			dgvEmployeeTime.pubSQLDGV = sqlEmployeeTime;
 
@@ -188,7 +188,7 @@ namespace BelvoBex
 			if (pubEmp_Nr == "")
 			{
 
-				DataTable dtEmployee = await clDrameviaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "Employee where Emp_Nr = '" + SqlTekst(this.tbEmp_Nr.Text) + "'", "");
+				DataTable dtEmployee = await clMisaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "Employee where Emp_Nr = '" + SqlTekst(this.tbEmp_Nr.Text) + "'", "");
 
 				if (dtEmployee.Rows.Count > 0)
 				{
@@ -203,7 +203,7 @@ namespace BelvoBex
 
 				//als gebruikersnaam niet bestaat, dan hier aanbieden om dit te doen
 
-				DataTable dtGebruiker = await clDrameviaData.dtAlgemeenAsync("Select * from MAccGebruikers where Gebruikersnaam = '" + SqlTekst(this.tbEmp_Nr.Text.Trim()) + "'", "");
+				DataTable dtGebruiker = await clMisaData.dtAlgemeenAsync("Select * from MAccGebruikers where Gebruikersnaam = '" + SqlTekst(this.tbEmp_Nr.Text.Trim()) + "'", "");
 
 				if (dtGebruiker.Rows.Count == 0)
 				{
@@ -254,7 +254,7 @@ namespace BelvoBex
 			// a saved employee code.
 			EnableVeldenNewEmployee(true);//het is nu immer herhaaldelijk bewaar mogelijk...
 
-			clDrameviaData.VerversStamtabellen();
+			clMisaData.VerversStamtabellen();
 		
 		}
 
@@ -286,7 +286,7 @@ namespace BelvoBex
 
 			sqlUurTarieven = sqlUurTarieven + " order by UursoortTariefStartDatum DESC";
 
-			DataTable dtDGV = await clDrameviaData.dtAlgemeenAsync(sqlUurTarieven, "");
+			DataTable dtDGV = await clMisaData.dtAlgemeenAsync(sqlUurTarieven, "");
 
 			dgvUurTarieven.Columns.Clear();
 			dgvUurTarieven.AllowUserToAddRows = false;
@@ -345,7 +345,7 @@ namespace BelvoBex
 			else
 			{
 				string sqlEmployeeLeave = "Select * from MA" + Program.VestigingString + "EmployeeLeave where EmployeeLeaveEmployee = '" + SqlTekst(pubEmp_Nr) + "'";
-				DataTable dtEmployeeLeave = await clDrameviaData.dtAlgemeenAsync(sqlEmployeeLeave, "");
+				DataTable dtEmployeeLeave = await clMisaData.dtAlgemeenAsync(sqlEmployeeLeave, "");
 
 				// Once a leave row exists, only Program.ScriptaMedewerker may add more here.
 				// Everyone else is sent to the leave administration screen.
@@ -579,7 +579,7 @@ namespace BelvoBex
 
 			int pmKeyValueInt = Convert.ToInt32(this.dgvEmployeeTime.Rows[RegelNummer].Cells["EmployeeTimeNumber"].Value);
 
-			await clDrameviaData.RunSQL("Delete from MA" + Program.VestigingString + "EmployeeTime where EmployeeTimeNumber = " + pmKeyValueInt);
+			await clMisaData.RunSQL("Delete from MA" + Program.VestigingString + "EmployeeTime where EmployeeTimeNumber = " + pmKeyValueInt);
 
 			VulDGV();
 
@@ -597,7 +597,7 @@ namespace BelvoBex
 
 			if (pubEmp_Nr == "")
 			{
-				DataTable dtEmployee = await clDrameviaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "Employee where Emp_Nr = '" + SqlTekst(this.tbEmp_Nr.Text) + "'", "");
+				DataTable dtEmployee = await clMisaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "Employee where Emp_Nr = '" + SqlTekst(this.tbEmp_Nr.Text) + "'", "");
 
 				if (dtEmployee.Rows.Count > 0)
 				{

@@ -3,7 +3,6 @@ using ScriptaUtil;
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
@@ -69,7 +68,7 @@ namespace BelvoBex
 
             sqlEmployee += " order by Emp_Nr;";
 
-            DataTable dtEmployee = await clDrameviaData.dtAlgemeenAsync(sqlEmployee, "");
+            DataTable dtEmployee = await clMisaData.dtAlgemeenAsync(sqlEmployee, "");
 
             dgvSelect.DataSource = dtEmployee;
             dgvSelect.pubSQLDGV = sqlEmployee;
@@ -105,7 +104,7 @@ namespace BelvoBex
                     pubEmp_Nr = dgvSelect.Rows[e.RowIndex].Cells["Emp_Nr"].Value.ToString()
                 };
 
-                clDrameviaUtil.FormulierOpTabblad(EmployeeMaint, "Medewerkers");
+                clMisaUtil.FormulierOpTabblad(EmployeeMaint, "Medewerkers");
                 //Dit zorgt ervoor dat na sluiten van selectie wordt ververst
                 pubVerversDGVonActivated = true;
             }
@@ -127,7 +126,7 @@ namespace BelvoBex
                 }
                 // SetProgramVariables runs after Emp_Nr and the background colour are set, so it
                 // works with the newly chosen employee.
-                await clDrameviaUtil.SetProgramVariables(Program.Vestiging);
+                await clMisaUtil.SetProgramVariables(Program.Vestiging);
                 ScriptaMessageBoxNew.Show("U krijgt nu de uren van medewerker " + Program.Emp_Nr + " te zien");
             }
         }
@@ -177,7 +176,7 @@ namespace BelvoBex
             {
                 tbWeek.Text = "1";
             }
-            int startWeek = await clDrameviaMCB.mcbUurWekenCreate(this, tbWeek, ttScripta, false, jaar);
+            int startWeek = await clMisaMCB.mcbUurWekenCreate(this, tbWeek, ttScripta, false, jaar);
             // mcbUurWekenCreate builds the week combo itself, so the field is fetched again by its
             // control name; the instance made at field declaration is never on the form and would
             // never raise this event.
@@ -228,7 +227,7 @@ namespace BelvoBex
             {
                 Program.DefaultBackColor = Color.Yellow;
             }
-            await clDrameviaUtil.SetProgramVariables(Program.Vestiging);
+            await clMisaUtil.SetProgramVariables(Program.Vestiging);
             ScriptaMessageBoxNew.Show("U krijgt weer uw eigen uren te zien", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
         }
 

@@ -1,7 +1,6 @@
 using ScriptaUtil;
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
@@ -28,7 +27,7 @@ namespace BelvoBex
 
         private async void FrmBelvoBexInkoopFacturen_Load(object sender, EventArgs e)
         {
-            string Administratie = await clDrameviaMCB.mcbAdministratiesCreate(this, tbFormulierNaam, ttScripta, "mcbAdministraties", false, -1);
+            string Administratie = await clMisaMCB.mcbAdministratiesCreate(this, tbFormulierNaam, ttScripta, "mcbAdministraties", false, -1);
             mcbAdministraties = (Edneeis.Controls.MultiColumnComboBox)Controls["mcbAdministraties"];
             // The index is cleared before the handler is attached, so loading raises no grid fill;
             // the fill happens only when a stored administration is selected below.
@@ -95,10 +94,10 @@ namespace BelvoBex
             // Restores the scroll position saved on the last cell click, so refreshing after
             // marking a line keeps the view in place; an index out of range after the refill is
             // ignored.
-            if (proFirstDisplayScrollingRowIndex > -1 &&
-                proFirstDisplayScrollingRowIndex < dgvSelect.Rows.Count)
+            if (pubFirstDisplayScrollingRowIndex > -1 &&
+                pubFirstDisplayScrollingRowIndex < dgvSelect.Rows.Count)
             {
-                dgvSelect.FirstDisplayedScrollingRowIndex = proFirstDisplayScrollingRowIndex;
+                dgvSelect.FirstDisplayedScrollingRowIndex = pubFirstDisplayScrollingRowIndex;
             }
             await base.VulDGVAsync();
         }
@@ -117,7 +116,7 @@ namespace BelvoBex
 
             // The position is saved before any action, because the knDoorbelast branch refills the
             // grid, which resets scrolling.
-            proFirstDisplayScrollingRowIndex = dgvSelect.FirstDisplayedScrollingRowIndex;
+            pubFirstDisplayScrollingRowIndex = dgvSelect.FirstDisplayedScrollingRowIndex;
             if (RegelNummerGemarkeerd > -1)
             {
                 Formulieren.DGVMarkeerRegel(dgvSelect, RegelNummerGemarkeerd, false);
@@ -141,7 +140,7 @@ namespace BelvoBex
                     ScriptaMessageBoxNew.Show("Inkoopfactuur niet gevonden, kan niet getoond worden");
                     return;
                 }
-                DataTable dt = await clDrameviaData.dtAlgemeenAsync("Select BIFFactuurNummmer from MA" + Program.VestigingString + "BIFFacturen" +
+                DataTable dt = await clMisaData.dtAlgemeenAsync("Select BIFFactuurNummmer from MA" + Program.VestigingString + "BIFFacturen" +
                     " where BIFAdministratie = '" + SqlTekst(mcbAdministraties.SelectedValue.ToString()) + "'" +
                     " and BIFDagboekBladzijde = " + dagboekBladzijde.ToString(CultureInfo.InvariantCulture) +
                     " and BIFDagboek = '" + SqlTekst(dgvSelect.Rows[e.RowIndex].Cells["DJ_CODE"].Value.ToString().Trim()) + "'"

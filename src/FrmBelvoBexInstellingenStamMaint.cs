@@ -5,7 +5,6 @@ namespace BelvoBex
     using System.Drawing;
     using System.Windows.Forms;
     using ScriptaUtil;
-    using ScriptaAV1;
 
     /// <summary>
     /// Edit form for one settings-master record; Save and Close buttons come from the base form,

@@ -173,7 +173,7 @@ namespace BelvoBex
 
         protected override void Nieuw()
         {
-            Form frmBelvoBexKilometerMaint = new FrmBelvoBexKilometerMaint();
+            ScriptaForm frmBelvoBexKilometerMaint = new FrmBelvoBexKilometerMaint();
 
             // Set before the edit form opens, so the caller refreshes even when the user cancels.
             pubNieuwOfGewijzigd = true;
@@ -291,7 +291,7 @@ namespace BelvoBex
             // reloaded to show the edits.
             pubVulDGVonActivated = true;
 
-            Form frmBelvoBexKilometerMaint = new FrmBelvoBexKilometerMaint();
+            ScriptaForm frmBelvoBexKilometerMaint = new FrmBelvoBexKilometerMaint();
 
             ((FrmBelvoBexKilometerMaint)frmBelvoBexKilometerMaint).pubKilometerNummer =
                   System.Convert.ToInt32

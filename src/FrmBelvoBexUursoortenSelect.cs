@@ -22,7 +22,7 @@ namespace BelvoBex
         }
         protected override void Nieuw()
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexUursoortenMaint() { pubSelectForm = this }, "Uursoort");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexUursoortenMaint() { pubSelectForm = this }, "Uursoort");
         }
         protected async override Task VulDGVAsync()
         {
@@ -60,7 +60,7 @@ namespace BelvoBex
                 strSQLUursoorten = strSQLUursoorten + " where UursoortProductGroepNummer = " + Convert.ToInt32(mcbProductGroep.SelectedValue).ToString();
             }
             strSQLUursoorten = strSQLUursoorten + " order by UursoortCode;";
-            DataTable dtbl = await clDrameviaData.dtAlgemeenAsync(strSQLUursoorten, "", false);
+            DataTable dtbl = await clMisaData.dtAlgemeenAsync(strSQLUursoorten, "", false);
             // Columns are cleared before rebinding so the columns added below are not added again
             // on each refresh.
             dgvSelect.Columns.Clear();
@@ -112,7 +112,7 @@ namespace BelvoBex
             // eerst het aktiefveld bekijken; dat wordt reeds in de basisclass getest
             if (dgvSelect.Columns[e.ColumnIndex].Name == "knBewerk")
             {
-                clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexUursoortenMaint() { pubSelectForm = this, pubUursoortNummer = Convert.ToInt32(dgvSelect.Rows[e.RowIndex].Cells["UursoortNummer"].Value) }, "Uursoort");
+                clMisaUtil.FormulierOpTabblad(new FrmBelvoBexUursoortenMaint() { pubSelectForm = this, pubUursoortNummer = Convert.ToInt32(dgvSelect.Rows[e.RowIndex].Cells["UursoortNummer"].Value) }, "Uursoort");
             }
         }
 
@@ -125,7 +125,7 @@ namespace BelvoBex
                 knScriptaNieuw.Visible = false;
             }
             tbPeildatum.Text = DateTime.Today.ToShortDateString();
-            await clDrameviaMCB.mcbProductGroepCreate(this, tbProductgroep, ttScripta);
+            await clMisaMCB.mcbProductGroepCreate(this, tbProductgroep, ttScripta);
             // The field is pointed at the combo created by mcbProductGroepCreate, so the instance
             // from the field initializer is no longer used.
             this.mcbProductGroep = (MultiColumnComboBox)this.Controls["mcbProductGroep"];

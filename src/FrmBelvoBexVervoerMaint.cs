@@ -56,7 +56,7 @@ namespace BelvoBex
             {
                 // This runs before base.Bewaar so the row being saved is written afterwards and
                 // keeps its own true value, leaving it as the only default.
-                await clDrameviaData.RunSQL($"Update MA{Program.VestigingString}Vervoer set VervoerDefault = false");
+                await clMisaData.RunSQL($"Update MA{Program.VestigingString}Vervoer set VervoerDefault = false");
             }
 
             await base.Bewaar();

@@ -1,6 +1,5 @@
-using EntityClasses;
 using BelvoBex.Properties;
-using DrameviaRelatieBeheer;
+using MisaRelatieBeheer;
 using ScriptaUtil;
 using System;
 using System.Linq;
@@ -52,7 +51,7 @@ namespace BelvoBex
 			// Reloads the branch record after the save so the cached program data matches what was
 			// just written; the query is built from Program.Vestiging, not from the number edited
 			// here.
-			Program.dtVestiging = await clDrameviaData.dtAlgemeenAsync("Select * from MAccVestigingen where VestigingNummer = " + Program.Vestiging.ToString() , "" , false);
+			Program.dtVestiging = await clMisaData.dtAlgemeenAsync("Select * from MAccVestigingen where VestigingNummer = " + Program.Vestiging.ToString() , "" , false);
 			Sluiten();
 		}
 

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Media;
-using BiffReader;
 using ScriptaUtil;
 using System.Reflection;
 

@@ -3,7 +3,7 @@ using System.Data;
 using System.Diagnostics;
 using System.Linq;
 
-using static BelvoBex.clDrameviaData;
+using static BelvoBex.clMisaData;
 using static System.Convert;
 
 using System.Windows.Forms;
@@ -11,10 +11,10 @@ using BIFFacturen;
 using System.Drawing;
 using System.Management.Automation;
 
-using static BelvoBex.clDrameviaUtil;
+using static BelvoBex.clMisaUtil;
 using PDFRapport;
-using ZendatixUtil;
-using ZendatixAV2018;
+using ScriptaUtil;
+using ScriptaAV2018;
 using System.Threading.Tasks;
 
 namespace BelvoBex
@@ -81,7 +81,7 @@ namespace BelvoBex
             // needs PROJACT (or must be a Zendatix employee).
             if (Convert.ToBoolean(Program.dtVestiging.Rows[0]["ProjectActiviteit"]))
             {
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("PROJACT", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("PROJACT", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmProject360 = new ToolStripMenuItem("&ProjectActiviteit");
                     tsmProject360.ToolTipText = "Overzicht en bijwerken activiteiten projecten";
@@ -93,7 +93,7 @@ namespace BelvoBex
 
             // Relatiebeheer is only considered for Zendatix employees. The MRB permissions checked
             // inside it never reach other users.
-            if (Program.ZendatixMedewerker) await MaakMenuRelatieBeheer(msAlgemeen);
+            if (Program.ScriptaMedewerker) await MaakMenuRelatieBeheer(msAlgemeen);
             // These awaited helpers each append their own top-level menu. Awaiting them in turn
             // keeps the left-to-right order fixed.
             await MaakMenuLinkedIn(msAlgemeen);
@@ -102,13 +102,13 @@ namespace BelvoBex
             await MaakMenuSharePoint(msAlgemeen);
 
             //Menu Word
-            if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidCategorie("WORD", Program.Gebruiker))
+            if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidCategorie("WORD", Program.Gebruiker))
             {
                 ToolStripMenuItem tsmWordMenu = new ToolStripMenuItem("&Word");
                 tsmWordMenu.ToolTipText = "Wijzig metagegevens van Word documenten";
                 msAlgemeen.Items.Add(tsmWordMenu);
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("WORDLIST", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("WORDLIST", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmWordList = new ToolStripMenuItem("Lijst");
                     tsmWordList.ToolTipText = "Haal selectie van Word documenten op en toon metagegevens";
@@ -120,7 +120,7 @@ namespace BelvoBex
             }
 
             // Menu beheer
-            if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidCategorie("BEH", Program.Gebruiker))
+            if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidCategorie("BEH", Program.Gebruiker))
             {
                 ToolStripMenuItem tsmBeheerMenu = new ToolStripMenuItem("B&eheer");
                 // Tracks whether any Beheer item was added. The Beheer menu is attached to the
@@ -128,7 +128,7 @@ namespace BelvoBex
                 // sees no empty menu.
                 bool MenuItemsBeheer = false;
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("BEHPROD", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("BEHPROD", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmProjectenProductGroep = new ToolStripMenuItem("Projecten - Productgroep");
                     tsmProjectenProductGroep.ToolTipText = "Toon projecten zonder productgroep";
@@ -137,7 +137,7 @@ namespace BelvoBex
                     MenuItemsBeheer = true;
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("BEHPROJ", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("BEHPROJ", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmProjecten = new ToolStripMenuItem("Projecten");
                     tsmProjecten.ToolTipText = "Overzicht projecten";
@@ -146,7 +146,7 @@ namespace BelvoBex
                     MenuItemsBeheer = true;
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("BEHUURW", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("BEHUURW", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmGenereerUurweken = new ToolStripMenuItem("Genereer uurweken");
                     tsmGenereerUurweken.ToolTipText = "Stel weken beschikbaar voor ureninvoer door medewerkers";
@@ -155,7 +155,7 @@ namespace BelvoBex
                     MenuItemsBeheer = true;
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("BEHGEBR", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("BEHGEBR", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmGebruikers = new ToolStripMenuItem("Gebruikers");
                     tsmGebruikers.ToolTipText = "Onderhouden gebruikers en hun bevoegdheden";
@@ -166,14 +166,14 @@ namespace BelvoBex
 
                 // The Medewerkers submenu opens for BEHMED or BEHMEDVER. The BEHCOMP item lives
                 // inside it, so BEHCOMP on its own never shows Compensatieuren.
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("BEHMED", Program.Gebruiker)
-                    || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("BEHMEDVER", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("BEHMED", Program.Gebruiker)
+                    || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("BEHMEDVER", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmSubMenuMedewerker = new ToolStripMenuItem("Medewerkers");
                     tsmSubMenuMedewerker.ToolTipText = "submenu medewerkers";
                     tsmBeheerMenu.DropDownItems.Add(tsmSubMenuMedewerker);
 
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("BEHMED", Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("BEHMED", Program.Gebruiker))
                     {
                         ToolStripMenuItem tsmMedewerkers = new ToolStripMenuItem("Medewerkers");
                         tsmMedewerkers.ToolTipText = "Onderhouden medewerkers";
@@ -184,7 +184,7 @@ namespace BelvoBex
                         MenuItemsBeheer = true;
                     }
 
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("BEHCOMP", Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("BEHCOMP", Program.Gebruiker))
                     {
                         ToolStripMenuItem tsmCompensatieUren = new ToolStripMenuItem("Compensatieuren");
                         tsmCompensatieUren.ToolTipText = "Onderhouden compensatie uren medewerkers";
@@ -193,7 +193,7 @@ namespace BelvoBex
                         MenuItemsBeheer = true;
                     }
 
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("BEHMEDVER", Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("BEHMEDVER", Program.Gebruiker))
                     {
                         ToolStripMenuItem tsmMedewerkersVerlof = new ToolStripMenuItem("Verlof");
                         tsmMedewerkersVerlof.ToolTipText = "Onderhouden verlof per medewerker";
@@ -204,7 +204,7 @@ namespace BelvoBex
 
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("BEHVEST", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("BEHVEST", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmVestiging = new ToolStripMenuItem("Vestiging");
                     tsmVestiging.ToolTipText = "Onderhouden stamgegevens vestiging";
@@ -213,7 +213,7 @@ namespace BelvoBex
                     MenuItemsBeheer = true;
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("BEHSTAM", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("BEHSTAM", Program.Gebruiker))
                 {
                     // The flag is set before the submenu is filled, because the submenu always
                     // gets at least Adviessoorten, ProjectTypes, Productgroepen and Uursoorten.
@@ -266,7 +266,7 @@ namespace BelvoBex
                     tsmSubMenuMedewerker.DropDownItems.Add(tsmUursoorten);
                     tsmUursoorten.Click += new EventHandler(tsmUursoorten_Click);
 
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("BEHTAR", Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("BEHTAR", Program.Gebruiker))
                     {
                         ToolStripMenuItem tsmUurTarieven = new ToolStripMenuItem("Uurtarieven");
                         tsmUurTarieven.ToolTipText = "Onderhouden tarieven per medewerker";
@@ -276,7 +276,7 @@ namespace BelvoBex
                     
 
                     // A single right (BEHVERV) unlocks both Vervoerswijzen and Kilometers.
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("BEHVERV", Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("BEHVERV", Program.Gebruiker))
                     {
                         ToolStripMenuItem tsmVervoersWijze = new ToolStripMenuItem("Vervoerswijzen");
                         tsmVervoersWijze.ToolTipText = "Onderhouden vervoerswijzen";
@@ -298,14 +298,14 @@ namespace BelvoBex
             }
 
             // menu INSTELLINGEN
-            if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidCategorie("INS", Program.Gebruiker))
+            if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidCategorie("INS", Program.Gebruiker))
             {
                 // Instellingen is added as soon as the INS category holds. The menu can be empty
                 // if neither INSPERS nor INSCOMP is granted.
                 ToolStripMenuItem tsmInstellingenMenu = new ToolStripMenuItem("&Instellingen");
                 msAlgemeen.Items.Add(tsmInstellingenMenu);
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("INSPERS", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("INSPERS", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmInstellingenPersoonlijk = new ToolStripMenuItem("Persoonlijk");
                     tsmInstellingenPersoonlijk.ToolTipText = "Persoonlijke instellingen";
@@ -314,7 +314,7 @@ namespace BelvoBex
 
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("INSCOMP", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("INSCOMP", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmInstellingenComputer = new ToolStripMenuItem("Computer");
                     tsmInstellingenComputer.ToolTipText = "Instellingen voor deze computer";
@@ -335,10 +335,10 @@ namespace BelvoBex
 
           
             // Only Zendatix employees get the Applicatie menu and the width setting that follows.
-            if (Program.ZendatixMedewerker)
+            if (Program.ScriptaMedewerker)
             {
                 MaakMenuApplicatie(msAlgemeen);
-                Program.ZendatixBreedte = -1;
+                Program.ScriptaBreedte = -1;
             }
 
             
@@ -395,19 +395,19 @@ namespace BelvoBex
 
         private static void TsmSpraakHerkenning_Click(object sender, EventArgs e)
         {
-            ZendatixUtil.FrmZendatixSpeechToText frmZendatixSpeechToText = new ZendatixUtil.FrmZendatixSpeechToText();
-            clDrameviaUtil.FormulierOpTabblad(frmZendatixSpeechToText, "Spraak");
+            ScriptaUtil.FrmScriptaSpeechToText frmZendatixSpeechToText = new ScriptaUtil.FrmScriptaSpeechToText();
+            clMisaUtil.FormulierOpTabblad(frmZendatixSpeechToText, "Spraak");
         }
 
 
         private static void TsmProjectActiviteit_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new ProjectActies.FrmBelvoBexProjectStatusSelect(), "Project\r\nActiviteit");
+            clMisaUtil.FormulierOpTabblad(new ProjectActies.FrmBelvoBexProjectStatusSelect(), "Project\r\nActiviteit");
         }
 
         private static void TsmProjectActiviteitStatus_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new ProjectActies.FrmBelvoBexProjectStatusStamSelect(), "Stam\r\nstatus");
+            clMisaUtil.FormulierOpTabblad(new ProjectActies.FrmBelvoBexProjectStatusStamSelect(), "Stam\r\nstatus");
         }
 
         private static void TsmProjectActieStatus_Click(object sender, EventArgs e)
@@ -416,13 +416,13 @@ namespace BelvoBex
 
         private static void TsmProjectActies_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new ProjectActies.FrmBelvoBexProjectActiesSelect(), "ProjectActies");
+            clMisaUtil.FormulierOpTabblad(new ProjectActies.FrmBelvoBexProjectActiesSelect(), "ProjectActies");
         }
 
       
         private static void TsmWordList_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexWordList(), "Word Lijst");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexWordList(), "Word Lijst");
         }
 
         /// <summary>
@@ -431,13 +431,13 @@ namespace BelvoBex
         /// </summary>
         private static async Task MaakMenuSharePoint(MenuStrip msAlgemeen)
         {
-             if(Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidCategorie("SP", Program.Gebruiker))
+             if(Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidCategorie("SP", Program.Gebruiker))
             {
                 ToolStripMenuItem tsmSharePointMenu = new ToolStripMenuItem("SharePoint");
                 tsmSharePointMenu.ToolTipText = "Beheer Teams en SharePoint";
                 msAlgemeen.Items.Add(tsmSharePointMenu);
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "SPTEAM" }, Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "SPTEAM" }, Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmTeamsMenu = new ToolStripMenuItem("Team");
                     tsmTeamsMenu.ToolTipText = "Overzicht bestaande Teams";
@@ -445,7 +445,7 @@ namespace BelvoBex
                     tsmTeamsMenu.Click += new EventHandler(TsmSharePointTeam_Click);
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "SPTEAM" }, Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "SPTEAM" }, Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmTeamsMenuMappen = new ToolStripMenuItem("Mappen");
                     tsmTeamsMenuMappen.ToolTipText = "Voeg de standaard mappen aan een team toe";
@@ -455,7 +455,7 @@ namespace BelvoBex
 
                 
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "SPSTAM" }, Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "SPSTAM" }, Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmStamMenu = new ToolStripMenuItem("Stam");
                     tsmStamMenu.ToolTipText = "Stamgegevens Medwerkers, Team-types en Kolommen";
@@ -485,10 +485,10 @@ namespace BelvoBex
 
                     // Tennants and the items marked with ZendatixColor are visible to Zendatix
                     // employees only. The colour marks them as such in the menu.
-                    if (Program.ZendatixMedewerker)
+                    if (Program.ScriptaMedewerker)
                     {
                         ToolStripMenuItem tsmTennants = new ToolStripMenuItem("Tennants");
-                        tsmTennants.BackColor = ZendatixUtil.Program.ZendatixColor;
+                        tsmTennants.BackColor = ScriptaUtil.Program.ScriptaColor;
                         tsmTennants.ToolTipText = "Beheren Tennants (Dramevia en brancheorganisaties";
                         tsmStamMenu.DropDownItems.Add(tsmTennants);
                         tsmTennants.Click += new EventHandler(TsmSharepointTennants_Click);
@@ -497,7 +497,7 @@ namespace BelvoBex
 
                 
 
-                if (Program.ZendatixMedewerker)
+                if (Program.ScriptaMedewerker)
                 {
                     ToolStripMenuItem tsmSharePointTest = new ToolStripMenuItem("Test");
                     tsmSharePointTest.ToolTipText = "Een formulier met testknoppen (ontwikkeling)";
@@ -505,7 +505,7 @@ namespace BelvoBex
                     tsmSharePointTest.Click += new EventHandler(TsmSharePointTest_Click);
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "SPSTAM" }, Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "SPSTAM" }, Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmInfo = new ToolStripMenuItem("Info");
                     tsmInfo.ToolTipText = "Informatie over het beheer van SharePoint";
@@ -518,7 +518,7 @@ namespace BelvoBex
 
                 }
 
-                if (Program.ZendatixMedewerker)
+                if (Program.ScriptaMedewerker)
                 {
                     ToolStripMenuItem tsmSPMaint2023 = new ToolStripMenuItem("Maintenance 2023");
                     tsmSPMaint2023.ToolTipText = "Achterstallig onderhoud Sharepoint 2023";
@@ -534,47 +534,47 @@ namespace BelvoBex
 
         private static void TsmSharepointMedewerker_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new SharePoint.FrmSPMedewerkerSelect(), "SPEmployee");
+            clMisaUtil.FormulierOpTabblad(new SharePoint.FrmSPMedewerkerSelect(), "SPEmployee");
         }
 
         private static void TsmSharepointTennants_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new SharePoint.FrmTennantSelect(), "SP Tennant");
+            clMisaUtil.FormulierOpTabblad(new SharePoint.FrmTennantSelect(), "SP Tennant");
         }
 
         private static void TsmSPMaint2023_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new SharePoint.FrmSPMaintenance2023(), "SP MAINT");
+            clMisaUtil.FormulierOpTabblad(new SharePoint.FrmSPMaintenance2023(), "SP MAINT");
         }
 
         private static void TsmSharePointKolommen_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new SharePoint.FrmKolommenSelect(), "SP Kolom");
+            clMisaUtil.FormulierOpTabblad(new SharePoint.FrmKolommenSelect(), "SP Kolom");
         }
 
         private static void TsmSharepointMedewerkerType_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new SharePoint.FrmMedewerkerTypes(), "MW Type");
+            clMisaUtil.FormulierOpTabblad(new SharePoint.FrmMedewerkerTypes(), "MW Type");
         }
 
         private static void TsmSharePointLogPowerShell_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new SharePoint.FrmPowerShellLog(), "PS Log");
+            clMisaUtil.FormulierOpTabblad(new SharePoint.FrmPowerShellLog(), "PS Log");
         }
 
         private static void TsmSharePointTest_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new SharePoint.FrmSharepointTest(), "SP Test");
+            clMisaUtil.FormulierOpTabblad(new SharePoint.FrmSharepointTest(), "SP Test");
         }
 
         private static void TsmSharepointTypes_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new SharePoint.FrmTeamTypesSelect(), "Types");
+            clMisaUtil.FormulierOpTabblad(new SharePoint.FrmTeamTypesSelect(), "Types");
         }
 
         private static void TsmSharePointTeam_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new BelvoBex.SharePoint.FrmTeamsSelect(), "TEAMS");
+            clMisaUtil.FormulierOpTabblad(new BelvoBex.SharePoint.FrmTeamsSelect(), "TEAMS");
         }
 
         /// <summary>
@@ -584,7 +584,7 @@ namespace BelvoBex
         private static async void TsmSharePointTeamMappen_Click(object sender, EventArgs e)
         {
             // vraag de nickname, toon andere gegevens
-            string TeamNickName = ZendatixUtil.InputBox.Show(("Wat is de nickname van het team waar mappen aan toegevoegd moeten worden?"), "").Text;
+            string TeamNickName = ScriptaUtil.InputBox.Show(("Wat is de nickname van het team waar mappen aan toegevoegd moeten worden?"), "").Text;
             // haal het team op
             DataTable dtTeam = (await SharePoint.clTeams2022.GetAllTeams());
             // DataTable.Select uses the typed name inside a quoted filter expression. A name
@@ -593,7 +593,7 @@ namespace BelvoBex
             // GetUpperBound(0) is -1 only for an empty array, meaning no team matched.
             if (foundRows.GetUpperBound(0) == -1)
             {
-                ZendatixMessageBoxNew.Show("Team " + TeamNickName + "niet gevonden, bewerking afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
+                ScriptaMessageBoxNew.Show("Team " + TeamNickName + "niet gevonden, bewerking afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
                 return;
             }
             await SharePoint.clTeams2022.AddStandaardMappen(foundRows[0]["MailNickName"].ToString());
@@ -609,7 +609,7 @@ namespace BelvoBex
         /// </summary>
         private static async Task MaakMenuTORRORO(MenuStrip msAlgemeen)
         {
-            if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidCategorie("TORRORO", Program.Gebruiker))
+            if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidCategorie("TORRORO", Program.Gebruiker))
             {
                 ToolStripMenuItem tsmTorroroMenu = new ToolStripMenuItem("&Torroro");
                 tsmTorroroMenu.ToolTipText = "Inlezen CMS en conceptfacturen registratie naar AccountView";
@@ -617,9 +617,9 @@ namespace BelvoBex
 
                 // The outer check accepts VOMCSVIN or VOMCSVMAP, but only VOMCSVIN adds an item.
                 // With VOMCSVMAP alone nothing is added.
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "VOMCSVIN", "VOMCSVMAP" }, Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "VOMCSVIN", "VOMCSVMAP" }, Program.Gebruiker))
                 {
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "VOMCSVIN" }, Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "VOMCSVIN" }, Program.Gebruiker))
                     {
                         ToolStripMenuItem tsmTorroroCSV = new ToolStripMenuItem("CSV");
                         tsmTorroroCSV.ToolTipText = "Inlezen CSV bestanden Torroro CMS";
@@ -629,7 +629,7 @@ namespace BelvoBex
                     }
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "VOMFACCON", "VOMFACHIST" }, Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "VOMFACCON", "VOMFACHIST" }, Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmTorroroFactureren = new ToolStripMenuItem("Facturen");
                     tsmTorroroFactureren.ToolTipText = "Genereren conceptfacturen";
@@ -648,13 +648,13 @@ namespace BelvoBex
 
                 // Artikelen gets no Click handler, so with only VOMAVART the submenu holds an
                 // inert item.
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "VOMAVCOMM", "VOMAVART", "VOMAVADM" }, Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "VOMAVCOMM", "VOMAVART", "VOMAVADM" }, Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmTorroroAV = new ToolStripMenuItem("AccountView");
                     tsmTorroroAV.ToolTipText = "Uitwisseling met en instellingen voor AccountView";
                     tsmTorroroMenu.DropDownItems.Add(tsmTorroroAV);
 
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("VOMAVCOMM", Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("VOMAVCOMM", Program.Gebruiker))
                     {
                         ToolStripMenuItem tsmTorroroAVUitwissel = new ToolStripMenuItem("Uitwisselen");
                         tsmTorroroAVUitwissel.ToolTipText = "Uitwisselen gegevens Torroro registratie en AccountView";
@@ -662,7 +662,7 @@ namespace BelvoBex
                         tsmTorroroAVUitwissel.Click += new EventHandler(TsmTorroroAVUitwissel_Click);
                     }
 
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("VOMAVADM", Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("VOMAVADM", Program.Gebruiker))
                     {
                         ToolStripMenuItem tsmTorroroAVAdmin = new ToolStripMenuItem("Administraties");
                         tsmTorroroAVAdmin.ToolTipText = "Definieren AV administraties";
@@ -670,7 +670,7 @@ namespace BelvoBex
                         tsmTorroroAVAdmin.Click += new EventHandler(TsmTorroroAVAdmin_Click);
                     }
 
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("VOMAVART", Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("VOMAVART", Program.Gebruiker))
                     {
                         ToolStripMenuItem tsmTorroroAVArtikel = new ToolStripMenuItem("Artikelen");
                         tsmTorroroAVArtikel.ToolTipText = "Koppel AccountView artikelen aan competenties";
@@ -678,14 +678,14 @@ namespace BelvoBex
                     }
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "VOMLOGBOEK", "VOMLOGABO" }, Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "VOMLOGBOEK", "VOMLOGABO" }, Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmTorroroLogboek = new ToolStripMenuItem("Logboek");
                     tsmTorroroLogboek.ToolTipText = "Logboekactiviteiten registranten";
                     tsmTorroroMenu.DropDownItems.Add(tsmTorroroLogboek);
 
                     // Gebeurtenissen and Abonneer both depend on VOMLOGABO.
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("VOMLOGABO", Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("VOMLOGABO", Program.Gebruiker))
                     {
                         ToolStripMenuItem tsmTorroroGebeurtenissen = new ToolStripMenuItem("Gebeurtenissen");
                         tsmTorroroGebeurtenissen.ToolTipText = "Logboekitems waarop je geabonneerd bent";
@@ -693,7 +693,7 @@ namespace BelvoBex
                         tsmTorroroGebeurtenissen.Click += new EventHandler(TsmTorroroGebeurtenissen_Click);
                     }
 
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("VOMLOGBOEK", Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("VOMLOGBOEK", Program.Gebruiker))
                     {
                         ToolStripMenuItem tsmTorroroRegistrant = new ToolStripMenuItem("Logboek");
                         tsmTorroroRegistrant.ToolTipText = "Laatste logboekactiviteiten alle registranten";
@@ -701,7 +701,7 @@ namespace BelvoBex
                         tsmTorroroRegistrant.Click += new EventHandler(TsmTorroroLogboek_Click);
                     }
 
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("VOMLOGABO", Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("VOMLOGABO", Program.Gebruiker))
                     {
                         ToolStripMenuItem tsmTorroroAbonneer = new ToolStripMenuItem("Abonneer");
                         tsmTorroroAbonneer.ToolTipText = "Definieer welke logboekentries relevant zijn";
@@ -711,13 +711,13 @@ namespace BelvoBex
                 }
 
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "VOMSTAMDEB", "VOMSTAMREG" }, Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "VOMSTAMDEB", "VOMSTAMREG" }, Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmTorroroStam = new ToolStripMenuItem("Stam");
                     tsmTorroroStam.ToolTipText = "Stamgegevens registranten en debiteuren";
                     tsmTorroroMenu.DropDownItems.Add(tsmTorroroStam);
 
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("VOMSTAMDEB", Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("VOMSTAMDEB", Program.Gebruiker))
                     {
                         ToolStripMenuItem tsmTorroroStamDeb = new ToolStripMenuItem("Debiteuren");
                         tsmTorroroStamDeb.ToolTipText = "Stamgegevens debiteuren registratie";
@@ -725,7 +725,7 @@ namespace BelvoBex
                         tsmTorroroStamDeb.Click += new EventHandler(TsmTorroroStamDeb_Click);
                     }
 
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("VOMSTAMREG", Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("VOMSTAMREG", Program.Gebruiker))
                     {
                         ToolStripMenuItem tsmTorroroStamReg = new ToolStripMenuItem("Registranten");
                         tsmTorroroStamReg.ToolTipText = "Stamgegevens geregistreerde personen";
@@ -737,7 +737,7 @@ namespace BelvoBex
 
                 // Rapporten reuses the Stam rights (VOMSTAMDEB or VOMSTAMREG); there is no
                 // separate report right.
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "VOMSTAMDEB", "VOMSTAMREG" }, Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker(new string[] { "VOMSTAMDEB", "VOMSTAMREG" }, Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmTorroroRapport = new ToolStripMenuItem("Rapporten");
                     tsmTorroroMenu.DropDownItems.Add(tsmTorroroRapport);
@@ -753,7 +753,7 @@ namespace BelvoBex
 
         private static void TsmTorroroRapportFactuurControle_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new Torroro20.frmTorroro20ControleFacturen(), "Controle\r\nFacturatie");
+            clMisaUtil.FormulierOpTabblad(new Torroro20.frmTorroro20ControleFacturen(), "Controle\r\nFacturatie");
         }
 
         private static void TsmTorroroLogboek_Click(object sender, EventArgs e)
@@ -761,19 +761,19 @@ namespace BelvoBex
             Torroro20.frmTorroro20Logboek frm = new Torroro20.frmTorroro20Logboek();
             // With this flag set the form closes its tab page when it closes.
             frm.pubCloseTabPageOnClosing = true;
-            clDrameviaUtil.FormulierOpTabblad(frm, "Logboek\r\nRegistranten");
+            clMisaUtil.FormulierOpTabblad(frm, "Logboek\r\nRegistranten");
         }
 
         private static void TsmTorroroAbonneer_Click(object sender, EventArgs e)
         {
             Torroro20.FrmTorroro20UserEventSubscribe frm = new Torroro20.FrmTorroro20UserEventSubscribe();
             frm.pubCloseTabPageOnClosing = true;
-            clDrameviaUtil.FormulierOpTabblad(frm, "Abonneer");
+            clMisaUtil.FormulierOpTabblad(frm, "Abonneer");
         }
 
         private static void TsmTorroroAVAdmin_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new Torroro20.FrmTorroro20AdmSelect(), "Torroro Adm");
+            clMisaUtil.FormulierOpTabblad(new Torroro20.FrmTorroro20AdmSelect(), "Torroro Adm");
         }
 
         private static void TsmTorroroFactStap7_Click(object sender, EventArgs e)
@@ -782,24 +782,24 @@ namespace BelvoBex
             // The same concept invoice form serves two billing steps; the step number chooses
             // which one (7 here, 0 below).
             frm.pubFacturatieStapNummer = 7;
-            clDrameviaUtil.FormulierOpTabblad(frm, "Torroro 7");
+            clMisaUtil.FormulierOpTabblad(frm, "Torroro 7");
         }
 
         private static void TsmTorroroFactStap0_Click(object sender, EventArgs e)
         {
             Torroro20.FrmTorroro20ConceptFacturen frm = new Torroro20.FrmTorroro20ConceptFacturen();
             frm.pubFacturatieStapNummer = 0;
-            clDrameviaUtil.FormulierOpTabblad(frm, "Torroro 0");
+            clMisaUtil.FormulierOpTabblad(frm, "Torroro 0");
         }
 
         private static void TsmTorroroAVUitwissel_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new Torroro20.FrmTorroroAVUitwissel(), "Torroro AV");
+            clMisaUtil.FormulierOpTabblad(new Torroro20.FrmTorroroAVUitwissel(), "Torroro AV");
         }
 
         private static void TsmTorroroStamReg_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new Torroro20.frmTorroro20_RegistrantenSelect(), "Torroro REG");
+            clMisaUtil.FormulierOpTabblad(new Torroro20.frmTorroro20_RegistrantenSelect(), "Torroro REG");
         }
 
         private static void TsmTorroroStamDeb_Click(object sender, EventArgs e)
@@ -807,19 +807,19 @@ namespace BelvoBex
             Torroro20.frmTorroro20DebiteurSelect frm = new Torroro20.frmTorroro20DebiteurSelect();
             // false opens the debtor list for maintenance rather than for picking a debtor.
             frm.pubKiesDebiteur = false;
-            clDrameviaUtil.FormulierOpTabblad(frm, "Debiteuren");
+            clMisaUtil.FormulierOpTabblad(frm, "Debiteuren");
         }
 
         private static void TsmTorroroCSV_Click(object sender, EventArgs e)
         {
             // The CSV import form is given the mapping and mapping-field data layers it works
             // with. Both must be set before the form is shown.
-            ZendatixUtil.frmZendatixImportCSV2020 frm = new ZendatixUtil.frmZendatixImportCSV2020();
-            ZendatixUtil.DataLayer.ZendatixCSVImportMappings.ZendatixCSVImportMappings DL = new ZendatixUtil.DataLayer.ZendatixCSVImportMappings.ZendatixCSVImportMappings();
+            ScriptaUtil.frmScriptaImportCSV2020 frm = new ScriptaUtil.frmScriptaImportCSV2020();
+            ScriptaUtil.DataLayer.ScriptaCSVImportMappings.ScriptaCSVImportMappings DL = new ScriptaUtil.DataLayer.ScriptaCSVImportMappings.ScriptaCSVImportMappings();
             frm.pubDataLayerObjectMapping = DL;
-            ZendatixUtil.DataLayer.ZendatixCSVImportMappingFields.ZendatixCSVImportMappingFields DLD = new ZendatixUtil.DataLayer.ZendatixCSVImportMappingFields.ZendatixCSVImportMappingFields();
+            ScriptaUtil.DataLayer.ScriptaCSVImportMappingFields.ScriptaCSVImportMappingFields DLD = new ScriptaUtil.DataLayer.ScriptaCSVImportMappingFields.ScriptaCSVImportMappingFields();
             frm.pubDataLayerObjectMappingDetail = DLD;
-            clDrameviaUtil.FormulierOpTabblad(frm, "Torroro CSV");
+            clMisaUtil.FormulierOpTabblad(frm, "Torroro CSV");
         }
 
         /// <summary>
@@ -829,14 +829,14 @@ namespace BelvoBex
         private static async Task MaakMenuFactureren(MenuStrip msAlgemeen)
         {
             // 4: factureren
-            if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidCategorie("FACT", Program.Gebruiker))
+            if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidCategorie("FACT", Program.Gebruiker))
             {
                 ToolStripMenuItem tsmFactureren = new ToolStripMenuItem("&Factureren");
                 msAlgemeen.Items.Add(tsmFactureren);
 
                 // Aantekeningen and Concepten share one condition: FACTCONC or FACTPL.
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("FACTCONC", Program.Gebruiker)
-                    || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("FACTPL", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("FACTCONC", Program.Gebruiker)
+                    || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("FACTPL", Program.Gebruiker))
                 {
 
                     ToolStripMenuItem tsmFactAantekeningen = new ToolStripMenuItem("Aantekeningen");
@@ -845,8 +845,8 @@ namespace BelvoBex
                     tsmFactAantekeningen.Click += new EventHandler(TsmFactuurAantekeningen_Click);
                 }
 
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("FACTCONC", Program.Gebruiker)
-                    || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("FACTPL", Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("FACTCONC", Program.Gebruiker)
+                    || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("FACTPL", Program.Gebruiker))
                 {
                     
                     ToolStripMenuItem tsmUrenConceptFacturen = new ToolStripMenuItem("Concepten");
@@ -857,7 +857,7 @@ namespace BelvoBex
 
                 // Verzamelfacturen is gated by RAPCALC, the same right as Nacalculatie projecten
                 // under Rapporten, and opens that form in collective-invoice mode.
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("RAPCALC", Program.Gebruiker)) 
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("RAPCALC", Program.Gebruiker)) 
                 {
                     ToolStripMenuItem tsmVerzamelfacturen = new ToolStripMenuItem("Verzamelfacturen");
                     tsmVerzamelfacturen.ToolTipText = "Verzamelfacturen op basis van nacalculaties";
@@ -865,7 +865,7 @@ namespace BelvoBex
                     tsmVerzamelfacturen.Click += new EventHandler(TsmNacalculatieProjectenFacturatie_Click);
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("FACTCONC", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("FACTCONC", Program.Gebruiker))
                 {
                    
                     ToolStripMenuItem tsmUrenConceptFacturenAV = new ToolStripMenuItem("Concepten AV");
@@ -875,7 +875,7 @@ namespace BelvoBex
                     tsmUrenConceptFacturenAV.Click += new EventHandler(TsmUrenConceptFacturenAV_Click);
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("FACTTERM", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("FACTTERM", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmTermijnFactureren = new ToolStripMenuItem("Termijn");
                     tsmTermijnFactureren.ToolTipText = "Instellen en uitvoeren termijnfacturatie";
@@ -883,7 +883,7 @@ namespace BelvoBex
                     tsmTermijnFactureren.Click += new EventHandler(TsmTermijnFacturering_Click);
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("FACTINK", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("FACTINK", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmInkoopFacturen = new ToolStripMenuItem("Inkoopfacturen");
                     tsmInkoopFacturen.ToolTipText = "Door te belasten inkoopfacturen";
@@ -891,7 +891,7 @@ namespace BelvoBex
                     tsmInkoopFacturen.Click += new EventHandler(TsmInkoopFacturen_Click);
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("FACTSAM", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("FACTSAM", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmUrenSamenvatten = new ToolStripMenuItem("Samenvatten");
                     tsmUrenSamenvatten.ToolTipText = "Uren van een periode optellen";
@@ -903,7 +903,7 @@ namespace BelvoBex
 
         private static void TsmFactuurAantekeningen_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new BelvoBex.Factureren.FrmBelvoBexFactuurAantekeningen(), "Fact. Aant");
+            clMisaUtil.FormulierOpTabblad(new BelvoBex.Factureren.FrmBelvoBexFactuurAantekeningen(), "Fact. Aant");
         }
 
         /// <summary>
@@ -927,7 +927,7 @@ namespace BelvoBex
         private static async Task MaakMenuLinkedIn(MenuStrip msAlgemeen)
         {
             // 3: Linked In
-            if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidCategorie("LI", Program.Gebruiker))
+            if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidCategorie("LI", Program.Gebruiker))
             {
                 ToolStripMenuItem tsmLinkedIn = new ToolStripMenuItem("LinkedIn");
                 tsmLinkedIn.ToolTipText = "Menuitems voor de connectie met contacten op LinkedIn";
@@ -935,8 +935,8 @@ namespace BelvoBex
 
                 // The Organisaties item is added for either LIORGSEE or LIORGUPD. Telling the two
                 // apart is left to the opened form.
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("LIORGSEE", Program.Gebruiker) ||
-                    await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("LIORGUPD", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("LIORGSEE", Program.Gebruiker) ||
+                    await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("LIORGUPD", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmLindedInOrgSelect = new ToolStripMenuItem("Organisaties");
                     tsmLindedInOrgSelect.ToolTipText = "Overzicht organisaties van contacten Linked In";
@@ -948,18 +948,18 @@ namespace BelvoBex
 
         private static void TsmLIOrgSelect_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new LinkedIn.FrmLIOrganisatieSelect(), "LI ORG");
+            clMisaUtil.FormulierOpTabblad(new LinkedIn.FrmLIOrganisatieSelect(), "LI ORG");
         }
 
         private static async Task MaakMenuRelatieBeheer(MenuStrip msAlgemeen)
         {
             // 2: Relatiebeheer 2021
-            if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidCategorie("MRB", Program.Gebruiker))
+            if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidCategorie("MRB", Program.Gebruiker))
             {
                 ToolStripMenuItem tsmRelatieBeheer = new ToolStripMenuItem("Relatiebeheer");
                 msAlgemeen.Items.Add(tsmRelatieBeheer);
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("MRBORG", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("MRBORG", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmMRBOrganisaties = new ToolStripMenuItem("Organisaties");
                     tsmMRBOrganisaties.ToolTipText = "Invoeren en onderhouden organisaties";
@@ -967,7 +967,7 @@ namespace BelvoBex
                     tsmMRBOrganisaties.Click += new EventHandler(TsmMRBOrganisaties_Click);
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("MRBOVER", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("MRBOVER", Program.Gebruiker))
                 {
                     // The overview submenus here have no Click handlers except Dordavan
                     // Ledenlijst.
@@ -993,7 +993,7 @@ namespace BelvoBex
                     tsmMRBOverzicht.DropDownItems.Add(tsmMRBOverzichtenGARROVAN);
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("MRBPERS", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("MRBPERS", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmMRBPersonen = new ToolStripMenuItem("Personen");
                     tsmMRBPersonen.ToolTipText = "Invoeren en onderhouden personen";
@@ -1003,7 +1003,7 @@ namespace BelvoBex
 
 
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("MRBSTAM", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("MRBSTAM", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmMRBStam = new ToolStripMenuItem("Stamgegevens");
                     tsmRelatieBeheer.DropDownItems.Add(tsmMRBStam);
@@ -1057,7 +1057,7 @@ namespace BelvoBex
                     tsmMRBSubStamRALDEVAN.ToolTipText = "Stamgegevens specifiek voor RALDEVAN";
                     tsmMRBStam.DropDownItems.Add(tsmMRBSubStamRALDEVAN);
 
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("MRBSTAMSEC", Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("MRBSTAMSEC", Program.Gebruiker))
                     {
                         ToolStripMenuItem tsmMRBSecretariaten = new ToolStripMenuItem("Secretariaten");
                         tsmMRBSecretariaten.ToolTipText = "Onderhouden secretariaten";
@@ -1067,20 +1067,20 @@ namespace BelvoBex
 
                     // Stamgegevens Organisaties is limited to Zendatix employees even inside the
                     // MRBSTAM block.
-                    if (Program.ZendatixMedewerker)
+                    if (Program.ScriptaMedewerker)
                     {
                         ToolStripMenuItem tsmMRBStamGegevens = new ToolStripMenuItem("Stamgegevens Organisaties");
                         tsmMRBStamGegevens.ToolTipText = "Definieren stamgegevens organisaties per secretariaat";
-                        tsmMRBStamGegevens.BackColor = ZendatixUtil.Program.ZendatixColor;
+                        tsmMRBStamGegevens.BackColor = ScriptaUtil.Program.ScriptaColor;
                         tsmMRBStam.DropDownItems.Add(tsmMRBStamGegevens);
                         tsmMRBStamGegevens.Click += new EventHandler(TsmMRBStamGegevens_Click);
                     }
                 }
 
-                if (Program.ZendatixMedewerker)
+                if (Program.ScriptaMedewerker)
                 {
                     ToolStripMenuItem tsmZendatixConsultancy = new ToolStripMenuItem("Zendatix Consultancy");
-                    tsmZendatixConsultancy.BackColor = ZendatixUtil.Program.ZendatixColor;
+                    tsmZendatixConsultancy.BackColor = ScriptaUtil.Program.ScriptaColor;
                     tsmRelatieBeheer.DropDownItems.Add(tsmZendatixConsultancy);
 
                     ToolStripMenuItem tsmMRBDebiteurenDordavan = new ToolStripMenuItem("Debiteuren Dordavan");
@@ -1093,12 +1093,12 @@ namespace BelvoBex
 
         private static void TsmMRBStamGegevens_Click(object sender, EventArgs e)
         {
-            ZendatixMessageBoxNew.Show("Menuoptie bestaat niet", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+            ScriptaMessageBoxNew.Show("Menuoptie bestaat niet", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
         }
 
         private static void TsmMRBSecretariaten_Click(object sender, EventArgs e)
         {
-            ZendatixMessageBoxNew.Show("Menuoptie bestaat niet", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+            ScriptaMessageBoxNew.Show("Menuoptie bestaat niet", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
         }
 
         /// <summary>
@@ -1111,9 +1111,9 @@ namespace BelvoBex
 
             // The login form is only shown when no AccountView session object exists. Otherwise
             // the stored Program credentials are reused.
-            if (ZendatixAV.Program.AV == null)
+            if (ScriptaAV.Program.AV == null)
             {
-                ZendatixAV.FrmAVAanlog login = new ZendatixAV.FrmAVAanlog();
+                ScriptaAV.FrmAVAanlog login = new ScriptaAV.FrmAVAanlog();
                 login.ShowDialog();
 
                 // An empty user name or password means the login was cancelled or failed. Nothing
@@ -1133,15 +1133,15 @@ namespace BelvoBex
 
             // A new AccountView object and session are created on every click, replacing the
             // shared ZendatixAV.Program instances.
-            ZendatixAV.Program.oAV = new ZendatixAV.AccountView(Program.AVGebruiker,
-                    Program.AVWachtwoord, Program.ZendatixWachtWoord);
-            ZendatixAV.Program.AV = ZendatixAV.Program.oAV.AvOpen(Program.ZendatixWachtWoord, false);
-            AVAD = ZendatixAV.Program.oAV.AvAdmin(ZendatixAV.Program.AV, "NL_YR_ADV");
+            ScriptaAV.Program.oAV = new ScriptaAV.AccountView(Program.AVGebruiker,
+                    Program.AVWachtwoord, Program.ScriptaWachtWoord);
+            ScriptaAV.Program.AV = ScriptaAV.Program.oAV.AvOpen(Program.ScriptaWachtWoord, false);
+            AVAD = ScriptaAV.Program.oAV.AvAdmin(ScriptaAV.Program.AV, "NL_YR_ADV");
 
-            DataTable dtDebiteuren = ZendatixAV.Program.oAV.AvKopieerContact(AVAD, "AR1");
+            DataTable dtDebiteuren = ScriptaAV.Program.oAV.AvKopieerContact(AVAD, "AR1");
            // Logging out right after the copy keeps the session open only while contacts are read.
            // The rows are already held in the DataTable.
-           ZendatixAV.Program.oAV.AvLogout(ZendatixAV.Program.AV);
+           ScriptaAV.Program.oAV.AvLogout(ScriptaAV.Program.AV);
 
             for (int i = 0; i < dtDebiteuren.Rows.Count; i++)
             {
@@ -1154,7 +1154,7 @@ namespace BelvoBex
                     sStraatOpTeSplitsen = objAdresUtils.pubAdresHuisnummer;
                 }
 
-                string sQuery = "Insert into MA" + ZendatixUtil.Program.VestigingString + "MRBOrganisaties (OrgAantekening, OrgActief, OrgBezoekHuisnummer, OrgBezoekPostcode, OrgBezoekStraat, " +
+                string sQuery = "Insert into MA" + ScriptaUtil.Program.VestigingString + "MRBOrganisaties (OrgAantekening, OrgActief, OrgBezoekHuisnummer, OrgBezoekPostcode, OrgBezoekStraat, " +
                     "OrgBezoekToevoeging, OrgCode, OrgFenDebAV, OrgEmailAlgemeen, OrgDordavan, OrgLogComputer, OrgLogGebruiker, OrgNaam, " +
                     "OrgNaamFactuur, OrgRoepnaam, OrgTelefoon1, OrgTelefoon2 ) values" +
                     " (Import uit AccountView, " + true.ToString() + ", ";
@@ -1165,12 +1165,12 @@ namespace BelvoBex
 
         private static void TsmMRBDalnotraSoortLab_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new DrameviaRelatieBeheer.FrmMRBFenLaboratoriumSelect(), "Lab");
+            clMisaUtil.FormulierOpTabblad(new MisaRelatieBeheer.FrmMRBFenLaboratoriumSelect(), "Lab");
         }
 
         private static void TsmMRBDalnotraSector_Click(object sender, EventArgs e)
         {
-            var frmMRBFenSectorSelect = new DrameviaRelatieBeheer.FrmMRBFenSectorSelect();
+            var frmMRBFenSectorSelect = new MisaRelatieBeheer.FrmMRBFenSectorSelect();
             // Shown as a free window, not on a tab, unlike most screens here.
             frmMRBFenSectorSelect.Show();
         }
@@ -1178,68 +1178,68 @@ namespace BelvoBex
         private static async void TsmMRBDalnotraLid_Click(object sender, EventArgs e)
         {
             // Uses the async ZendatixUtil tab helper instead of clDrameviaUtil.FormulierOpTabblad.
-            await ZendatixUtil.Formulieren.FormulierOpTabblad(new DrameviaRelatieBeheer.FrmMRBFenSoortLidSelect(), "Dalnotra-Lid");
+            await ScriptaUtil.Formulieren.FormulierOpTabblad(new MisaRelatieBeheer.FrmMRBFenSoortLidSelect(), "Dalnotra-Lid");
         }
 
         private static void TsmMRBDalnotraSubGroepTypes_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new DrameviaRelatieBeheer.FrmMRBSubGroepTypeSelect(), "SubGroep");
+            clMisaUtil.FormulierOpTabblad(new MisaRelatieBeheer.FrmMRBSubGroepTypeSelect(), "SubGroep");
         }
 
         private static void TsmMRBDalnotraSubgroepen_Click(object sender, EventArgs e)
         {
-            var frmMRBSubGroepSelect = new DrameviaRelatieBeheer.FrmMRBSubGroepSelect();
+            var frmMRBSubGroepSelect = new MisaRelatieBeheer.FrmMRBSubGroepSelect();
             frmMRBSubGroepSelect.Show();
         }
 
         private static void TsmMRBPersonen_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new DrameviaRelatieBeheer.FrmMRBPersonenSelect(), "Personen");
+            clMisaUtil.FormulierOpTabblad(new MisaRelatieBeheer.FrmMRBPersonenSelect(), "Personen");
         }
 
         private static void TsmMRBOverzichtenDordavanLedenlijst_Click(object sender, EventArgs e)
         {
-            DrameviaRelatieBeheer.FrmMRBOverzichtLeden frm = new DrameviaRelatieBeheer.FrmMRBOverzichtLeden();
+            MisaRelatieBeheer.FrmMRBOverzichtLeden frm = new MisaRelatieBeheer.FrmMRBOverzichtLeden();
             // The member overview is filtered by entity. This menu path always passes Dordavan.
             frm.pubEntiteit = "Dordavan";
-            clDrameviaUtil.FormulierOpTabblad(frm, "Leden");
+            clMisaUtil.FormulierOpTabblad(frm, "Leden");
 
         }
 
         private static void TsmMRBOrganisaties_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new DrameviaRelatieBeheer.FrmMRBOrganisatieSelect(), "Organisaties");
+            clMisaUtil.FormulierOpTabblad(new MisaRelatieBeheer.FrmMRBOrganisatieSelect(), "Organisaties");
         }
 
         private static void TsmCompensatieUren_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexEmployeeCompensationSelect(), "Compensatie");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexEmployeeCompensationSelect(), "Compensatie");
         }
         private static void TsmVerlofOverzicht_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexEmployeeLeaveLedger(), "Verlof");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexEmployeeLeaveLedger(), "Verlof");
         }
 
         private static void TsmMedewerkersVerlof_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexEmployeeLeaveSelect(), "Verlof_M");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexEmployeeLeaveSelect(), "Verlof_M");
         }
 
 
         private static void TsmTermijnFacturering_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexTermijnFacturatieSelect(), "Termijn");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexTermijnFacturatieSelect(), "Termijn");
         }
 
 
         private static void TsmInkoopFacturen_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexInkoopFacturen(), "Inkoop");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexInkoopFacturen(), "Inkoop");
         }
 
         private static void tsmProjectTypesStam_Click(object sender, EventArgs e)
         {
-            ZendatixMessageBoxNew.Show("Projecttypes worden vanuit het menu Applicatie onderhouden, vraag Zendatix Consultancy", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+            ScriptaMessageBoxNew.Show("Projecttypes worden vanuit het menu Applicatie onderhouden, vraag Zendatix Consultancy", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
 
         }
 
@@ -1247,27 +1247,27 @@ namespace BelvoBex
         {
             FrmBelvoBexCalcVer frm = new FrmBelvoBexCalcVer();
             frm.pubVerzamelfactuur = true;
-            clDrameviaUtil.FormulierOpTabblad(frm, "Nacalculatie");
+            clMisaUtil.FormulierOpTabblad(frm, "Nacalculatie");
         }
 
         private static void TsmKilometers_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexKilometerSelect(), "Kilometers");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexKilometerSelect(), "Kilometers");
         }
 
         private static void TsmUrenConceptFacturenAV_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new BelvoBex.Factureren.FrmBelvoBexConceptFacturenGemaaktSelect(), "Concept AV");
+            clMisaUtil.FormulierOpTabblad(new BelvoBex.Factureren.FrmBelvoBexConceptFacturenGemaaktSelect(), "Concept AV");
         }
 
         private static void TsmVervoerswijzen_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexVervoerSelect(), "Vervoer");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexVervoerSelect(), "Vervoer");
         }
 
         private static void TsmInstellingenComputer_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexInstellingenComputer(), "Instellingen");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexInstellingenComputer(), "Instellingen");
         }
 
         private static void TsmVestigingGebruiker_Click1(object sender, EventArgs e)
@@ -1275,12 +1275,12 @@ namespace BelvoBex
             FrmBelvoBexVestigingMaint frm = new FrmBelvoBexVestigingMaint();
             // Opens the maintenance screen for the branch the program is currently running under.
             frm.pubVestigingNummer = Program.Vestiging;
-            clDrameviaUtil.FormulierOpTabblad(frm, "Vestiging");
+            clMisaUtil.FormulierOpTabblad(frm, "Vestiging");
         }
 
         private static void TsmVestiging_Click(object sender, EventArgs e)
         {
-            ZendatixMessageBoxNew.Show("Menuoptie vestiging nog programmeren", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+            ScriptaMessageBoxNew.Show("Menuoptie vestiging nog programmeren", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
         }
 
         /// <summary>
@@ -1365,7 +1365,7 @@ namespace BelvoBex
 
 
             // zendatixmenu, we laden ze in die kunnen niet rechtstreeks in Dramevia omdat ZendatixUtil wordt gebruikt door zowel Dramevia als BelvoBex
-            ZendatixUtil.clZendatixMenuApplicatie.AddZendatixMenuItems(tsmApplicatie);
+            ScriptaUtil.clScriptaMenuApplicatie.AddScriptaMenuItems(tsmApplicatie);
             
 
             ToolStripMenuItem tsmDoorbelastenInkoop = new ToolStripMenuItem("Doorbelasten inkoop");
@@ -1509,29 +1509,29 @@ namespace BelvoBex
 
         private static void TsmAVWijzigBBType_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new ZendatixAV2018.FrmAVWijzigBBType(), "BBType");
+            clMisaUtil.FormulierOpTabblad(new ScriptaAV2018.FrmAVWijzigBBType(), "BBType");
         }
 
         private static void TsmAVNetTestformulier_Click(object sender, EventArgs e)
         {
-            ZendatixUtil.ZendatixMessageBoxNew.Show("Activeer frmBelvoBexInzicht en clAccountViewClient voor deze menuoptie", "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
+            ScriptaUtil.ScriptaMessageBoxNew.Show("Activeer frmBelvoBexInzicht en clAccountViewClient voor deze menuoptie", "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
         }
 
         private static void TsmAVDocumentKoppelingen_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new ZendatixAV2018.FrmAV2018DocumentKoppelingenMaint(), "DocKoppelingen");
+            clMisaUtil.FormulierOpTabblad(new ScriptaAV2018.FrmAV2018DocumentKoppelingenMaint(), "DocKoppelingen");
         }
 
         private static void TsmAVAdministratieMetaData_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new ZendatixAV2018.FrmAV2018AdministratieMeta(), "MetaData");
+            clMisaUtil.FormulierOpTabblad(new ScriptaAV2018.FrmAV2018AdministratieMeta(), "MetaData");
         }
 
       
 
         private static void TsmWijzigGebruikerCode_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexEditUserCode(), "GebruikerCode");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexEditUserCode(), "GebruikerCode");
         }
 
         private static void TsmTwinfieldXAF_Click(object sender, EventArgs e)
@@ -1543,74 +1543,74 @@ namespace BelvoBex
 
         private static void TsmAccountViewTestFormulier_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new ZendatixAV2018.FrmAVTest(), "AV Test");
+            clMisaUtil.FormulierOpTabblad(new ScriptaAV2018.FrmAVTest(), "AV Test");
         }
 
         private static void TsmSharepointNewTeam_Click(object sender, EventArgs e)
         {
             SharePoint.FrmNieuwTeam frmNieuwTeam = new SharePoint.FrmNieuwTeam();
             frmNieuwTeam.pubCloseTabPageOnClosing = true;
-            clDrameviaUtil.FormulierOpTabblad(frmNieuwTeam, "Nieuw Team");
+            clMisaUtil.FormulierOpTabblad(frmNieuwTeam, "Nieuw Team");
         }
 
         private static void TsmMedewerkersPerTeam_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new SharePoint.FrmMedewerkersPerTeam(), "Medewerkers\r\nPer team");
+            clMisaUtil.FormulierOpTabblad(new SharePoint.FrmMedewerkersPerTeam(), "Medewerkers\r\nPer team");
         }
 
         private static void TsmAlleTeams_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new SharePoint.FrmDrameviaSharepointMedewerkerAlleTeams(), "Alle Teams");
+            clMisaUtil.FormulierOpTabblad(new SharePoint.FrmDrameviaSharepointMedewerkerAlleTeams(), "Alle Teams");
         }
 
         private static void TsmLogTabelOnderhoudZendatix_Click(object sender, EventArgs e)
         {
-            ZendatixUtil.FrmScrrptaLogTableMaintenance f = new ZendatixUtil.FrmScrrptaLogTableMaintenance();
+            ScriptaUtil.FrmScrrptaLogTableMaintenance f = new ScriptaUtil.FrmScrrptaLogTableMaintenance();
             // These names must match the container form and its tab control. The form uses them to
             // find the tab it lives on.
             f.pubNaamContainerFormulierMetTabbladen = "FrmBelvoBexContainer";
             f.pubNaamTabcontrolOpContainerForm = "tcBelvoBex";
-            clDrameviaUtil.FormulierOpTabblad(f, "Log table\r\nMaintenance");
+            clMisaUtil.FormulierOpTabblad(f, "Log table\r\nMaintenance");
         }
 
         private static void TsmMailQueryResult_Click(object sender, EventArgs e)
         {
-            ZendatixUtil.FrmZendatixMailDataTableToZendatix f = new FrmZendatixMailDataTableToZendatix();
+            ScriptaUtil.FrmScriptaMailDataTableToScripta f = new FrmScriptaMailDataTableToScripta();
             f.pubNaamContainerFormulierMetTabbladen = "FrmBelvoBexContainer";
             f.pubNaamTabcontrolOpContainerForm = "tcBelvoBex";
-            clDrameviaUtil.FormulierOpTabblad(f, "Query Results");
+            clMisaUtil.FormulierOpTabblad(f, "Query Results");
         }
 
         private static async void TsmTabelOnderhoudZendatix_Click(object sender, EventArgs e)
         {
-            await ZendatixUtil.clZendatixTablesMaint.pubMaintenanceAllTables();
+            await ScriptaUtil.clScriptaTablesMaint.pubMaintenanceAllTables();
         }
 
         private static void TsmCSVImport2020_Click(object sender, EventArgs e)
         {
-            ZendatixUtil.frmZendatixImportCSV2020 frm = new ZendatixUtil.frmZendatixImportCSV2020();
+            ScriptaUtil.frmScriptaImportCSV2020 frm = new ScriptaUtil.frmScriptaImportCSV2020();
             // Modal, and without the mapping data layers set in TsmTorroroCSV_Click.
             frm.ShowDialog();
         }
 
         private static void TsmSharePointConversie2019_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new SharePoint.FrmDrameviaSharePointConversie2019(), "Conversie");
+            clMisaUtil.FormulierOpTabblad(new SharePoint.FrmDrameviaSharePointConversie2019(), "Conversie");
         }
 
         private static void TsmSQLUpdate_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new ZendatixUtil.FrmZendatixRunSQL(), "SQL Update");
+            clMisaUtil.FormulierOpTabblad(new ScriptaUtil.FrmScriptaRunSQL(), "SQL Update");
         }
 
         private static void TsmSQLSelect_Click(object sender, EventArgs e)
         {
-            ZendatixUtil.FrmZendatixSQLResults frm = new ZendatixUtil.FrmZendatixSQLResults();
+            ScriptaUtil.FrmScriptaSQLResults frm = new ScriptaUtil.FrmScriptaSQLResults();
             frm.pubNaamContainerFormulierMetTabbladen = "FrmBelvoBexContainer";
             frm.pubNaamTabcontrolOpContainerForm = "tcBelvoBex";
             frm.pubNaamTabblad = "SQL Select";
             frm.pubCloseTabPageOnClosing = true;
-            clDrameviaUtil.FormulierOpTabblad(frm, "SQL Select");
+            clMisaUtil.FormulierOpTabblad(frm, "SQL Select");
 
         }
 
@@ -1618,12 +1618,12 @@ namespace BelvoBex
         {
             // Runs the recharge of purchase invoices directly with fixed arguments; normally this
             // runs through Samenvatten.
-            await clDrameviaUtil.DoorTeBelastenFacturen(2, 2018);
+            await clMisaUtil.DoorTeBelastenFacturen(2, 2018);
         }
 
         private static void TsmUserMessages_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new ZendatixUtil.FrmZendatixUserMessages(), "Messages");
+            clMisaUtil.FormulierOpTabblad(new ScriptaUtil.FrmScriptaUserMessages(), "Messages");
         }
 
         private static void TsmTestDataSet_Click(object sender, EventArgs e)
@@ -1638,37 +1638,37 @@ namespace BelvoBex
         private static void TsmHighFive_Click(object sender, EventArgs e)
         {
             FrmBelvoBexAddHighFive frm = new FrmBelvoBexAddHighFive();
-            clDrameviaUtil.FormulierOpTabblad(frm, "HighFive");
+            clMisaUtil.FormulierOpTabblad(frm, "HighFive");
         }
 
         private static void TsmTestMCBinDGV_Click(object sender, EventArgs e)
         {
             FrmBelvoBexTestMCBinDGV frm = new FrmBelvoBexTestMCBinDGV();
-            clDrameviaUtil.FormulierOpTabblad(frm, "TestMCB");
+            clMisaUtil.FormulierOpTabblad(frm, "TestMCB");
         }
 
         private static void TsmWachtwoordGebruiker_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new ZendatixUtil.FrmZendatixGebruikerWachtwoord(), "Wachtwoord");
+            clMisaUtil.FormulierOpTabblad(new ScriptaUtil.FrmScriptaGebruikerWachtwoord(), "Wachtwoord");
         }
 
         private static void TsmToggleSriptaMedewerker_Click(object sender, EventArgs e)
         {
-            bool NieuweWaarde = !Program.ZendatixMedewerker;
+            bool NieuweWaarde = !Program.ScriptaMedewerker;
 
             // Only asks for confirmation. The menu keeps its current shape until Ververs menu
             // rebuilds it with the new value.
-            if(ZendatixMessageBoxNew.Show("Waarde ZendatixMedewerker omzetten van " + Program.ZendatixMedewerker.ToString() + " naar " + NieuweWaarde.ToString(), "Toggle ZendatixMedewerker", MessageBoxButtons.YesNo, MessageBoxIcon.None, true, "", "n/a") == DialogResult.Yes)
+            if(ScriptaMessageBoxNew.Show("Waarde ZendatixMedewerker omzetten van " + Program.ScriptaMedewerker.ToString() + " naar " + NieuweWaarde.ToString(), "Toggle ZendatixMedewerker", MessageBoxButtons.YesNo, MessageBoxIcon.None, true, "", "n/a") == DialogResult.Yes)
             {
                 // Both copies are set so BelvoBex and ZendatixUtil agree on the employee status.
-                Program.ZendatixMedewerker = NieuweWaarde;
-                ZendatixUtil.Program.ZendatixMedewerker = NieuweWaarde;
+                Program.ScriptaMedewerker = NieuweWaarde;
+                ScriptaUtil.Program.ScriptaMedewerker = NieuweWaarde;
             }
         }
 
         private static void TsmEnvironmentVariables_Click(object sender, EventArgs e)
         {
-            ZendatixMessageBoxNew.Show(
+            ScriptaMessageBoxNew.Show(
                            "Formuliernaam = " + Environment.GetEnvironmentVariable("ZendatixFormName") + "\r\n" +
                            "FormulierNameSpace = " + Environment.GetEnvironmentVariable("ZendatixFormNamespace") + "\r\n" +
                            "Buttonname = " + Environment.GetEnvironmentVariable("ZendatixButtonName"), "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
@@ -1676,12 +1676,12 @@ namespace BelvoBex
 
         private static void TsmInstellingenStam_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexInstellingenStamSelect(), "Stam");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexInstellingenStamSelect(), "Stam");
         }
 
         private static void tsmProjectTypes_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new BelvoBex.FrmBelvoBexProjectTypeSelect(), "Projecttypes");
+            clMisaUtil.FormulierOpTabblad(new BelvoBex.FrmBelvoBexProjectTypeSelect(), "Projecttypes");
         }
 
         /// <summary>
@@ -1690,12 +1690,12 @@ namespace BelvoBex
         /// </summary>
         private static async void MaakMenuRapportage(MenuStrip msAlgemeen)
         {
-            if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidCategorie("RAP", Program.Gebruiker))
+            if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidCategorie("RAP", Program.Gebruiker))
             {
                 ToolStripMenuItem tsmRapporten = new ToolStripMenuItem("&Rapporten");
                 msAlgemeen.Items.Add(tsmRapporten);
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("AVVERK", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("AVVERK", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmAvVerkoopFacturen = new ToolStripMenuItem("AV Verkoopfacturen");
                     tsmAvVerkoopFacturen.ToolTipText = "Overzicht facturen per project vanuit AccountView verzonden";
@@ -1703,7 +1703,7 @@ namespace BelvoBex
                     tsmAvVerkoopFacturen.Click += new EventHandler(TsmAvVerkoopFacturen_Click);
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("RAPDASH", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("RAPDASH", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmRapportDashboard = new ToolStripMenuItem("Dashboard");
                     tsmRapportDashboard.ToolTipText = "Samenvattend overzicht kerncijfers";
@@ -1711,7 +1711,7 @@ namespace BelvoBex
                     tsmRapportDashboard.Click += new EventHandler(TsmRapportDashboard_Click);
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("RAPCALC", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("RAPCALC", Program.Gebruiker))
             {
                 ToolStripMenuItem tsmNacalculatieProjecten = new ToolStripMenuItem("Nacalculatie projecten");
                 tsmNacalculatieProjecten.ToolTipText = "Overzichten uren en kosten projecten";
@@ -1721,19 +1721,19 @@ namespace BelvoBex
                 
                 // The Medewerker submenu opens when any of its report rights is present. RAPVER is
                 // listed twice; that does not change the outcome.
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("RAPVER", Program.Gebruiker)
-                    || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("RAPKM", Program.Gebruiker) 
-                    || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("RAPUREN", Program.Gebruiker)
-                    || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("RAPDBT", Program.Gebruiker) 
-                    || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("RAPOMZET", Program.Gebruiker) 
-                    || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("RAPVER", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("RAPVER", Program.Gebruiker)
+                    || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("RAPKM", Program.Gebruiker) 
+                    || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("RAPUREN", Program.Gebruiker)
+                    || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("RAPDBT", Program.Gebruiker) 
+                    || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("RAPOMZET", Program.Gebruiker) 
+                    || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("RAPVER", Program.Gebruiker))
                 {
                     // menu medewerker
                     ToolStripMenuItem tsmMedewerkerRapporten = new ToolStripMenuItem("Medewerker");
                     tsmMedewerkerRapporten.ToolTipText = "Medewerker rapporten zoals uursoort (verlof), ingevoerde uren";
                     tsmRapporten.DropDownItems.Add(tsmMedewerkerRapporten);
 
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("RAPVER", Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("RAPVER", Program.Gebruiker))
                     {
                         ToolStripMenuItem tsmMedewerkerVerlofOverzicht = new ToolStripMenuItem("Uursoort overzicht");
                         tsmMedewerkerVerlofOverzicht.ToolTipText = "Rapportage ingevoerde uren op uursoort";
@@ -1741,7 +1741,7 @@ namespace BelvoBex
                         tsmMedewerkerVerlofOverzicht.Click += new EventHandler(tsmRapportageVerlof_Click);
                     }
 
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("RAPUREN", Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("RAPUREN", Program.Gebruiker))
                     {
                         ToolStripMenuItem tsmMedewerkerUrenOverzicht = new ToolStripMenuItem("Ingevoerde uren");
                         tsmMedewerkerUrenOverzicht.ToolTipText = "Ingevoerde uren van een medewerker per project per maand";
@@ -1749,7 +1749,7 @@ namespace BelvoBex
                         tsmMedewerkerUrenOverzicht.Click += new EventHandler(TsmRapportageUren_Click);
                     }
 
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("RAPKM", Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("RAPKM", Program.Gebruiker))
                     {
                         ToolStripMenuItem tsmMedewerkerKilometers = new ToolStripMenuItem("Kilometers");
                         tsmMedewerkerKilometers.ToolTipText = "Rapportage ingevoerde kilometers";
@@ -1757,7 +1757,7 @@ namespace BelvoBex
                         tsmMedewerkerKilometers.Click += new EventHandler(tsmRapportageKM_Click);
                     }
 
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("RAPOMZET", Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("RAPOMZET", Program.Gebruiker))
                     {
                         ToolStripMenuItem tsmMedewerkerOmzetOverzicht = new ToolStripMenuItem("Analyse Omzet");
                         tsmMedewerkerOmzetOverzicht.ToolTipText = "Omzet uren en gefactureerd per medewerker";
@@ -1765,7 +1765,7 @@ namespace BelvoBex
                         tsmMedewerkerOmzetOverzicht.Click += new EventHandler(tsmRapportageOmzet_Click);
                     }
 
-                    if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("RAPDBT", Program.Gebruiker))
+                    if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("RAPDBT", Program.Gebruiker))
                     {
                         ToolStripMenuItem tsmMedewerkerAnalyseDBT = new ToolStripMenuItem("Analyse DBT");
                         tsmMedewerkerAnalyseDBT.ToolTipText = "Rapportage verhouding DBT/NDT";
@@ -1775,7 +1775,7 @@ namespace BelvoBex
                 }
 
                 // Project Activiteiten and Handmatig factureren share RAPHAND.
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("RAPHAND", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("RAPHAND", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmRapProjectstatus = new ToolStripMenuItem("Project Activiteiten");
                     tsmRapProjectstatus.ToolTipText = "Afdrukken rapport inzake Project Activiteiten";
@@ -1783,7 +1783,7 @@ namespace BelvoBex
                     tsmRapProjectstatus.Click += new EventHandler(TsmRapProjectStatus_Click);
                 }
                 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("RAPHAND", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("RAPHAND", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmHandmatigGefactureerd = new ToolStripMenuItem("Handmatig factureren");
                     tsmHandmatigGefactureerd.ToolTipText = "Overzicht handmatig te factureren uren";
@@ -1791,7 +1791,7 @@ namespace BelvoBex
                     tsmHandmatigGefactureerd.Click += new EventHandler(tsmHandmatigGefactureerd_Click);
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("RAPEXC", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("RAPEXC", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmExportExcel = new ToolStripMenuItem("Export Excel");
                     tsmExportExcel.ToolTipText = "Exporteer voorgedefinieerde queries naar Excel";
@@ -1799,7 +1799,7 @@ namespace BelvoBex
                     tsmExportExcel.Click += new EventHandler(TsmExportExcel_Click);
                 }
                 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("RAPSECR", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("RAPSECR", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmSecretariaten = new ToolStripMenuItem("Secretariaten");
                     tsmSecretariaten.ToolTipText = "Urenoverzichten secretariaten";
@@ -1814,35 +1814,35 @@ namespace BelvoBex
 
         private static void TsmAvVerkoopFacturen_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new BelvoBex.Rapporten.FrmBelvoBexRptAVFacturen(), "Verkoop facturen");
+            clMisaUtil.FormulierOpTabblad(new BelvoBex.Rapporten.FrmBelvoBexRptAVFacturen(), "Verkoop facturen");
         }
 
         private static void TsmRapProjectStatus_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new BelvoBex.Rapporten.FrmBelvoBexReportProjectStatus(), "Rapport ProjectStatus");
+            clMisaUtil.FormulierOpTabblad(new BelvoBex.Rapporten.FrmBelvoBexReportProjectStatus(), "Rapport ProjectStatus");
 
         }
 
         private static void TsmRapportDashboard_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexOpstartSamenvatting(), "Dashboard");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexOpstartSamenvatting(), "Dashboard");
         }
 
         private static void TsmSecretariaten_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexSecretariatenSelect(), "Secretariaten");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexSecretariatenSelect(), "Secretariaten");
         }
 
         private static void TsmRapportageDBT_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new BelvoBex.Rapporten.FrmBelvoBexReportMedewerkerDBTAnalyse(), "RapportDBT");
+            clMisaUtil.FormulierOpTabblad(new BelvoBex.Rapporten.FrmBelvoBexReportMedewerkerDBTAnalyse(), "RapportDBT");
         }
 
         private static void TsmExportExcel_Click(object sender, EventArgs e)
         {
             // The Excel export form gets the MySQL connection string directly, with empty values
             // for its other two arguments.
-            clDrameviaUtil.FormulierOpTabblad(new ZendatixUtil.FrmExportExcel(Program.ConnectStringMySQL, "", ""), "Export Excel");
+            clMisaUtil.FormulierOpTabblad(new ScriptaUtil.FrmExportExcel(Program.ConnectStringMySQL, "", ""), "Export Excel");
         }
 
         private static void TsmRapportageUrenGefact_Click(object sender, EventArgs e)
@@ -1853,7 +1853,7 @@ namespace BelvoBex
 
         private static void TsmRapportageUren_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new BelvoBex.Rapporten.FrmBelvoBexReportMedewerkersUren(), "Rapport Uren");
+            clMisaUtil.FormulierOpTabblad(new BelvoBex.Rapporten.FrmBelvoBexReportMedewerkersUren(), "Rapport Uren");
         }
 
         /// <summary>
@@ -1863,14 +1863,14 @@ namespace BelvoBex
         private static async Task MaakMenuAccountView(MenuStrip msAlgemeen)
         {
             // menu AccountView
-            if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidCategorie("AV", Program.Gebruiker))
+            if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidCategorie("AV", Program.Gebruiker))
             {
                 // The AccountView menu is built before it is added, so its colour and tooltip can
                 // be set from the open concept invoices.
                 ToolStripMenuItem tsmAccountView = new ToolStripMenuItem("&AccountView");
 
                 // check of er concept facturen zijn om te boeken
-                DataTable dtConceptFacturen = await clDrameviaData.dtAlgemeenAsync("Select distinct ConceptFactuurAdministratie from MA" + Program.VestigingString +
+                DataTable dtConceptFacturen = await clMisaData.dtAlgemeenAsync("Select distinct ConceptFactuurAdministratie from MA" + Program.VestigingString +
                    "ConceptFactuur where ConceptFactuurGeboekt = false and ConceptFactuurGeannuleerd = false ");
                 // With one administration, the tooltip names it and the menu turns yellow. With
                 // none, the tooltip stays empty and the colour stays the default.
@@ -1896,7 +1896,7 @@ namespace BelvoBex
 
                 
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("AVSYNC2015", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("AVSYNC2015", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmAVSync2015 = new ToolStripMenuItem("AccountView synchroniseren 2015");
                     tsmAVSync2015.ToolTipText = "In één keer alles synchroniseren met AccountView";
@@ -1908,7 +1908,7 @@ namespace BelvoBex
                 // therefore end up below items added later in this method.
                 MaakMenuInkoopFacturen(tsmAccountView);
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("AVADM", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("AVADM", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmAVAdministraties = new ToolStripMenuItem("Administraties");
                     tsmAVAdministraties.ToolTipText = "Overzicht van administraties, aanmaken nieuwe administraties";
@@ -1916,7 +1916,7 @@ namespace BelvoBex
                     tsmAVAdministraties.Click += new EventHandler(tsmAVAdministraties_Click);
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("AVLIC", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("AVLIC", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmAVLicentieNaam = new ToolStripMenuItem("Licentienaam");
                     tsmAVLicentieNaam.ToolTipText = "Toon de naam en versie van de gekoppelde AccountView instantie";
@@ -1926,7 +1926,7 @@ namespace BelvoBex
 
 
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("AV-ELFAC", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("AV-ELFAC", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmAVMetaDataDebiteuren = new ToolStripMenuItem("Gegevens debiteuren/crediteuren");
                     tsmAVMetaDataDebiteuren.ToolTipText = "Instellingen voor electronisch factureren of BTW nummer crediteur";
@@ -1944,7 +1944,7 @@ namespace BelvoBex
 
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("AV-PAYCOND", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("AV-PAYCOND", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmAVPaymentConditions = new ToolStripMenuItem("Betalingscondities");
                     tsmAVPaymentConditions.ToolTipText = "Instellen betalingscondities crediteuren";
@@ -1952,7 +1952,7 @@ namespace BelvoBex
                     tsmAVPaymentConditions.Click += new EventHandler(TsmAVPaymentConditions_Click);
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("AVUTIL", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("AVUTIL", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmAVUtilities = new ToolStripMenuItem("Utilities");
                     tsmAVUtilities.ToolTipText = "Algemene AccountView utilities";
@@ -1991,7 +1991,7 @@ namespace BelvoBex
 
 
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("AVJAAR", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("AVJAAR", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmAVJaarovergang = new ToolStripMenuItem("Jaarafsluiting");
                     tsmAVJaarovergang.ToolTipText = "Utilities voor de jaarafsluiting AccountView";
@@ -2014,7 +2014,7 @@ namespace BelvoBex
                     tsmAVProjectenConceptFacturen_Copy.Click += new EventHandler(TsmAVProjectenConceptFacturen_Click);
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("AVFENE19", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("AVFENE19", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmAVDalnotra19 = new ToolStripMenuItem("Dordavan 2019");
                     tsmAVDalnotra19.ToolTipText = "Functionaliteit voor conversie Dordavan administratie";
@@ -2028,56 +2028,56 @@ namespace BelvoBex
 
         private static void TsmAVTegenboeken_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new ZendatixAV2018.FrmAV2018Tegenboeken(), "Tegenboeken");
+            clMisaUtil.FormulierOpTabblad(new ScriptaAV2018.FrmAV2018Tegenboeken(), "Tegenboeken");
         }
 
         private static void TsmAVCopyContactsEdit_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new ZendatixAV2018.FrmAVCopyContactsEdit(), "Copy Contacts");
+            clMisaUtil.FormulierOpTabblad(new ScriptaAV2018.FrmAVCopyContactsEdit(), "Copy Contacts");
         }
 
         private static void TsmAVAutomatischBetalen_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new ZendatixAV2018.FrmAVAutomatischBetalen(), "AV Aut Bet");
+            clMisaUtil.FormulierOpTabblad(new ScriptaAV2018.FrmAVAutomatischBetalen(), "AV Aut Bet");
         }
 
         private static void TsmAVCopyContacts_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new ZendatixAV2018.FrmAVCopyContacts(), "Deb/Cred");
+            clMisaUtil.FormulierOpTabblad(new ScriptaAV2018.FrmAVCopyContacts(), "Deb/Cred");
         }
 
         private static void TsmAVTaalcode_Click(object sender, EventArgs e)
         {
             // The message is always shown; only Zendatix employees then also get the language code
             // form.
-            ZendatixMessageBoxNew.Show("Functionaliteit nog te maken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+            ScriptaMessageBoxNew.Show("Functionaliteit nog te maken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
 
-            if (Program.ZendatixMedewerker)
+            if (Program.ScriptaMedewerker)
             {
-                clDrameviaUtil.FormulierOpTabblad(new ZendatixAV2018.FrmAVWijzigTaalcode(), "AV Taalcode");
+                clMisaUtil.FormulierOpTabblad(new ScriptaAV2018.FrmAVWijzigTaalcode(), "AV Taalcode");
             }
         }
 
         private static void TsmDordavanConversie2019_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexDordavanConversie2019(), "DordavanConversie");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexDordavanConversie2019(), "DordavanConversie");
         }
 
         private static void TsmAVCrediteurenData_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new ZendatixAV.FrmAVCrediteurAanpassingen(), "Crediteuren");
+            clMisaUtil.FormulierOpTabblad(new ScriptaAV.FrmAVCrediteurAanpassingen(), "Crediteuren");
         }
 
         private static void TsmAVProjectenConceptFacturen_Click(object sender, EventArgs e)
         {
             FrmBelvoBexProjectsCopy frm = new FrmBelvoBexProjectsCopy();
             frm.pubKopieerProjectenConceptFacturen = true;
-            clDrameviaUtil.FormulierOpTabblad(frm, "CopyProjects");
+            clMisaUtil.FormulierOpTabblad(frm, "CopyProjects");
         }
 
         private static void TsmAVPaymentConditions_Click(object sender, EventArgs e)
         {
-            ZendatixAV.FrmAVPaymentCondition pc = new ZendatixAV.FrmAVPaymentCondition();
+            ScriptaAV.FrmAVPaymentCondition pc = new ScriptaAV.FrmAVPaymentCondition();
             pc.Show();
         }
 
@@ -2087,7 +2087,7 @@ namespace BelvoBex
         /// </summary>
         private static async void MaakMenuInkoopFacturen(ToolStripMenuItem tsmAccountView)
         {
-            if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("AVINKOOP", Program.Gebruiker) || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("AVINKAUTH", Program.Gebruiker))
+            if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("AVINKOOP", Program.Gebruiker) || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("AVINKAUTH", Program.Gebruiker))
             {
                 ToolStripMenuItem tsmInkoopMenu = new ToolStripMenuItem("Inkoopfacturen");
                 tsmInkoopMenu.ToolTipText = "Menu inkoopfacturen";
@@ -2103,7 +2103,7 @@ namespace BelvoBex
                 tsmInkoopMenu.DropDownItems.Add(tsmAVInkoopBoeken);
                 tsmAVInkoopBoeken.Click += new EventHandler(tsmAVInkoopFactuur_Click);
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("AVINKAUTH", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("AVINKAUTH", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmAVInkoopGoedkeuren = new ToolStripMenuItem("Goedkeuren");
                     tsmAVInkoopGoedkeuren.ToolTipText = "Goedkeuren van inkoopfacturen (standaard jaar)";
@@ -2125,7 +2125,7 @@ namespace BelvoBex
                 tsmAVInkoopOpties.DropDownItems.Add(tsmAVInkoopBoekenOpties);
                 tsmAVInkoopBoekenOpties.Click += new EventHandler(TsmAVInkoopBoekenJaarkeuze_Click);
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("AVINKAUTH", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("AVINKAUTH", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmAVInkoopGoedkeurenOpties = new ToolStripMenuItem("Goedkeuren");
                     tsmAVInkoopGoedkeurenOpties.ToolTipText = "Goedkeuren gescande inkoopfacturen (kies een jaar)";
@@ -2133,7 +2133,7 @@ namespace BelvoBex
                     tsmAVInkoopGoedkeurenOpties.Click += new EventHandler(TsmAVInkoopGoedkeurenJaarkeuze_Click);
                 }
 
-                if (Program.ZendatixMedewerker || await ZendatixUtil.clBevoegdheden.BevoegdheidGebruiker("AVINKINS", Program.Gebruiker))
+                if (Program.ScriptaMedewerker || await ScriptaUtil.clBevoegdheden.BevoegdheidGebruiker("AVINKINS", Program.Gebruiker))
                 {
                     ToolStripMenuItem tsmAVInkoopInstellingen = new ToolStripMenuItem("Instellingen");
                     // Reuses the Goedkeuren tooltip text although the submenu holds the
@@ -2156,13 +2156,13 @@ namespace BelvoBex
             // The folder to sort comes from the first branch row. An empty value reaches the form
             // unchanged.
             frmBIFSorteer.pubDirectorySorteerFacturen = Program.dtVestiging.Rows[0]["LocatieInkoopFacturenAlgemeen"].ToString();
-            clDrameviaUtil.FormulierOpTabblad(frmBIFSorteer, "Sorteer");
+            clMisaUtil.FormulierOpTabblad(frmBIFSorteer, "Sorteer");
         }
 
         private static void TsmAVInkoopAdministraties_Click(object sender, EventArgs e)
         {
             FrmBIFAdministratiesSelect frmBIFAdministratiesSelect = new FrmBIFAdministratiesSelect();
-            clDrameviaUtil.FormulierOpTabblad(frmBIFAdministratiesSelect, "Administraties");
+            clMisaUtil.FormulierOpTabblad(frmBIFAdministratiesSelect, "Administraties");
         }
 
         private static void TsmAVInkoopGoedkeurenJaarkeuze_Click(object sender, EventArgs e)
@@ -2188,7 +2188,7 @@ namespace BelvoBex
         /// </summary>
         private static bool JaarKeuze()
         {
-            string Keuze = ZendatixUtil.InputBox.Show(("Geef het jaar in 4 cijfers"), "").Text;
+            string Keuze = ScriptaUtil.InputBox.Show(("Geef het jaar in 4 cijfers"), "").Text;
             try
             {
                 // The value is assigned before the range check. A rejected year still stays in
@@ -2196,14 +2196,14 @@ namespace BelvoBex
                 GebruikStandaardJaar = Convert.ToInt32(Keuze);
                 if (GebruikStandaardJaar < 2016 || GebruikStandaardJaar > DateTime.Today.Year + 1)
                 {
-                    ZendatixMessageBoxNew.Show("Geef een geldig jaar in, bewerking afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                    ScriptaMessageBoxNew.Show("Geef een geldig jaar in, bewerking afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                     return false;
                 }
 
             }
             catch
             {
-                ZendatixMessageBoxNew.Show("Geen geldig jaartal, bewerking afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                ScriptaMessageBoxNew.Show("Geen geldig jaartal, bewerking afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 return false;
             }
 
@@ -2216,8 +2216,8 @@ namespace BelvoBex
             FrmBIFFacturenSelect frmBIFFacturenSelect = new BIFFacturen.FrmBIFFacturenSelect();
             // The search form gets the shared administrations table from clDrameviaMCB, not a fresh
             // copy from the database.
-            frmBIFFacturenSelect.pubdtAdministraties = clDrameviaMCB.pubDtAdministraties;
-            clDrameviaUtil.FormulierOpTabblad(frmBIFFacturenSelect, "Facturen");
+            frmBIFFacturenSelect.pubdtAdministraties = clMisaMCB.pubDtAdministraties;
+            clMisaUtil.FormulierOpTabblad(frmBIFFacturenSelect, "Facturen");
 
         }
 
@@ -2233,10 +2233,10 @@ namespace BelvoBex
         {
             // Starts from the administration flagged as default. A chosen year replaces this with
             // the administration of that year.
-            DataRow[] FoundRows = clDrameviaMCB.pubDtAdministraties.Select("DefaultAdministratie = true");
+            DataRow[] FoundRows = clMisaMCB.pubDtAdministraties.Select("DefaultAdministratie = true");
             if (GebruikStandaardJaar > 1)
             {
-                FoundRows = clDrameviaMCB.pubDtAdministraties.Select("Jaar = " + GebruikStandaardJaar.ToString());
+                FoundRows = clMisaMCB.pubDtAdministraties.Select("Jaar = " + GebruikStandaardJaar.ToString());
             }
             FrmBIFFacturen frmBIFFacturen = new BIFFacturen.FrmBIFFacturen();
             // With no matching administration, the form still opens, with only the approval flag
@@ -2260,12 +2260,12 @@ namespace BelvoBex
             }
 
             frmBIFFacturen.pubGoedkeurenFacturen = true;
-            clDrameviaUtil.FormulierOpTabblad(frmBIFFacturen, "Goedkeuren");
+            clMisaUtil.FormulierOpTabblad(frmBIFFacturen, "Goedkeuren");
         }
 
         private static void TsmTorroroGebeurtenissen_Click(object sender, EventArgs e)
         {
-            ZendatixMessageBoxNew.Show("Formulier Logboek gebeurtenissen is nog niet gereed, vraag Zendatix Consultancy ", "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
+            ScriptaMessageBoxNew.Show("Formulier Logboek gebeurtenissen is nog niet gereed, vraag Zendatix Consultancy ", "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
         }
 
         /// <summary>
@@ -2274,13 +2274,13 @@ namespace BelvoBex
         /// </summary>
         private static async void FrmFacturenGoedkeuren_FormClosed(object sender, FormClosedEventArgs e)
         {
-            await clDrameviaData.RunSQL("Update MA" + Program.VestigingString + "Administraties set " +
+            await clMisaData.RunSQL("Update MA" + Program.VestigingString + "Administraties set " +
                     "LocatieGescandeFacturen = '" + frmBIFFacturenZonderLocatie.pubZoekDirectory.Replace("\\","/").Replace("'", "''") + "' where AdminCode = '" + frmBIFFacturenZonderLocatie.pubAdminCode.Replace("'", "''") + "'");
         }
 
         private static void TsmAVElectronischFactureren_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new ZendatixAV.FrmAVElectronischFactureren(), "InstFact");
+            clMisaUtil.FormulierOpTabblad(new ScriptaAV.FrmAVElectronischFactureren(), "InstFact");
         }
 
         private static void tsmAVInkoopFactuur_Click(object sender, EventArgs e)
@@ -2296,13 +2296,13 @@ namespace BelvoBex
         /// </summary>
         private static void OpenInkoopFactuur()
         {
-            DataRow[] FoundRows = clDrameviaMCB.pubDtAdministraties.Select("DefaultAdministratie = true");
+            DataRow[] FoundRows = clMisaMCB.pubDtAdministraties.Select("DefaultAdministratie = true");
             if (GebruikStandaardJaar != 1)
             {
-                FoundRows = clDrameviaMCB.pubDtAdministraties.Select("Jaar = " + GebruikStandaardJaar.ToString());
+                FoundRows = clMisaMCB.pubDtAdministraties.Select("Jaar = " + GebruikStandaardJaar.ToString());
                 if (FoundRows.GetUpperBound(0) == -1)
                 {
-                    ZendatixMessageBoxNew.Show("Administratie voor jaar " + GebruikStandaardJaar.ToString() + " niet gevonden, bewerking afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                    ScriptaMessageBoxNew.Show("Administratie voor jaar " + GebruikStandaardJaar.ToString() + " niet gevonden, bewerking afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                     return;
                 }
 
@@ -2321,80 +2321,80 @@ namespace BelvoBex
                     frmBIFFacturen.FormClosed += FrmFacturenGoedkeuren_FormClosed;
                 }
             }
-            frmBIFFacturen.pubdtAdmin = clDrameviaMCB.pubDtAdministraties;
+            frmBIFFacturen.pubdtAdmin = clMisaMCB.pubDtAdministraties;
             // The booking screen is limited to invoices that are already approved.
             frmBIFFacturen.pubAlleenGoedgekeurdeFacturen = true;
-            clDrameviaUtil.FormulierOpTabblad(frmBIFFacturen, "Inkoopfactuur");
+            clMisaUtil.FormulierOpTabblad(frmBIFFacturen, "Inkoopfactuur");
         }
 
         private static async void tsmVestiging_Click(object sender, EventArgs e)
         {
             // Convert.ToInt32 throws on input that is not a whole number. Program.Vestiging
             // changes before SetProgramVariables reloads the branch data.
-            Program.Vestiging = Convert.ToInt32((ZendatixUtil.InputBox.Show("geef de nieuwe vestiging", "")).Text);
-            await clDrameviaUtil.SetProgramVariables(Program.Vestiging);
+            Program.Vestiging = Convert.ToInt32((ScriptaUtil.InputBox.Show("geef de nieuwe vestiging", "")).Text);
+            await clMisaUtil.SetProgramVariables(Program.Vestiging);
 
         }
 
         private static void tsmRapportageOmzet_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new BelvoBex.Rapporten.FrmBelvoBexReportMedewerkersOmzet(), "Omzet");
+            clMisaUtil.FormulierOpTabblad(new BelvoBex.Rapporten.FrmBelvoBexReportMedewerkersOmzet(), "Omzet");
         }
 
         private static void tsmRapportageVerlof_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new BelvoBex.Rapporten.FrmBelvoBexReportMedewerkersVerlof(), "Uursoort");
+            clMisaUtil.FormulierOpTabblad(new BelvoBex.Rapporten.FrmBelvoBexReportMedewerkersVerlof(), "Uursoort");
         }
 
         private static void tsmRapportageKM_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexReportMedewerkersKilometers(), "Kilometers");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexReportMedewerkersKilometers(), "Kilometers");
         }
 
         private static void tsmReportMedewerkersBasis_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad( new FrmBelvoBexReportMedewerkersBasis(), "Rapporten_M");
+            clMisaUtil.FormulierOpTabblad( new FrmBelvoBexReportMedewerkersBasis(), "Rapporten_M");
         }
 
         private static void tsmHandmatigGefactureerd_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new BelvoBex.Rapporten.FrmBelvoBexRptHandmatig(), "Handmatig");
+            clMisaUtil.FormulierOpTabblad(new BelvoBex.Rapporten.FrmBelvoBexRptHandmatig(), "Handmatig");
 
         }
 
         private static void tsmInstellingenPersoonlijk_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexInstellingenGebruiker(), "Instellingen");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexInstellingenGebruiker(), "Instellingen");
         }
 
         private static void tsmLogSQL_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new ZendatixUtil.ZendatixLogSQL(), "LogSQL");
+            clMisaUtil.FormulierOpTabblad(new ScriptaUtil.ScriptaLogSQL(), "LogSQL");
         }
 
         private static void tsmTestFormulier_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexTestformulier(), "Test");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexTestformulier(), "Test");
         }
 
         private static void tsmVerversStamtabellen_Click(object sender, EventArgs e)
         {
-            clDrameviaData.VerversStamtabellen();
+            clMisaData.VerversStamtabellen();
         }
 
         private static void tsmUurTarieven_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexUursoortTarieven2015Select(), "Uurtarieven");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexUursoortTarieven2015Select(), "Uurtarieven");
         }
 
         private static void tsmProjecten_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexProjectSelect(), "Projecten");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexProjectSelect(), "Projecten");
         }
 
         private static void tsmAVSync2015_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexSync2015(), "AVSync");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexSync2015(), "AVSync");
         }
 
         private static void tsmUursoortenHelp_Click(object sender, EventArgs e)
@@ -2402,7 +2402,7 @@ namespace BelvoBex
 
             FrmBelvoBexUursoortenSelect frmUurSoortSelect = new FrmBelvoBexUursoortenSelect();
             frmUurSoortSelect.pubBewerk = false;
-            clDrameviaUtil.FormulierOpTabblad(frmUurSoortSelect, "Uursoorten");
+            clMisaUtil.FormulierOpTabblad(frmUurSoortSelect, "Uursoorten");
         }
 
         private static void tsmFormuliernaam_Click(object sender, EventArgs e)
@@ -2411,92 +2411,92 @@ namespace BelvoBex
 
         private static void tsmBevoegdheidDefinitie_Click(object sender, EventArgs e)
         {
-            FrmZendatixBevoegdhedenSelect frmMACGBevoegdheid = new FrmZendatixBevoegdhedenSelect();
-            clDrameviaUtil.FormulierOpTabblad(frmMACGBevoegdheid, "Bevoegdheid_D");
+            FrmScriptaBevoegdhedenSelect frmMACGBevoegdheid = new FrmScriptaBevoegdhedenSelect();
+            clMisaUtil.FormulierOpTabblad(frmMACGBevoegdheid, "Bevoegdheid_D");
         }
 
         private static void tsmUrenConceptFacturen_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new BelvoBex.Factureren.FrmBelvoBexConceptFacturenSelect(), "Concepten");
+            clMisaUtil.FormulierOpTabblad(new BelvoBex.Factureren.FrmBelvoBexConceptFacturenSelect(), "Concepten");
         }
 
         private static void tsmUrenSamenvatten_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new BelvoBex.Factureren.FrmBelvoBexUrenSamenvatten(), "Samenvatten");
+            clMisaUtil.FormulierOpTabblad(new BelvoBex.Factureren.FrmBelvoBexUrenSamenvatten(), "Samenvatten");
         }
 
         private static void tsmFormulierAnalyseer_Click(object sender, EventArgs e)
         {
-            ZendatixUtil.ZendatixFormulierVeldenAnalyse frm = new ZendatixUtil.ZendatixFormulierVeldenAnalyse();
+            ScriptaUtil.ScriptaFormulierVeldenAnalyse frm = new ScriptaUtil.ScriptaFormulierVeldenAnalyse();
             frm.pubNaamTabelVeldenTabel = "MAccTabelVelden";
             frm.pubNaamFormulierVeldenTabel = "MAccFormulierVelden";
-            clDrameviaUtil.FormulierOpTabblad(frm, "Analyseer");
+            clMisaUtil.FormulierOpTabblad(frm, "Analyseer");
         }
 
         private static void tsmAVProjectenKopieer_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexProjectsCopy(), "Projecten_C");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexProjectsCopy(), "Projecten_C");
 
         }
 
         private static void tsmAVProjectenAfgesloten_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexProjectenAfgesloten(), "Projecten_A");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexProjectenAfgesloten(), "Projecten_A");
         }
 
         private static void tsmUrenInvoeren_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexUrenInvoerSelect(), "UrenInvoer");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexUrenInvoerSelect(), "UrenInvoer");
         }
 
         private static void tsmGenereerUurweken_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexUurwekenGenereren(), "Uurweken");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexUurwekenGenereren(), "Uurweken");
         }
 
         private static void tsmProjectenProductGroep_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexProjectsWithoutProductGroepSelect(), "Proj-Groep");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexProjectsWithoutProductGroepSelect(), "Proj-Groep");
         }
 
         private static void tsmProductGroep_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexProductGroepSelect(), "ProductGroep");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexProductGroepSelect(), "ProductGroep");
         }
 
         private static void tsmDocumentatie_Click(object sender, EventArgs e)
         {
-            ZendatixUtil.FrmDocumentatieTabellen frmDocumentatie = new FrmDocumentatieTabellen("MAccTabelVelden", Program.ConnectStringMySQL, "BelvoBex","");
-            clDrameviaUtil.FormulierOpTabblad(frmDocumentatie, "Documentatie");
+            ScriptaUtil.FrmDocumentatieTabellen frmDocumentatie = new FrmDocumentatieTabellen("MAccTabelVelden", Program.ConnectStringMySQL, "BelvoBex","");
+            clMisaUtil.FormulierOpTabblad(frmDocumentatie, "Documentatie");
 
         }
 
         private static void tsmUursoorten_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexUursoortenSelect(), "Uursoort");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexUursoortenSelect(), "Uursoort");
         }
 
         private static void tsmAdviesSoorten_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexAdviesSoortenSelect(), "Advies");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexAdviesSoortenSelect(), "Advies");
 
         }
 
         private static void tsmMedewerkers_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexEmployeeSelect(), "Medewerkers");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexEmployeeSelect(), "Medewerkers");
 
         }
 
         private static void tsmBevoedheidCategorie_Click(object sender, EventArgs e)
         {
-            FrmZendatixBevoegdheidCategorieSelect frm = new FrmZendatixBevoegdheidCategorieSelect();
-            clDrameviaUtil.FormulierOpTabblad(frm, "BevoegdCat");
+            FrmScriptaBevoegdheidCategorieSelect frm = new FrmScriptaBevoegdheidCategorieSelect();
+            clMisaUtil.FormulierOpTabblad(frm, "BevoegdCat");
         }
 
         private static void tsmGebruikers_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexGebruikersSelect(), "Gebruikers");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexGebruikersSelect(), "Gebruikers");
 
         }
 
@@ -2509,18 +2509,18 @@ namespace BelvoBex
 
         private static void tsmNacalculatieProjecten_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexCalcVer(), "Nacalculatie");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexCalcVer(), "Nacalculatie");
         }
 
         private static void tsmAVAdministraties_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexAdministratieSelect(), "Administraties");
+            clMisaUtil.FormulierOpTabblad(new FrmBelvoBexAdministratieSelect(), "Administraties");
         }
 
         private static void tsmAVLicentieNaam_Click(object sender, EventArgs e)
         {
             clBelvoBexUtil.AVInstantieer();
-            ZendatixMessageBoxNew.Show(Program.oAV.AVLicenceName(Program.AV) + ", " + Program.oAV.AVVersieNummer(), "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+            ScriptaMessageBoxNew.Show(Program.oAV.AVLicenceName(Program.AV) + ", " + Program.oAV.AVVersieNummer(), "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
         }
 
         private static void tsmDebug_Click(object sender, EventArgs e)
@@ -2528,34 +2528,34 @@ namespace BelvoBex
             // Flips the debug setting and copies it to ZendatixUtil so both libraries report the
             // same way.
             Program.ShowDebugMessages = !Program.ShowDebugMessages;
-            ZendatixUtil.Program.ShowDebugMessages = Program.ShowDebugMessages;
+            ScriptaUtil.Program.ShowDebugMessages = Program.ShowDebugMessages;
         }
 
         private static void tsmSysteemTabel_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmSysteemTabelStandaard(Program.ConnectStringMySQL, "MAccSysteemTabelStandaard", ""), "Systeemtabel");
+            clMisaUtil.FormulierOpTabblad(new FrmSysteemTabelStandaard(Program.ConnectStringMySQL, "MAccSysteemTabelStandaard", ""), "Systeemtabel");
         }
 
         private static void tsmFormulierVelden_Click(object sender, EventArgs e)
         {
-            clDrameviaUtil.FormulierOpTabblad(new ZendatixFormulierVelden(Program.ConnectStringMySQL, "MAccFormulierVelden"), "Formulier");
+            clMisaUtil.FormulierOpTabblad(new ScriptaFormulierVelden(Program.ConnectStringMySQL, "MAccFormulierVelden"), "Formulier");
         }
 
         private static void tsmVestigingen_Click(object sender, EventArgs e)
         {
-            ZendatixUtil.FrmVestigingSelect frmVestigingSelect = new FrmVestigingSelect(Program.ConnectStringMySQL, "MAccVestigingen","", "FrmBelvoBexVestigingMaint");
+            ScriptaUtil.FrmVestigingSelect frmVestigingSelect = new FrmVestigingSelect(Program.ConnectStringMySQL, "MAccVestigingen","", "FrmBelvoBexVestigingMaint");
             frmVestigingSelect.ShowDialog();
             // -1 means no branch was chosen in the dialog, so no maintenance tab opens.
             if (frmVestigingSelect.pubVestiging > -1)
             {
-                clDrameviaUtil.FormulierOpTabblad(new FrmBelvoBexVestigingMaint() {pubVestigingNummer = frmVestigingSelect.pubVestiging}, "Vestiging");
+                clMisaUtil.FormulierOpTabblad(new FrmBelvoBexVestigingMaint() {pubVestigingNummer = frmVestigingSelect.pubVestiging}, "Vestiging");
             }
         }
 
         private static async void tsmTarieven_Click(object sender, EventArgs e)
         {
-            await clDrameviaData.RunSQL("Alter table Tim_Rate drop column Valid_From;");
-            await clDrameviaData.RunSQL("Alter table Tim_Rate drop column Valid_To;");
+            await clMisaData.RunSQL("Alter table Tim_Rate drop column Valid_From;");
+            await clMisaData.RunSQL("Alter table Tim_Rate drop column Valid_To;");
         }
 
         private static void tsmAfsluiten_Click(object sender, EventArgs e)

@@ -12,7 +12,7 @@ namespace BelvoBex
         {
             if (Server == 1)
             {
-                return "server=203.0.113.10;port=3306;uid=<db-user>;pwd=<db-password>;database=admin_belvobex;CharSet=utf8";
+                return System.Configuration.ConfigurationManager.ConnectionStrings["BelvoBex"]?.ConnectionString ?? "server=203.0.113.10;port=3306;uid=<db-user>;pwd=<db-password>;database=admin_belvobex;CharSet=utf8";
             }
             if (Server == 2)
             {

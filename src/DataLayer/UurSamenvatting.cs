@@ -547,7 +547,7 @@ namespace BelvoBex.DataLayer
 		{
 			if (pubUurSamenvattingNummer == 0)
 			{
-				pubUurSamenvattingNummer = await clDrameviaUtil.HaalSysteemTabelIntOpNaam("UurSamenvattingNummer");
+				pubUurSamenvattingNummer = await clMisaUtil.HaalSysteemTabelIntOpNaam("UurSamenvattingNummer");
 				pubUurGebruiker = Program.Gebruiker;
 				pubUurComputer = System.Environment.MachineName;
 				pubUurDatum = System.DateTime.Now;

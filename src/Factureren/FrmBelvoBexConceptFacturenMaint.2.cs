@@ -10,10 +10,8 @@ using MisaRelatieBeheer;
 
 using ScriptaUtil;
 using Edneeis.Controls;
-using BIFFactureren;
-using BelvoBex.Aanmaningen;
+using BIFFacturen;
 
-using Scripta.Catalogus;
 
 namespace BelvoBex.Factureren
 {
@@ -522,7 +520,7 @@ namespace BelvoBex.Factureren
                     // UurFactureren.
                     UurAantal = UurAantal + System.Convert.ToDouble(dgvUren.Rows[rij].Cells["UurAantal"].Value);
                 }
-                clMisaUtil.UpdateUurSamenvatting(pubUursamenvattingNummer, tbProjectCode.Text, System.Convert.ToInt32(dgvUren.Rows[0].Cells["UurJaar"].Value), System.Convert.ToInt32(dgvUren.Rows[0].Cells["UurPeriode"].Value), KMAantal, UurAantal, 0, 0, 0, true);
+                clMisaUtil.UpdateUurSamenvatting(pubUursamenvattingNummer, tbProjectCode.Text, System.Convert.ToInt32(dgvUren.Rows[0].Cells["UurJaar"].Value), System.Convert.ToInt32(dgvUren.Rows[0].Cells["UurPeriode"].Value), KMAantal, UurAantal, 0, 0, 0, true, false);
             }
             // The form closes whether or not the user confirmed.
             Close();

@@ -36,7 +36,7 @@ namespace BelvoBex.Factureren
             string ArtCode = "";
             if (Program.pubDtProductGroep.Columns.Count == 0)
             {
-                Program.pubDtProductGroep = await clDrameviaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "ProductGroep order by ProductGroepNummer");
+                Program.pubDtProductGroep = await clMisaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "ProductGroep order by ProductGroepNummer");
             }
             string SqlString = " ProductGroepNummer = " + pubProductGroepNummer;
             if (pubProductGroepNummer == "")
@@ -56,11 +56,11 @@ namespace BelvoBex.Factureren
 
             DateTime Stopwatch1 = DateTime.Now;
             List<int> SysteemTabelWaardes = new List<int>();
-            SysteemTabelWaardes.Add(await clDrameviaUtil.HaalSysteemTabelIntOpNaam("ConceptFactuurVolgnummer"));
+            SysteemTabelWaardes.Add(await clMisaUtil.HaalSysteemTabelIntOpNaam("ConceptFactuurVolgnummer"));
 
             for (int i = 0; i < dgvConceptFactuur.Rows.Count; i++)
             {
-                SysteemTabelWaardes.Add(await clDrameviaUtil.HaalSysteemTabelIntOpNaam("ConceptFactuurRegelNummer"));
+                SysteemTabelWaardes.Add(await clMisaUtil.HaalSysteemTabelIntOpNaam("ConceptFactuurRegelNummer"));
             }
 
             DateTime Stopwatch2 = DateTime.Now;
@@ -71,7 +71,7 @@ namespace BelvoBex.Factureren
             {
                 Bedrag = Bedrag + Convert.ToDouble(dgvConceptFactuur.Rows[i].Cells["Prijs"].Value) * Convert.ToDouble(dgvConceptFactuur.Rows[i].Cells["Aantal"].Value);
                 int RegelNummer = SysteemTabelWaardes[i + 1];
-                clAsync.FireAndForget(clDrameviaData.RunSQL("Insert into MA"
+                clAsync.FireAndForget(clMisaData.RunSQL("Insert into MA"
                 + Program.VestigingString + "ConceptFactuurRegels ( " +
                 "ConceptFactuurRegelArt_Amt" +
                 ",ConceptFactuurRegelArt_Code" +
@@ -102,7 +102,7 @@ namespace BelvoBex.Factureren
             }
 
             // regel toevoegen aan hoofdtabel ConceptFactuur
-            _ = clDrameviaData.RunSQL("Insert into MA" + Program.VestigingString + "ConceptFactuur ( " +
+            _ = clMisaData.RunSQL("Insert into MA" + Program.VestigingString + "ConceptFactuur ( " +
                 "ConceptFactuurComputer" +
                 ",ConceptFactuurDatum" +
                 ",ConceptFactuurPeriode" +
@@ -136,10 +136,10 @@ namespace BelvoBex.Factureren
                 "', '" + tbFactuurTekst.Text.Replace("'", "`") +
                 "' )");
 
-            clDrameviaData.RunSQL("Update MA" + Program.VestigingString + "Uren set UurGefactureerd = true where ((UurPeriode <= " + pubPeriode.ToString() + " and UurJaar = " + pubJaar.ToString() + ") or UurJaar < " + pubJaar.ToString() + ") and UurGefactureerd = false and UurAfgeboekt = false and UurProject = '" + tbProjectCode.Text + "'");
+            clMisaData.RunSQL("Update MA" + Program.VestigingString + "Uren set UurGefactureerd = true where ((UurPeriode <= " + pubPeriode.ToString() + " and UurJaar = " + pubJaar.ToString() + ") or UurJaar < " + pubJaar.ToString() + ") and UurGefactureerd = false and UurAfgeboekt = false and UurProject = '" + tbProjectCode.Text + "'");
 
             DateTime Stopwatch3a = DateTime.Now;
-            clDrameviaUtil.UpdateUurSamenvatting(pubUursamenvattingNummer, tbProjectCode.Text, pubJaar, pubPeriode, AantalKM, AantalUren, BedragKM, BedragUren, 0, false, true);
+            clMisaUtil.UpdateUurSamenvatting(pubUursamenvattingNummer, tbProjectCode.Text, pubJaar, pubPeriode, AantalKM, AantalUren, BedragKM, BedragUren, 0, false, true);
             if (pubSelectScherm != null) 
             {
                 await pubSelectScherm.VerversDGV();
@@ -246,7 +246,7 @@ namespace BelvoBex.Factureren
             int Periode = DateTime.Today.Month- 1;
             try { Periode = Convert.ToInt32(InputBox.Show("Voor welke periode moet dit project samengevat worden?", "Periode", Periode.ToString()).Text); } catch { }
 
-            await clDrameviaUtil.SamenvattenUren(mcbAdministratie.SelectedValue.ToString(), Convert.ToInt32(mcbAdministratie.GetSelectedColumn("Jaar")), Periode, tbProjectCode.Text, true, true);
+            await clMisaUtil.SamenvattenUren(mcbAdministratie.SelectedValue.ToString(), Convert.ToInt32(mcbAdministratie.GetSelectedColumn("Jaar")), Periode, tbProjectCode.Text, true, true);
             VulDGVUren();
 
         }
@@ -276,7 +276,7 @@ namespace BelvoBex.Factureren
 
             for (int i = Periode; i <= PeriodeTot; i++)
             {
-                await clDrameviaUtil.SamenvattenUren(mcbAdministratie.SelectedValue.ToString(), Convert.ToInt32(mcbAdministratie.GetSelectedColumn("Jaar")), i, tbProjectCode.Text, true);
+                await clMisaUtil.SamenvattenUren(mcbAdministratie.SelectedValue.ToString(), Convert.ToInt32(mcbAdministratie.GetSelectedColumn("Jaar")), i, tbProjectCode.Text, true);
             }
             VulDGVUren();
             ScriptaMessageBoxNew.Show("Project " + tbProjectCode.Text + " opnieuw samengevat van periode: " + Periode.ToString() + " tot en met: " + PeriodeTot.ToString());
@@ -312,7 +312,7 @@ namespace BelvoBex.Factureren
                         {
                             int Periode;
                             Periode = DateTime.Today.AddMonths(-1).Month;
-                            dtUurSamenvattingen = await clDrameviaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "UrenSamenvattingen where UrenSamenvattingAdministratie = '" + mcbAdministratie.SelectedValue.ToString() + "'  and UrenSamenvattingPeriode = " + Periode.ToString() + " and UrenProjectSelectie = '' order by UrenSamenvattingenNummer DESC");
+                            dtUurSamenvattingen = await clMisaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "UrenSamenvattingen where UrenSamenvattingAdministratie = '" + mcbAdministratie.SelectedValue.ToString() + "'  and UrenSamenvattingPeriode = " + Periode.ToString() + " and UrenProjectSelectie = '' order by UrenSamenvattingenNummer DESC");
                         }
                         if (dtUurSamenvattingen.Rows.Count > 0)
                         {
@@ -338,7 +338,7 @@ namespace BelvoBex.Factureren
                     ScriptaMessageBoxNew.Show("Regels waarbij de update instructie gegeven is worden niet meer bijgewerkt in tarief bij samenvatten");
                     Program.DatabaseMededelingGegeven = true;
                 }
-                await clDrameviaData.RunSQL("Update MA" + Program.VestigingString + "Uren set UurTarief = " + Convert.ToDouble(dgvDetails.Rows[e.RowIndex].Cells["UurTarief"].Value).ToString("n2", System.Globalization.CultureInfo.InvariantCulture) + ", UurTariefKM = " + Convert.ToDouble(dgvDetails.Rows[e.RowIndex].Cells["UurTariefKM"].Value).ToString("n2", System.Globalization.CultureInfo.InvariantCulture) + ", UurSoortCode = '" + dgvDetails.Rows[e.RowIndex].Cells["UurSoortCode"].Value?.ToString().Replace("'", "`") + "', FixeerTarief = true Where UurNummer = " + dgvDetails.Rows[e.RowIndex].Cells["UurNummer"].Value.ToString());
+                await clMisaData.RunSQL("Update MA" + Program.VestigingString + "Uren set UurTarief = " + Convert.ToDouble(dgvDetails.Rows[e.RowIndex].Cells["UurTarief"].Value).ToString("n2", System.Globalization.CultureInfo.InvariantCulture) + ", UurTariefKM = " + Convert.ToDouble(dgvDetails.Rows[e.RowIndex].Cells["UurTariefKM"].Value).ToString("n2", System.Globalization.CultureInfo.InvariantCulture) + ", UurSoortCode = '" + dgvDetails.Rows[e.RowIndex].Cells["UurSoortCode"].Value?.ToString().Replace("'", "`") + "', FixeerTarief = true Where UurNummer = " + dgvDetails.Rows[e.RowIndex].Cells["UurNummer"].Value.ToString());
             }
             if (KolomNaam == "knOpties")
             {
@@ -382,7 +382,7 @@ namespace BelvoBex.Factureren
         {
             int UrenNummer = Convert.ToInt32(dgvDetails.Rows[RegelNummerDetail].Cells["UurNummer"].Value);
             
-            await clDrameviaData.RunSQL("update MA" + Program.VestigingString + "Uren set UurRegelVerborgen = !UurRegelVerborgen where UurNummer = " + UrenNummer);
+            await clMisaData.RunSQL("update MA" + Program.VestigingString + "Uren set UurRegelVerborgen = !UurRegelVerborgen where UurNummer = " + UrenNummer);
             vulDGVDetails(false, "", -1);
         }
 

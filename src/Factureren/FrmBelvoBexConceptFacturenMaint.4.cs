@@ -12,7 +12,6 @@ using BIFFacturen;
 using Edneeis.Controls;
 using ScriptaUtil;
 using BelvoBex;
-using BelvoBex.FactuurMaint;
 
 namespace BelvoBex.Factureren
 {
@@ -517,15 +516,6 @@ namespace BelvoBex.Factureren
         private void knVerversUurDetails_Click(object sender, EventArgs e)
         {
             vulDGVDetails(false, "", -1);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
     }

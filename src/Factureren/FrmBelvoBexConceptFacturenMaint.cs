@@ -5,9 +5,8 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Diagnostics;
-using System.Deployment.Application;
 
-using ZendatixUtil;
+using ScriptaUtil;
 using Edneeis.Controls;
 
 namespace BelvoBex.Factureren
@@ -53,15 +52,14 @@ namespace BelvoBex.Factureren
         int RegelNummerConceptFacturen = -1;
         int RegelNummerGemarkeerdConceptFacturen = -1;
 
-        private System.ComponentModel.IContainer components;
-        private ZendatixDataGridView dgvUren;
-        private ZendatixLabel zendatixLabel2;
-        private ZendatixTextBox tbProjectCode;
-        private ZendatixTextBox tbProj_Desc;
-        private ZendatixLabel zendatixLabel3;
-        private ZendatixTextBox tbAdministratie;
-        private ZendatixButton knFactuurOpties;
-        private ZendatixLabel zendatixLabel5;
+        private ScriptaDataGridView dgvUren;
+        private ScriptaLabel scriptaLabel2;
+        private ScriptaTextBox tbProjectCode;
+        private ScriptaTextBox tbProj_Desc;
+        private ScriptaLabel scriptaLabel3;
+        private ScriptaTextBox tbAdministratie;
+        private ScriptaButton knFactuurOpties;
+        private ScriptaLabel scriptaLabel5;
         private TabControl tcFactuur;
         private TabPage tpFactuur;
         private TabPage tpConcept;
@@ -69,60 +67,53 @@ namespace BelvoBex.Factureren
         private TabControl tcUren;
         private TabPage tpDetail;
         private TabPage tpUursoort;
-        private ZendatixDataGridView dgvDetails;
-        private ZendatixDataGridView dgvMaand;
+        private ScriptaDataGridView dgvDetails;
+        private ScriptaDataGridView dgvMaand;
         private TabPage tpMaand;
-        private ZendatixDataGridView dgvProject;
+        private ScriptaDataGridView dgvProject;
         private TabControl tcTeksten;
         private TabPage tpAfsluiting;
         private TabPage tpInleiding;
-        private ZendatixTextBox tbFactuurTekst;
-        private ZendatixTextBox tbComment2;
-        private ZendatixTextBox tbProjectAantekening;
+        private ScriptaTextBox tbFactuurTekst;
+        private ScriptaTextBox tbComment2;
+        private ScriptaTextBox tbProjectAantekening;
         private TabPage tpAVFactuur;
-        private ZendatixDataGridView dgvAVFactuur;
-        private ZendatixTextBox tbProjectNummer;
-        private ZendatixLabel zendatixLabel4;
-        private ZendatixTextBox tbLaatsteControleDatum;
-        private ZendatixButton knControleDatumKalender;
+        private ScriptaDataGridView dgvAVFactuur;
+        private ScriptaTextBox tbProjectNummer;
+        private ScriptaLabel scriptaLabel4;
+        private ScriptaTextBox tbLaatsteControleDatum;
+        private ScriptaButton knControleDatumKalender;
         private TabPage tpTotaal;
-        private ZendatixDataGridView dgvTotaal;
-        private ZendatixButton knNieuw;
-        private ZendatixButton knGecontroleerd;
-        private ZendatixButton knTermijn;
-        private ZendatixDataGridView dgvConceptFactuur;
-        private ZendatixButton knZetKlaar;
-        private ZendatixLabel zendatixLabel1;
-        private ZendatixDataGridView dgvFacturen;
-        private ZendatixDataGridView dgvInkoopFacturen;
-        private ZendatixButton knAlleInkoopFacturen;
+        private ScriptaDataGridView dgvTotaal;
+        private ScriptaButton knNieuw;
+        private ScriptaButton knGecontroleerd;
+        private ScriptaButton knTermijn;
+        private ScriptaDataGridView dgvConceptFactuur;
+        private ScriptaButton knZetKlaar;
+        private ScriptaLabel scriptaLabel1;
+        private ScriptaDataGridView dgvFacturen;
+        private ScriptaDataGridView dgvInkoopFacturen;
+        private ScriptaButton knAlleInkoopFacturen;
         private TabPage tbMedewerker;
-        private ZendatixDataGridView dgvMedewerker;
-        private ZendatixButton knUrenDetail;
-        private ZendatixButton knOptiesFactuur;
-        private ZendatixTabControl tcProjectAantekening;
+        private ScriptaDataGridView dgvMedewerker;
+        private ScriptaButton knUrenDetail;
+        private ScriptaButton knOptiesFactuur;
+        private ScriptaTabControl tcProjectAantekening;
         private TabPage tbAantekening;
         private TabPage tpHistorie;
-        private ZendatixDataGridView dgvProjectAantekeningHistorie;
+        private ScriptaDataGridView dgvProjectAantekeningHistorie;
         private TabPage tabPage1;
-        private ZendatixDataGridView dgvFactuurAantekeningen;
-        private ZendatixButton knNieuwFactuurAantekening;
-        private ZendatixCheckBox cbFactuurAantekeningActief;
-        private ZendatixButton knMeerdereRegels;
-        private ZendatixButton knEditAfsluiting;
-        private ZendatixButton knSaveAfsluiting;
-        private ZendatixButton knVerversUurDetails;
+        private ScriptaDataGridView dgvFactuurAantekeningen;
+        private ScriptaButton knNieuwFactuurAantekening;
+        private ScriptaCheckBox cbFactuurAantekeningActief;
+        private ScriptaButton knMeerdereRegels;
+        private ScriptaButton knEditAfsluiting;
+        private ScriptaButton knSaveAfsluiting;
+        private ScriptaButton knVerversUurDetails;
        
         public FrmBelvoBexConceptFacturenMaint()
         {
             InitializeComponent();
-        }
-
-        private static string SqlTekst(string waarde)
-        {
-            // Doubles every single quote so a value can sit inside a quoted SQL literal. A null
-            // value becomes an empty string, so callers never get null back.
-            return (waarde ?? string.Empty).Replace("'", "''");
         }
 
         protected override async Task Bewaar()
@@ -143,7 +134,7 @@ namespace BelvoBex.Factureren
             // different name and is therefore disabled, which is why ZendatixDataGridView is listed
             // on its own. Grids, tab pages, buttons and scrollbars stay enabled so a user without
             // rights can still browse and close the screen.
-            if (test != "System.Windows.Forms.TabPage" && test != "System.Windows.Forms.TabControl" && test != "System.Windows.Forms.ControlBox" && test != "ZendatixUtil.ZendatixDataGridView" && test != "System.Windows.Forms.Button"
+            if (test != "System.Windows.Forms.TabPage" && test != "System.Windows.Forms.TabControl" && test != "System.Windows.Forms.ControlBox" && test != "ScriptaUtil.ScriptaDataGridView" && test != "System.Windows.Forms.Button"
                 && test != "System.Windows.Forms.HScrollBar" && test != "System.Windows.Forms.VScrollBar")
             {
                 con.Enabled = false;
@@ -153,7 +144,7 @@ namespace BelvoBex.Factureren
         private async void FrmBelvoBexConceptFacturenMaint_Load(object sender, EventArgs e)
         {
             // beveiliging
-            Boolean heeftBevoegdheid = Program.ZendatixMedewerker;
+            Boolean heeftBevoegdheid = Program.ScriptaMedewerker;
             // Zendatix staff always pass. Everyone else needs FACTCONC for full access.
             if (!heeftBevoegdheid)
             {
@@ -174,9 +165,9 @@ namespace BelvoBex.Factureren
                 // re-enabled and highlighted so the form can still be left.
                 DisableControls(this);
                 Enabled = true;
-                knZendatixSluit.Enabled = true;
+                knScriptaSluit.Enabled = true;
                 this.BringToFront();
-                knZendatixSluit.BackColor = System.Drawing.Color.LightGray;
+                knScriptaSluit.BackColor = System.Drawing.Color.LightGray;
             }
             // einde beveiliging
 
@@ -186,7 +177,7 @@ namespace BelvoBex.Factureren
             // still runs with whatever the public fields hold.
             if (pubProjectNummer == -1)
             {
-                ZendatixMessageBoxNew.Show("pubProjectNummer = -1, waarschuw Zendatix Consultancy", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "FrmBelvoBexConceptFacturenMaint");
+                ScriptaMessageBoxNew.Show("pubProjectNummer = -1, waarschuw Zendatix Consultancy", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "FrmBelvoBexConceptFacturenMaint");
             }
             else
             {
@@ -194,10 +185,10 @@ namespace BelvoBex.Factureren
             }
             if (pubProjectCode == "")
             {
-                ZendatixMessageBoxNew.Show("pubProjectCode is leeg, waarschuw Zendatix Consultancy", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "FrmBelvoBexConceptFacturenMaint");
+                ScriptaMessageBoxNew.Show("pubProjectCode is leeg, waarschuw Zendatix Consultancy", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "FrmBelvoBexConceptFacturenMaint");
             }
 
-            await clDrameviaMCB.mcbAdministratiesCreate(this, tbAdministratie, ttZendatix, "mcbAdministraties", false, -1);
+            await clMisaMCB.mcbAdministratiesCreate(this, tbAdministratie, ttScripta, "mcbAdministraties", false, -1);
             mcbAdministratie = (MultiColumnComboBox)Controls["mcbAdministraties"];
             // The value is set before the handler is attached, so this first assignment does not
             // run McbAdministratie_SelectedIndexChanged or reload the details.
@@ -210,7 +201,7 @@ namespace BelvoBex.Factureren
             // The query sorts on Adm_Code descending, so when a project code exists in more than
             // one administration, the row with the highest Adm_Code supplies the texts. At least
             // one project row must exist, because Rows[0] is read without a check.
-            DataTable dtTeksten = await clDrameviaData.dtAlgemeenAsync("Select FactuurTekst, ProjectAantekening from MA" + Program.VestigingString + "Projects where Proj_Code = '" + SqlTekst(tbProjectCode.Text) + "' order by Adm_Code desc", "", false);
+            DataTable dtTeksten = await clMisaData.dtAlgemeenAsync("Select FactuurTekst, ProjectAantekening from MA" + Program.VestigingString + "Projects where Proj_Code = '" + SqlTekst(tbProjectCode.Text) + "' order by Adm_Code desc", "", false);
             tbFactuurTekst.Text = dtTeksten.Rows[0]["FactuurTekst"].ToString();
             tbProjectAantekening.Text = dtTeksten.Rows[0]["ProjectAantekening"].ToString();
 
@@ -223,7 +214,7 @@ namespace BelvoBex.Factureren
             }
             else
             {
-                if (Program.ZendatixMedewerker)
+                if (Program.ScriptaMedewerker)
                 {
                     tpAfsluiting.Text = "Afsluiting (0)";
                 }
@@ -266,7 +257,7 @@ namespace BelvoBex.Factureren
                 sqlTransact += " and Doorbelast = false ";
             }
             sqlTransact += " Order by Trn_Date DESC";
-            DataTable dtTransact = await clDrameviaData.dtAlgemeenAsync(sqlTransact, "", false);
+            DataTable dtTransact = await clMisaData.dtAlgemeenAsync(sqlTransact, "", false);
             dgvInkoopFacturen.Columns.Clear();
             dgvInkoopFacturen.AutoGenerateColumns = false;
             dgvInkoopFacturen.DataSource = dtTransact;
@@ -277,10 +268,10 @@ namespace BelvoBex.Factureren
             Formulieren.AddTekstKolom(dgvInkoopFacturen, "Inv_Nr", "Factuur", "Inv_Nr", 10, 0, "", "L", false, true, false, false, "");
             Formulieren.AddTekstKolom(dgvInkoopFacturen, "Trn_Desc", "Omschrijving", "Trn_Desc", 40, 0, "", "L", false, true, false, false, "");
             Formulieren.AddTekstKolom(dgvInkoopFacturen, "Amount", "Bedrag", "Amount", 10, 2, "", "L", false, true, false, false, "");
-            Formulieren.AddTekstKolom(dgvInkoopFacturen, "DJ_CODE", "Dag", "DJ_CODE", Program.ZendatixBreedte, 0, "Dagboek", "L", false, true, false, false, "");
-            Formulieren.AddTekstKolom(dgvInkoopFacturen, "PAGE_Nr", "Blz", "PAGE_NR", Program.ZendatixBreedte, 0, "Dagboekbladzijde", "L", false, true, false, false, "");
+            Formulieren.AddTekstKolom(dgvInkoopFacturen, "DJ_CODE", "Dag", "DJ_CODE", Program.ScriptaBreedte, 0, "Dagboek", "L", false, true, false, false, "");
+            Formulieren.AddTekstKolom(dgvInkoopFacturen, "PAGE_Nr", "Blz", "PAGE_NR", Program.ScriptaBreedte, 0, "Dagboekbladzijde", "L", false, true, false, false, "");
             // beveiliging
-            Boolean heeftBevoegdheid = Program.ZendatixMedewerker;
+            Boolean heeftBevoegdheid = Program.ScriptaMedewerker;
             // The same rights check as on load decides whether the buttons for not recharging and
             // for putting the invoice on the draft are added.
             if (!heeftBevoegdheid)
@@ -294,8 +285,8 @@ namespace BelvoBex.Factureren
             }
             // einde beveiliging
             Formulieren.AddButtonKolom(dgvInkoopFacturen, "knToon", "Toon", 5, "Toon deze factuur");
-            Formulieren.AddCheckBoxKolom(dgvInkoopFacturen, "Doorbelast", "Door", "Doorbelast", Program.ZendatixBreedte, "Is deze factuur al doorbelast?", false);
-            Formulieren.AddTekstKolom(dgvInkoopFacturen, "TransactNummer", "Nr", "TransactNummer", Program.ZendatixBreedte, 0, "", "L", false, true, false, false, "");
+            Formulieren.AddCheckBoxKolom(dgvInkoopFacturen, "Doorbelast", "Door", "Doorbelast", Program.ScriptaBreedte, "Is deze factuur al doorbelast?", false);
+            Formulieren.AddTekstKolom(dgvInkoopFacturen, "TransactNummer", "Nr", "TransactNummer", Program.ScriptaBreedte, 0, "", "L", false, true, false, false, "");
             dgvInkoopFacturen.Width = tpInkoop.Width - 20;
             // The caption counts only the rows still not recharged. GetUpperBound(0) + 1 equals
             // the array length, e.g. 3 open rows give "Inkoop(3)". The highlight on the ready
@@ -457,7 +448,7 @@ namespace BelvoBex.Factureren
                 else
                 {
                     //haal de naam van de medewerker op
-                    DataTable dtMedewerker = await clDrameviaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "Employee where Emp_Nr = '" + SqlTekst(Medewerker) + "';", "", false);
+                    DataTable dtMedewerker = await clMisaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "Employee where Emp_Nr = '" + SqlTekst(Medewerker) + "';", "", false);
                     string MedewerkerNaam = Medewerker;
                     if (dtMedewerker.Rows.Count > 0)
                     {
@@ -495,18 +486,18 @@ namespace BelvoBex.Factureren
             dgvAVFactuur.AutoGenerateColumns = false;
             string sqlAVFacturen = "Select * from MA" + Program.VestigingString + "AVVerkoopFacturen where AVVerkoopAdmCode = '" + SqlTekst(pubAdm_Code) + "' " +
                 "and AVVerkoopProjCode = '" + SqlTekst(pubProjectCode) + "' order by AVVerkoopDatum DESC ;";
-            DataTable dtAVFactuur = await clDrameviaData.dtAlgemeenAsync(sqlAVFacturen, "", false);
+            DataTable dtAVFactuur = await clMisaData.dtAlgemeenAsync(sqlAVFacturen, "", false);
             dgvAVFactuur.DataSource = dtAVFactuur;
             dgvAVFactuur.pubSQLDGV = sqlAVFacturen;
-            Formulieren.AddTekstKolom(dgvAVFactuur, "AVVerkoopSubNr", "Debiteur", "AVVerkoopSubNr", Program.ZendatixBreedte, 0, "", "L", false, true, false, false, "");
-            Formulieren.AddTekstKolom(dgvAVFactuur, "AVVerkoopProjCode", "Project", "AVVerkoopProjCode", Program.ZendatixBreedte, 0, "", "L", false, true, false, false, "");
+            Formulieren.AddTekstKolom(dgvAVFactuur, "AVVerkoopSubNr", "Debiteur", "AVVerkoopSubNr", Program.ScriptaBreedte, 0, "", "L", false, true, false, false, "");
+            Formulieren.AddTekstKolom(dgvAVFactuur, "AVVerkoopProjCode", "Project", "AVVerkoopProjCode", Program.ScriptaBreedte, 0, "", "L", false, true, false, false, "");
             Formulieren.AddTekstKolom(dgvAVFactuur, "AVVerkoopComment1", "Omschrijving", "AVVerkoopComment1", 20, 0, "Omschrijving verkoopfactuur", "L", false, true, false, false, "");
             Formulieren.AddTekstKolom(dgvAVFactuur, "AVVerkoopFactuurNummer", "Nummer", "AVVerkoopFactuurNummer", 10, 0, "", "L", false, true, false, false, "");
             Formulieren.AddTekstKolom(dgvAVFactuur, "AVVerkoopDatum", "Datum", "AVVerkoopDatum", 10, -1, "Factuurdatum", "L", false, true, false, false, "");
             Formulieren.AddTekstKolom(dgvAVFactuur, "AVVerkoopTotaalExBTW", "Totaal", "AVVerkoopTotaalExBTW", 10, 2, "Totaalbedrag exclusief BTW", "R", false, true, false, false, "");
             Formulieren.AddTekstKolom(dgvAVFactuur, "AVVerkoopKopieFactuur", "Kopie", "AVVerkoopKopieFactuur", 10, 0, "Naam kopiefactuurbestand", "L", false, true, false, false, "");
             Formulieren.AddButtonKolom(dgvAVFactuur, "knKopie", "Bekijk", 5, "Bekijk kopie factuur");
-            dgvAVFactuur.CellContentClick += DgvAVFactuur_CellContentClick;
+            // DgvAVFactuur_CellContentClick is wired once, in InitializeComponent.
         }
         private async void DgvAVFactuur_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -526,12 +517,12 @@ namespace BelvoBex.Factureren
                 // An empty file name means no invoice copy was stored for this row.
                 if (KopieFactuurBestandsnaam == "")
                 {
-                    ZendatixMessageBoxNew.Show("Er is geen verkoopfactuur vastgelegd, bewerking afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "FrmBelvoBexConceptFacturenMaint");
+                    ScriptaMessageBoxNew.Show("Er is geen verkoopfactuur vastgelegd, bewerking afgebroken", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "FrmBelvoBexConceptFacturenMaint");
                     return;
                 }
                 // The folder for copies comes from the administration selected in the combo, not
                 // from pubAdm_Code, which is the value used to filter this grid.
-                DataTable dtAdministratie = await clDrameviaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "Administraties where AdminCode = '" + SqlTekst(mcbAdministratie.SelectedValue.ToString()) + "';", "", false);
+                DataTable dtAdministratie = await clMisaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "Administraties where AdminCode = '" + SqlTekst(mcbAdministratie.SelectedValue.ToString()) + "';", "", false);
                 if (dtAdministratie.Rows.Count == 0)
                 {
                     return;
@@ -539,7 +530,7 @@ namespace BelvoBex.Factureren
                 string LocDocumenten = dtAdministratie.Rows[0]["LocatieKopieDocumenten"].ToString();
                 if (LocDocumenten == "")
                 {
-                    ZendatixMessageBoxNew.Show("Leg de locatie van de kopie documenten nog vast bij de instellingen administratie", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "FrmBelvoBexConceptFacturenMaint");
+                    ScriptaMessageBoxNew.Show("Leg de locatie van de kopie documenten nog vast bij de instellingen administratie", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "FrmBelvoBexConceptFacturenMaint");
                     return;
                 }
                 // The stored folder is kept encrypted and is decrypted with the program key before
@@ -569,7 +560,7 @@ namespace BelvoBex.Factureren
                 sqlTabel += " and FactuurAantekeningActief = true ";
             }
             sqlTabel += " order by FactuurAantekeningID desc";
-            DataTable dtFacturen = await clDrameviaData.dtAlgemeenAsync(sqlTabel, "", false);
+            DataTable dtFacturen = await clMisaData.dtAlgemeenAsync(sqlTabel, "", false);
             dgvFactuurAantekeningen.pubSQLDGV = sqlTabel;
 
             dgvFactuurAantekeningen.Columns.Clear();
@@ -582,14 +573,14 @@ namespace BelvoBex.Factureren
             Formulieren.AddTekstKolom(dgvFactuurAantekeningen, "FactuurAantekeningAantekening", "Aantekening", "FactuurAantekeningAantekening", 30, 0, "", "L", false, true, false, false, "");
             Formulieren.AddCheckBoxKolom(dgvFactuurAantekeningen, "FactuurAantekeningGezien", "Gezien", "FactuurAantekeningGezien", 5, "FactuurAantekeningGezien", false);
 
-            Formulieren.AddButtonKolom(dgvFactuurAantekeningen, "knOpties", "Opties", ZendatixUtil.Program.ZendatixBreedte, "Er zijn nog geen opties gedefinieerd");
-            Formulieren.AddTekstKolom(dgvFactuurAantekeningen, "FactuurAantekeningID", "ID", "FactuurAantekeningID", ZendatixUtil.Program.ZendatixBreedte, 0, "", "L", false, true, false, false, "");
-            Formulieren.AddTekstKolom(dgvFactuurAantekeningen, "FactuurAantekeningLogDatum", "LogDatum", "FactuurAantekeningLogDatum", ZendatixUtil.Program.ZendatixBreedte, -1, "", "L", false, true, false, false, "");
-            Formulieren.AddTekstKolom(dgvFactuurAantekeningen, "FactuurAantekeningLogComputer", "LogComputer", "FactuurAantekeningLogComputer", ZendatixUtil.Program.ZendatixBreedte, 0, "", "L", false, true, false, false, "");
-            Formulieren.AddTekstKolom(dgvFactuurAantekeningen, "FactuurAantekeningLogGebruiker", "LogGebruiker", "FactuurAantekeningLogGebruiker", ZendatixUtil.Program.ZendatixBreedte, 0, "", "L", false, true, false, false, "");
-            Formulieren.AddTekstKolom(dgvFactuurAantekeningen, "FactuurAantekeningLogAantekening", "LogAantekening", "FactuurAantekeningLogAantekening", ZendatixUtil.Program.ZendatixBreedte, 0, "", "L", false, true, false, false, "");
-            Formulieren.AddTekstKolom(dgvFactuurAantekeningen, "FactuurAantekeningLogProgramVersion", "LogProgramVersion", "FactuurAantekeningLogProgramVersion", ZendatixUtil.Program.ZendatixBreedte, 0, "", "L", false, true, false, false, "");
-            Formulieren.AddTekstKolom(dgvFactuurAantekeningen, "FactuurAantekeningLastChangeDate", "LastChangeDate", "FactuurAantekeningLastChangeDate", ZendatixUtil.Program.ZendatixBreedte, -1, "", "L", false, true, false, false, "");
+            Formulieren.AddButtonKolom(dgvFactuurAantekeningen, "knOpties", "Opties", ScriptaUtil.Program.ScriptaBreedte, "Er zijn nog geen opties gedefinieerd");
+            Formulieren.AddTekstKolom(dgvFactuurAantekeningen, "FactuurAantekeningID", "ID", "FactuurAantekeningID", ScriptaUtil.Program.ScriptaBreedte, 0, "", "L", false, true, false, false, "");
+            Formulieren.AddTekstKolom(dgvFactuurAantekeningen, "FactuurAantekeningLogDatum", "LogDatum", "FactuurAantekeningLogDatum", ScriptaUtil.Program.ScriptaBreedte, -1, "", "L", false, true, false, false, "");
+            Formulieren.AddTekstKolom(dgvFactuurAantekeningen, "FactuurAantekeningLogComputer", "LogComputer", "FactuurAantekeningLogComputer", ScriptaUtil.Program.ScriptaBreedte, 0, "", "L", false, true, false, false, "");
+            Formulieren.AddTekstKolom(dgvFactuurAantekeningen, "FactuurAantekeningLogGebruiker", "LogGebruiker", "FactuurAantekeningLogGebruiker", ScriptaUtil.Program.ScriptaBreedte, 0, "", "L", false, true, false, false, "");
+            Formulieren.AddTekstKolom(dgvFactuurAantekeningen, "FactuurAantekeningLogAantekening", "LogAantekening", "FactuurAantekeningLogAantekening", ScriptaUtil.Program.ScriptaBreedte, 0, "", "L", false, true, false, false, "");
+            Formulieren.AddTekstKolom(dgvFactuurAantekeningen, "FactuurAantekeningLogProgramVersion", "LogProgramVersion", "FactuurAantekeningLogProgramVersion", ScriptaUtil.Program.ScriptaBreedte, 0, "", "L", false, true, false, false, "");
+            Formulieren.AddTekstKolom(dgvFactuurAantekeningen, "FactuurAantekeningLastChangeDate", "LastChangeDate", "FactuurAantekeningLastChangeDate", ScriptaUtil.Program.ScriptaBreedte, -1, "", "L", false, true, false, false, "");
 
             await Formulieren.VulKleurtjesAlgemeen(dgvFactuurAantekeningen);
         }

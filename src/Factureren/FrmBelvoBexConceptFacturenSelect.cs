@@ -592,7 +592,7 @@ namespace BelvoBex.Factureren
             pubVerversScherm = false;
             // Restores the scroll position saved in the cell click, so the user comes back to the
             // same place after editing and refreshing.
-            if (EerstGetoondeRegel > -1 && EerstGetoondeRegel <= dgvSelect.Rows.Count)
+            if (EerstGetoondeRegel > -1 && EerstGetoondeRegel < dgvSelect.Rows.Count)
             {
                 dgvSelect.FirstDisplayedScrollingRowIndex = EerstGetoondeRegel;
             }

@@ -84,7 +84,7 @@ namespace BelvoBex.Factureren
             Formulieren.AddTekstKolom(dgvSelect, "FactuurAantekeningLogProgramVersion", "LogProgramVersion", "FactuurAantekeningLogProgramVersion", ScriptaUtil.Program.ScriptaBreedte, 0, "", "L", false, true);
 
             // FirstDisplayScrollingRowIndex terug alleen als die erin zit
-            if (pubFirstDisplayScrollingRowIndex > -1 && pubFirstDisplayScrollingRowIndex <= dgvSelect.Rows.Count)
+            if (pubFirstDisplayScrollingRowIndex > -1 && pubFirstDisplayScrollingRowIndex < dgvSelect.Rows.Count)
             {
                 dgvSelect.FirstDisplayedScrollingRowIndex = pubFirstDisplayScrollingRowIndex;
             }

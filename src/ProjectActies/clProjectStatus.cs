@@ -15,7 +15,7 @@ namespace BelvoBex.ProjectActies
         {
             // Single quotes in the project code are doubled so the value stays one SQL string
             // literal; a null code becomes an empty one.
-            DataTable dtProjectStatus = await clDrameviaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "StatusProject where StatusProjectProject = '" + (ProjectCode ?? "").Replace("'", "''") + "' and StatusProjectActief = true", "", false);
+            DataTable dtProjectStatus = await clMisaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "StatusProject where StatusProjectProject = '" + (ProjectCode ?? "").Replace("'", "''") + "' and StatusProjectActief = true", "", false);
             FrmBelvoBexProjectStatusMaint ProjectStatusMaint = new FrmBelvoBexProjectStatusMaint();
             ProjectStatusMaint.pubdtProjectStatus = dtProjectStatus;
             ProjectStatusMaint.pubProjectCode = ProjectCode;

@@ -1,11 +1,9 @@
 using FastReport;
 using FastReport.Utils;
 using BelvoBex;
-using BelvoBex.Klanten;
-using BelvoBex.Leveranciers;
 using BelvoBex.Rapporten;
-using DrameviaRelatieBeheer;
-using ZendatixUtil;
+using MisaRelatieBeheer;
+using ScriptaUtil;
 using System;
 using System.Drawing;
 using System.IO;
@@ -39,9 +37,9 @@ namespace BelvoBex.Rapporten
             PageHeaderBand Rapportfrx = (PageHeaderBand)rptStandaard.FindObject(pubPageHeaderName);
             if (Rapportfrx == null)
             {
-                if (Program.ZendatixMedewerker)
+                if (Program.ScriptaMedewerker)
                 {
-                    ZendatixMessageBoxNew.Show("Geprobeerd wordt " + pubPageHeaderName +  " aan te spreken in rapport " + rptStandaard.Name + " om ZendatixPageHeader te zetten, maar die bestaat niet", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                    ScriptaMessageBoxNew.Show("Geprobeerd wordt " + pubPageHeaderName +  " aan te spreken in rapport " + rptStandaard.Name + " om ZendatixPageHeader te zetten, maar die bestaat niet", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
                 }
                 return;
             }
@@ -102,9 +100,9 @@ namespace BelvoBex.Rapporten
                 }
                 catch(Exception ex) 
                 {
-                    if (Program.ZendatixMedewerker)
+                    if (Program.ScriptaMedewerker)
                     {
-                        ZendatixMessageBoxNew.Show("Foutmelding downloaden DrameviaLogo\r\n" + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
+                        ScriptaMessageBoxNew.Show("Foutmelding downloaden DrameviaLogo\r\n" + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.None, false, "", "formulier");
                     }
                 }
             }

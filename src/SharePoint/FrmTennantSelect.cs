@@ -21,11 +21,11 @@ namespace BelvoBex.SharePoint
         {
             dgvSelect.Columns.Clear();
 
-            DataTable dt = await clDrameviaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "SPTennants");
-            // When rbActief is not checked, rows are filtered to TennantActief = true and the
-            // Actief checkbox column is added, so the filter follows the inverse of that radio
-            // button.
-            if (!rbActief.Checked)
+            DataTable dt = await clMisaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "SPTennants");
+            // When rbActief is checked, rows are filtered to TennantActief = true; otherwise all
+            // rows are listed and the Actief checkbox column is added below, as on the other
+            // select forms.
+            if (rbActief.Checked)
             {
                 try
                 {
@@ -44,33 +44,33 @@ namespace BelvoBex.SharePoint
             // columns from an earlier fill.
             dgvSelect.Columns.Clear();
             dgvSelect.DataSource = dt;
-            tbZendatixAantal.Text = dt.Rows.Count.ToString();
-            tbZendatixAantal.Visible = true;
-            lblZendatixAantal.Visible = true;
+            tbScriptaAantal.Text = dt.Rows.Count.ToString();
+            tbScriptaAantal.Visible = true;
+            lblScriptaAantal.Visible = true;
 
-            ZendatixUtil.Formulieren.AddTekstKolom(dgvSelect, "TennantCode", "Code", "TennantCode", 10);
-            ZendatixUtil.Formulieren.AddTekstKolom(dgvSelect, "TennantNaam", "Naam", "TennantNaam", 30);
+            ScriptaUtil.Formulieren.AddTekstKolom(dgvSelect, "TennantCode", "Code", "TennantCode", 10);
+            ScriptaUtil.Formulieren.AddTekstKolom(dgvSelect, "TennantNaam", "Naam", "TennantNaam", 30);
             if (!rbActief.Checked)
             {
-                ZendatixUtil.Formulieren.AddCheckBoxKolom(dgvSelect, "TennantActief", "Actief", "TennantActief", 5, "TennantActief");
+                ScriptaUtil.Formulieren.AddCheckBoxKolom(dgvSelect, "TennantActief", "Actief", "TennantActief", 5, "TennantActief");
             }
 
             // Columns given ZendatixUtil.Program.ZendatixBreedte as width are sized by that shared
             // value rather than a fixed number.
-            ZendatixUtil.Formulieren.AddButtonKolom(dgvSelect, "knOpties", "Opties", ZendatixUtil.Program.ZendatixBreedte, "Er zijn nog geen opties gedefinieerd");
-            ZendatixUtil.Formulieren.AddButtonKolom(dgvSelect, "knBewerk", "Bewerk", 10, "Bewerk deze Tennant");
+            ScriptaUtil.Formulieren.AddButtonKolom(dgvSelect, "knOpties", "Opties", ScriptaUtil.Program.ScriptaBreedte, "Er zijn nog geen opties gedefinieerd");
+            ScriptaUtil.Formulieren.AddButtonKolom(dgvSelect, "knBewerk", "Bewerk", 10, "Bewerk deze Tennant");
 
-            ZendatixUtil.Formulieren.AddTekstKolom(dgvSelect, "TennantID", "ID", "TennantID", ZendatixUtil.Program.ZendatixBreedte);
-            ZendatixUtil.Formulieren.AddTekstKolom(dgvSelect, "TennantLogDatum", "LogDatum", "TennantLogDatum", ZendatixUtil.Program.ZendatixBreedte, -1);
-            ZendatixUtil.Formulieren.AddTekstKolom(dgvSelect, "TennantLogComputer", "LogComputer", "TennantLogComputer", ZendatixUtil.Program.ZendatixBreedte);
-            ZendatixUtil.Formulieren.AddTekstKolom(dgvSelect, "TennantLogGebruiker", "LogGebruiker", "TennantLogGebruiker", ZendatixUtil.Program.ZendatixBreedte);
-            ZendatixUtil.Formulieren.AddTekstKolom(dgvSelect, "TennantLogAantekening", "LogAantekening", "TennantLogAantekening", ZendatixUtil.Program.ZendatixBreedte);
-            ZendatixUtil.Formulieren.AddTekstKolom(dgvSelect, "TennantLogProgramVersion", "LogProgramVersion", "TennantLogProgramVersion", ZendatixUtil.Program.ZendatixBreedte);
-            ZendatixUtil.Formulieren.AddTekstKolom(dgvSelect, "TennantLastChangeDate", "LastChangeDate", "TennantLastChangeDate", ZendatixUtil.Program.ZendatixBreedte, -1);
+            ScriptaUtil.Formulieren.AddTekstKolom(dgvSelect, "TennantID", "ID", "TennantID", ScriptaUtil.Program.ScriptaBreedte);
+            ScriptaUtil.Formulieren.AddTekstKolom(dgvSelect, "TennantLogDatum", "LogDatum", "TennantLogDatum", ScriptaUtil.Program.ScriptaBreedte, -1);
+            ScriptaUtil.Formulieren.AddTekstKolom(dgvSelect, "TennantLogComputer", "LogComputer", "TennantLogComputer", ScriptaUtil.Program.ScriptaBreedte);
+            ScriptaUtil.Formulieren.AddTekstKolom(dgvSelect, "TennantLogGebruiker", "LogGebruiker", "TennantLogGebruiker", ScriptaUtil.Program.ScriptaBreedte);
+            ScriptaUtil.Formulieren.AddTekstKolom(dgvSelect, "TennantLogAantekening", "LogAantekening", "TennantLogAantekening", ScriptaUtil.Program.ScriptaBreedte);
+            ScriptaUtil.Formulieren.AddTekstKolom(dgvSelect, "TennantLogProgramVersion", "LogProgramVersion", "TennantLogProgramVersion", ScriptaUtil.Program.ScriptaBreedte);
+            ScriptaUtil.Formulieren.AddTekstKolom(dgvSelect, "TennantLastChangeDate", "LastChangeDate", "TennantLastChangeDate", ScriptaUtil.Program.ScriptaBreedte, -1);
 
             // Restores the scroll position saved on the last cell click, so the list reopens where
             // the user left it.
-            if (pubFirstDisplayScrollingRowIndex > -1 && pubFirstDisplayScrollingRowIndex <= dgvSelect.Rows.Count)
+            if (pubFirstDisplayScrollingRowIndex > -1 && pubFirstDisplayScrollingRowIndex < dgvSelect.Rows.Count)
             {
                 dgvSelect.FirstDisplayedScrollingRowIndex = pubFirstDisplayScrollingRowIndex;
             }
@@ -97,23 +97,23 @@ namespace BelvoBex.SharePoint
             // clicked row is marked.
             if (RegelNummerGemarkeerd > -1)
             {
-                ZendatixUtil.Formulieren.DGVMarkeerRegel(dgvSelect, RegelNummerGemarkeerd, false);
+                ScriptaUtil.Formulieren.DGVMarkeerRegel(dgvSelect, RegelNummerGemarkeerd, false);
             }
             RegelNummerGemarkeerd = teMarkerenRegel;
-            ZendatixUtil.Formulieren.DGVMarkeerRegel(dgvSelect, RegelNummerGemarkeerd, true);
+            ScriptaUtil.Formulieren.DGVMarkeerRegel(dgvSelect, RegelNummerGemarkeerd, true);
             switch (naamKolom)
             {
                 case "knBewerk":
                     // The edit form gets the row's TennantID as its key; Nieuw opens the same form
                     // without a key for a new tenant.
-                    clDrameviaUtil.FormulierOpTabblad(new FrmTennantMaint{ pubKeyValueInt = Convert.ToInt32(dgvSelect.Rows[teMarkerenRegel].Cells["TennantID"].Value) }, "SP Tennant");
+                    clMisaUtil.FormulierOpTabblad(new FrmTennantMaint{ pubKeyValueInt = Convert.ToInt32(dgvSelect.Rows[teMarkerenRegel].Cells["TennantID"].Value) }, "SP Tennant");
                     break;
             }
         }
 
         protected override void Nieuw()
         {
-            clDrameviaUtil.FormulierOpTabblad(new FrmTennantMaint(), "SP Tennant");
+            clMisaUtil.FormulierOpTabblad(new FrmTennantMaint(), "SP Tennant");
         }
     }
 }

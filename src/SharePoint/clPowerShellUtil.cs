@@ -53,7 +53,7 @@ namespace BelvoBex.SharePoint
         }
         private static async Task SchrijfPowerShellLog(string Instructie,bool Gelukt)
             {
-                await clDrameviaData.RunSQL($"Insert into MA{Program.VestigingString}SPLogPowerShell ( LogGebruiker , LogCommando , LogDatum , LogComputer , LogGelukt )" +
+                await clMisaData.RunSQL($"Insert into MA{Program.VestigingString}SPLogPowerShell ( LogGebruiker , LogCommando , LogDatum , LogComputer , LogGelukt )" +
                     $" values ('{SqlTekst(Program.Gebruiker)}', \"{Instructie.Replace("\\", "\\\\").Replace("\"","'")}\", {ScriptaMySql.MaakMySqlDatumTijd(DateTime.Now,true)}, '{Environment.MachineName}', {Gelukt.ToString()})");
             }
         private static string SqlTekst(string Waarde)

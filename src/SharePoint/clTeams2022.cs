@@ -38,7 +38,7 @@ namespace BelvoBex.SharePoint
         public static async void EditTeamType(int TypeID, string TypeCode, int TeamID, bool NewValue)
             {
                 string SqlInstructie;
-                if ((await clDrameviaData.dtAlgemeenAsync($"Select * from MA{Program.VestigingString}SPTeamTypes where TeamTypeTypeID = {TypeID} and TeamTypeTeamID = {TeamID}", "", false)).Rows.Count==0)
+                if ((await clMisaData.dtAlgemeenAsync($"Select * from MA{Program.VestigingString}SPTeamTypes where TeamTypeTypeID = {TypeID} and TeamTypeTeamID = {TeamID}", "", false)).Rows.Count==0)
                         SqlInstructie = $"Insert into MA{Program.VestigingString}SPTeamTypes (TeamTypeTypeID, TeamTypeTeamID, TypeTypeCode, TeamTypeActief, TeamTypeLogGebruiker, TeamTypeLosProgramVersion, TeamTypeLogComputer, TeamTypeLastChangeDate ) values ({TypeID}, {TeamID}, '{TypeCode}, {NewValue}, '{Program.Gebruiker}', '{ScriptaUtil.Computer.VersieNummer()}', '{Environment.MachineName}',{ScriptaMySql.MaakMySqlDatumTijd(DateTime.Now, true)})";
                 else
                         SqlInstructie = $"Update MA{Program.VestigingString}SPTeamTypes ";

@@ -65,11 +65,11 @@ namespace BelvoBex.Torroro20
             string sqlTabel = "Select * from MA" + Program.VestigingString + "TorroroAVAdministraties order by AVAdmJaar DESC";
             var dt = await ScriptaMySql.dtAlgemeenAsync(sqlTabel, "", "Terug");
 
-            if (!rbActief.Checked)
+            if (rbActief.Checked)
             {
                 try
                 {
-                    dt = dt.Select(" replaceWithActiveField  = true").CopyToDataTable();
+                    dt = dt.Select(" AVAdmActief  = true").CopyToDataTable();
                 }
                 catch
                 { }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace BelvoBex.Torroro20
 {
-    public class frmTorroro20DebiteurMaint : ScriptaUtil.FrmTorroroBasisMaint
+    public class frmTorroro20DebiteurMaint : FrmTorroroBasisMaint
     {
         public System.Data.DataRow drTorroroRegistrant;
 

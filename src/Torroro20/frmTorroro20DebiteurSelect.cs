@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
@@ -38,7 +37,7 @@ namespace BelvoBex.Torroro20
             TorroroAVDebiteuren dl = new TorroroAVDebiteuren();
 
             f.pubDataLayerObject = dl;
-            clDrameviaUtil.FormulierOpTabblad(f, "Debiteuren");
+            clMisaUtil.FormulierOpTabblad(f, "Debiteuren");
         }
 
         /// <summary>
@@ -50,13 +49,13 @@ namespace BelvoBex.Torroro20
             dgvSelect.Columns.Clear();
             DataTable dt = await TorroroAVDebiteuren.pubdtTorroroAVDebiteuren(false);
 
-            // The filter runs only when rbActief is not checked. CopyToDataTable throws when
+            // The filter runs only when rbActief is checked. CopyToDataTable throws when
             // Select finds no rows, and the catch then keeps the unfiltered table.
-            if (!rbActief.Checked)
+            if (rbActief.Checked)
             {
                 try
                 {
-                    dt = dt.Select(" replaceWithActiveField  = true").CopyToDataTable();
+                    dt = dt.Select(" AVDebActief  = true").CopyToDataTable();
                 }
                 catch
                 {
@@ -88,7 +87,7 @@ namespace BelvoBex.Torroro20
             Formulieren.AddCheckBoxKolom(dgvSelect, "AVDebVerzamel", "Verzamel", "AVDebVerzamel", 5, "AVDebVerzamel");
             if (!rbActief.Checked)
             {
-                // The Actief column is shown only in the same case that runs the row filter above.
+                // The Actief column is shown only when the row filter above does not run.
                 Formulieren.AddCheckBoxKolom(dgvSelect, "AVDebActief", "Actief", "AVDebActief", 5, "AVDebActief");
             }
 
@@ -180,7 +179,7 @@ namespace BelvoBex.Torroro20
                 // opens with data filled in.
                 await dlDebiteuren.LaadData();
                 FrmDebiteurMaint.pubDataLayerObject = dlDebiteuren;
-                clDrameviaUtil.FormulierOpTabblad(FrmDebiteurMaint, "Debiteuren");
+                clMisaUtil.FormulierOpTabblad(FrmDebiteurMaint, "Debiteuren");
                 // Makes the list reload when this form is activated again, so edits show up.
                 pubVerversDGVonActivated = true;
             }

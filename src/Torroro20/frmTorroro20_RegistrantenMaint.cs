@@ -47,7 +47,7 @@ namespace BelvoBex.Torroro20
         private async Task VulDGVRegistrantenLogboek()
         {
             string sqlRegistrantenLogboek = "Select * from MA" + Program.VestigingString + "TorroroRegistrantenLogboek where TorroroLogRegistrant = " + this.pubKeyValueInt.ToString() + " order by TorroroLogID DESC";
-            var dt = await clDrameviaData.dtAlgemeenAsync(sqlRegistrantenLogboek,"");
+            var dt = await clMisaData.dtAlgemeenAsync(sqlRegistrantenLogboek,"");
             dgvRegistrantenLogboek.DataSource = dt;
             // Columns are cleared after binding so only the columns added below are shown, in this
             // order.
@@ -73,7 +73,7 @@ namespace BelvoBex.Torroro20
             // otherwise it opens on the existing debtor code.
             if (tbRegCode.Text == "")
             {
-                DataTable dtRegistrant = await clDrameviaData.dtAlgemeenAsync("select * from MA" + Program.VestigingString + "TorroroRegistranten where ID = " + tbRegID.Text,"");
+                DataTable dtRegistrant = await clMisaData.dtAlgemeenAsync("select * from MA" + Program.VestigingString + "TorroroRegistranten where ID = " + tbRegID.Text,"");
                 // Expects the ID in tbRegID to match exactly one row; an empty result throws here.
                 frmDebiteurMaint.drTorroroRegistrant = dtRegistrant.Select()[0];
             }
@@ -90,7 +90,7 @@ namespace BelvoBex.Torroro20
             // Writes the debtor code and status straight to the registrant row, outside Bewaar, so
             // the link is stored even when the form is closed unsaved. Quotes in the code are
             // doubled so they stay inside the SQL literal.
-            await clDrameviaData.RunSQL("Update MA" + Program.VestigingString + "TorroroRegistranten set DebiteurAV = '" + (frmDebiteurMaint.pubDebiteurCode ?? "").Replace("'", "''") + "', DebiteurStatus = " + frmDebiteurMaint.pubDebiteurStatus + " where ID = " + tbRegID.Text);
+            await clMisaData.RunSQL("Update MA" + Program.VestigingString + "TorroroRegistranten set DebiteurAV = '" + (frmDebiteurMaint.pubDebiteurCode ?? "").Replace("'", "''") + "', DebiteurStatus = " + frmDebiteurMaint.pubDebiteurStatus + " where ID = " + tbRegID.Text);
         }
 
         protected async override Task Bewaar()
@@ -107,7 +107,7 @@ namespace BelvoBex.Torroro20
 
             // A null pick becomes an empty code, which matches no debtor, so the company fields
             // are left as they were.
-            DataTable dtDebiteur = await clDrameviaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "TorroroAVDebiteuren where AVDebSUB_Nr = '" + (frmKiesDebiteur.pubGekozenDebiteurCode ?? "").Replace("'", "''") + "'", "");
+            DataTable dtDebiteur = await clMisaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "TorroroAVDebiteuren where AVDebSUB_Nr = '" + (frmKiesDebiteur.pubGekozenDebiteurCode ?? "").Replace("'", "''") + "'", "");
             if (dtDebiteur.Rows.Count > 0)
             {
                 // The invoice reference belongs to the registrant, not the debtor, so it is

@@ -69,7 +69,7 @@ namespace BelvoBex.Torroro20
             Formulieren.AddTekstKolom(dgvSelect, "RegLastChangeDate", "LastChangeDate", "RegLastChangeDate", ScriptaUtil.Program.ScriptaBreedte, -1, "", "L", false, true, false, false, "");
 
             //Set eerst regel
-            if (pubFirstDisplayScrollingRowIndex > -1 && pubFirstDisplayScrollingRowIndex <= dgvSelect.Rows.Count)
+            if (pubFirstDisplayScrollingRowIndex > -1 && pubFirstDisplayScrollingRowIndex < dgvSelect.Rows.Count)
             {
                 dgvSelect.FirstDisplayedScrollingRowIndex = pubFirstDisplayScrollingRowIndex;
             }
@@ -119,7 +119,7 @@ namespace BelvoBex.Torroro20
                 // The maintenance form gets the registrant by the ID column value, not the grid
                 // row index.
                 frm1.pubKeyValueInt = Convert.ToInt32(dgvSelect.Rows[RegelNummer].Cells["RegID"].Value);
-                clDrameviaUtil.FormulierOpTabblad(frm1, "Torroro REG");
+                clMisaUtil.FormulierOpTabblad(frm1, "Torroro REG");
             }
 
             // knOpties knBewerk
@@ -177,7 +177,7 @@ namespace BelvoBex.Torroro20
             await clTorroroLog.BewaarLogEntry();
 
             // Pas de registranten aan
-            await clDrameviaData.RunSQL("Update MA" + Program.VestigingString + "TorroroRegistranten set DatumConcept = null, AanvraagDatum = " + ScriptaUtil.ScriptaMySql.MaakMySqlDatum(DateTime.Today,true) + ", MaakConcept = true where ID = " + Convert.ToInt32(dgvSelect.Rows[RegelNummer].Cells["RegID"].Value).ToString());
+            await clMisaData.RunSQL("Update MA" + Program.VestigingString + "TorroroRegistranten set DatumConcept = null, AanvraagDatum = " + ScriptaUtil.ScriptaMySql.MaakMySqlDatum(DateTime.Today,true) + ", MaakConcept = true where ID = " + Convert.ToInt32(dgvSelect.Rows[RegelNummer].Cells["RegID"].Value).ToString());
         }
 
 

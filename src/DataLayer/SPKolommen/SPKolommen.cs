@@ -4,8 +4,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using BelvoBex;
-using ZendatixUtil;
-using ZendatixUtil.DataLayer;
+using ScriptaUtil;
+using ScriptaUtil.DataLayer;
 
 namespace BelvoBex.DataLayer.SPKolommen
 {
@@ -236,7 +236,7 @@ namespace BelvoBex.DataLayer.SPKolommen
 
         public async Task<DataTable> DataLayerDataTable()
         {
-            return await ZendatixUtil.ZendatixMySql.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "TabelNaamSelected + ", "", "Terug", false);
+            return await ScriptaUtil.ScriptaMySql.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "TabelNaamSelected + ", "", "Terug", false);
         }
         private DataTable pubdtFormulierVelden = new DataTable();
 
@@ -244,7 +244,7 @@ namespace BelvoBex.DataLayer.SPKolommen
         {
         }
 
-        public static async Task<DataTable> FormulierVelden(ZendatixForm Formulier)
+        public static async Task<DataTable> FormulierVelden(ScriptaForm Formulier)
         {
             try
             {
@@ -252,11 +252,11 @@ namespace BelvoBex.DataLayer.SPKolommen
             }
             catch
             {
-                ZendatixMessageBoxNew.Show("Catch, waarschijnlijk geen formuliervelden gedefinieerd voor " + Formulier.Name + ", waarschuw Zendatix Consultancy", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
+                ScriptaMessageBoxNew.Show("Catch, waarschijnlijk geen formuliervelden gedefinieerd voor " + Formulier.Name + ", waarschuw Zendatix Consultancy", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
                 return null;
             }
         }
-        public async Task<bool> SaveDataFromForm(ZendatixForm frmSave)
+        public async Task<bool> SaveDataFromForm(ScriptaForm frmSave)
         {
             return await this.SaveDataFromFormGenerated(frmSave);
         }
@@ -276,7 +276,7 @@ namespace BelvoBex.DataLayer.SPKolommen
             }
             return await this.SaveDataGenerated();
         }
-        public async Task<bool> LaadDataToForm(ZendatixForm frmLaad, int IntPrimaryKey)
+        public async Task<bool> LaadDataToForm(ScriptaForm frmLaad, int IntPrimaryKey)
         {
             return await this.LaadDataToFormGenerated(frmLaad, IntPrimaryKey);
         }
@@ -289,7 +289,7 @@ namespace BelvoBex.DataLayer.SPKolommen
         {
             if (_dtSPKolommen.Columns.Count == 0)
             {
-                _dtSPKolommen = await ZendatixMySql.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "SPKolommen order by KolomCode", "", "Terug", false);
+                _dtSPKolommen = await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "SPKolommen order by KolomCode", "", "Terug", false);
                 CheckdtSPKolommen(_dtSPKolommen);
             }
             return _dtSPKolommen;
@@ -299,9 +299,9 @@ namespace BelvoBex.DataLayer.SPKolommen
             await Task.Delay(1);
             if (pubKolomID == -1)
             {
-                if (Program.ZendatixMedewerker && !pubNewSPKolommen)
+                if (Program.ScriptaMedewerker && !pubNewSPKolommen)
                 {
-                    ZendatixMessageBoxNew.Show("pubKolomID is niet gezet, data niet geladen", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
+                    ScriptaMessageBoxNew.Show("pubKolomID is niet gezet, data niet geladen", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
                 }
                 return false;
             }
@@ -315,9 +315,9 @@ namespace BelvoBex.DataLayer.SPKolommen
             }
             if ((await pubdtSPKolommen()).Rows.Count == 0)
             {
-                if (Program.ZendatixMedewerker)
+                if (Program.ScriptaMedewerker)
                 {
-                    ZendatixMessageBoxNew.Show("Geen gegevens aangetroffen voor KolomID " + pubKolomID, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
+                    ScriptaMessageBoxNew.Show("Geen gegevens aangetroffen voor KolomID " + pubKolomID, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
                 }
                 return false;
             }
@@ -377,7 +377,7 @@ namespace BelvoBex.DataLayer.SPKolommen
             }
             try
             {
-                pubKolomID = Formulieren.ZendatixConvertToInt32((object)pubdtSPKolommen.Rows[0]["KolomID"].ToString(), 0);
+                pubKolomID = Formulieren.ScriptaConvertToInt32((object)pubdtSPKolommen.Rows[0]["KolomID"].ToString(), 0);
             }
             catch
             {
@@ -472,7 +472,7 @@ namespace BelvoBex.DataLayer.SPKolommen
             {
             }
         }
-        private async Task<bool> LaadDataToFormGenerated(ZendatixForm Formulier, int RegelNummer)
+        private async Task<bool> LaadDataToFormGenerated(ScriptaForm Formulier, int RegelNummer)
         {
             pubKolomID = RegelNummer;
             try
@@ -481,9 +481,9 @@ namespace BelvoBex.DataLayer.SPKolommen
             }
             catch (Exception eX)
             {
-                if (Program.ZendatixMedewerker || Program.ShowDebugMessages)
+                if (Program.ScriptaMedewerker || Program.ShowDebugMessages)
                 {
-                    ZendatixMessageBoxNew.Show("Zendatix Consultancy mededeling:\r\n" + eX.Message, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
+                    ScriptaMessageBoxNew.Show("Zendatix Consultancy mededeling:\r\n" + eX.Message, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
                     return false;
                 }
             }
@@ -491,18 +491,18 @@ namespace BelvoBex.DataLayer.SPKolommen
             dtFormulierVelden = await FormulierVelden(Formulier);
             if (dtFormulierVelden == null || dtFormulierVelden.Rows.Count == 0)
             {
-                ZendatixMessageBoxNew.Show("Geen formuliervelden gedefinieerd voor " + Formulier.Name + " in SPKolommen, waarschuw Zendatix Consultancy", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
+                ScriptaMessageBoxNew.Show("Geen formuliervelden gedefinieerd voor " + Formulier.Name + " in SPKolommen, waarschuw Zendatix Consultancy", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
                 return false;
             }
             return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
         }
-        private async Task<bool> SaveDataFromFormGenerated(ZendatixForm frmFormulier)
+        private async Task<bool> SaveDataFromFormGenerated(ScriptaForm frmFormulier)
         {
             if (pubKolomID > 0)
             {
                 if (!await DataLayersUtil.CheckLastChangeDate(pubKolomID, "KolomID", pubKolomLastChangeDate, Program.ApplicatiePrefix + Program.VestigingString + "SPKolommen", "Kolom"))
                 {
-                    ZendatixMessageBoxNew.Show("De door u gewijzigde gegevens kunnen niet bewaard worden omdat vanuit een andere instantie van " + Program.Applicatie + " gegevens bewaard zijn nadat u ze heeft ingelezen" + "\r\n" + "Laad de gegevens opnieuw en voer de wijzigingen opnieuw door", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
+                    ScriptaMessageBoxNew.Show("De door u gewijzigde gegevens kunnen niet bewaard worden omdat vanuit een andere instantie van " + Program.Applicatie + " gegevens bewaard zijn nadat u ze heeft ingelezen" + "\r\n" + "Laad de gegevens opnieuw en voer de wijzigingen opnieuw door", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
                     return false;
                 }
             }
@@ -518,8 +518,8 @@ namespace BelvoBex.DataLayer.SPKolommen
             }
             if (pubKolomID == 0)
             {
-                ZendatixMessageBoxNew.Show("ID is 0, dit komt waarschijnlijk doordat ID veld niet als standaardwaarde -1 heeft, corrigeer dit", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
-                ZendatixMessageBoxNew.Show("Zet code stop!", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
+                ScriptaMessageBoxNew.Show("ID is 0, dit komt waarschijnlijk doordat ID veld niet als standaardwaarde -1 heeft, corrigeer dit", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
+                ScriptaMessageBoxNew.Show("Zet code stop!", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
             }
             bool BewarenGelukt = false;
             try
@@ -545,14 +545,14 @@ namespace BelvoBex.DataLayer.SPKolommen
         private async Task<bool> SaveDataGenerated()
         {
             #region Datamismatch detectie
-            ZendatixMySql.MaakMySqlDatumTijd(DateTime.Now, true);
+            ScriptaMySql.MaakMySqlDatumTijd(DateTime.Now, true);
             #region Lokale var's
             string sqlInsert = "";
             #endregion
             // Mbt datamismatch tussen programma en MySQl omdat datatype niet klopt aanwezig:
             if (DescribeTables.dtDescribeSPKolommen.Columns.Count == 0)
             {
-                DescribeTables.dtDescribeSPKolommen = await ZendatixMySql.dtAlgemeenAsync("Describe " + Program.ApplicatiePrefix + Program.VestigingString + "SPKolommen", "", "Terug", false);
+                DescribeTables.dtDescribeSPKolommen = await ScriptaMySql.dtAlgemeenAsync("Describe " + Program.ApplicatiePrefix + Program.VestigingString + "SPKolommen", "", "Terug", false);
             }
             var propertiesSPKolommen = this.GetType().GetProperties();
             for (int Counter = 0; Counter <= dtFormulierVelden.Rows.Count - 1; Counter++)
@@ -579,7 +579,7 @@ namespace BelvoBex.DataLayer.SPKolommen
                             string strValue = propertiesSPKolommen[i].GetValue(this).ToString();
                             if (strValue.Length > intMaxLengteDataType)
                             {
-                                ZendatixMessageBoxNew.Show("Ingevulde waarde " + strValue + " is " + strValue.Length + ", de maximaal toegestane lengte is " + intMaxLengteDataType, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
+                                ScriptaMessageBoxNew.Show("Ingevulde waarde " + strValue + " is " + strValue.Length + ", de maximaal toegestane lengte is " + intMaxLengteDataType, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
                                 return false;
                             }
                         }
@@ -587,25 +587,25 @@ namespace BelvoBex.DataLayer.SPKolommen
                 }
             }
             #endregion
-            sqlInsert = "Insert into " + Program.ApplicatiePrefix + Program.VestigingString + "SPKolommen(" + "KolomActief" + ", " + "KolomAddToDefaultView" + ", " + "KolomCode" + ", " + "KolomDisplayName" + ", " + "KolomGroup" + ", " + "KolomInternalName" + ", " + "KolomLastChangeDate" + ", " + "KolomList" + ", " + "KolomLogAantekening" + ", " + "KolomLogComputer" + ", " + "KolomLogDatum" + ", " + "KolomLogGebruiker" + ", " + "KolomLogProgramVersion" + ", " + "KolomType" + ") values (" + pubKolomActief + ", " + pubKolomAddToDefaultView + ", " + "\"" + SqlTekst(pubKolomCode) + "\"" + ", " + "\"" + SqlTekst(pubKolomDisplayName) + "\"" + ", " + "\"" + SqlTekst(pubKolomGroup) + "\"" + ", " + "\"" + SqlTekst(pubKolomInternalName) + "\"" + ", " + ZendatixMySql.MaakMySqlDatumTijd(pubKolomLastChangeDate, true) + ", " + "\"" + SqlTekst(pubKolomList) + "\"" + ", " + "\"" + SqlTekst(pubKolomLogAantekening) + "\"" + ", " + "\"" + SqlTekst(pubKolomLogComputer) + "\"" + ", " + ZendatixMySql.MaakMySqlDatumTijd(pubKolomLogDatum, true) + ", " + "\"" + SqlTekst(pubKolomLogGebruiker) + "\"" + ", " + "\"" + SqlTekst(pubKolomLogProgramVersion) + "\"" + ", " + "\"" + SqlTekst(pubKolomType) + "\"" + ")  on duplicate key update " + "KolomActief" + " =  " + pubKolomActief + ", " + "KolomAddToDefaultView" + " =  " + pubKolomAddToDefaultView + ", " + "KolomCode" + " =  " + "\"" + SqlTekst(pubKolomCode) + "\"" + ", " + "KolomDisplayName" + " =  " + "\"" + SqlTekst(pubKolomDisplayName) + "\"" + ", " + "KolomGroup" + " =  " + "\"" + SqlTekst(pubKolomGroup) + "\"" + ", " + "KolomInternalName" + " =  " + "\"" + SqlTekst(pubKolomInternalName) + "\"" + ", " + "KolomLastChangeDate" + " =  " + ZendatixMySql.MaakMySqlDatumTijd(pubKolomLastChangeDate, true) + ", KolomList =  " + "\"" + SqlTekst(pubKolomList) + "\"" + ", " + "KolomLogAantekening" + " =  " + "\"" + SqlTekst(pubKolomLogAantekening) + "\"" + ", " + "KolomLogComputer" + " =  " + "\"" + SqlTekst(pubKolomLogComputer) + "\"" + ", " + "KolomLogDatum" + " =  " + ZendatixMySql.MaakMySqlDatumTijd(pubKolomLogDatum, true) + ", " + "KolomLogGebruiker" + " =  " + "\"" + SqlTekst(pubKolomLogGebruiker) + "\"" + ", " + "KolomLogProgramVersion" + " =  " + "\"" + SqlTekst(pubKolomLogProgramVersion) + "\"" + ", " + "KolomType" + " =  " + "\"" + SqlTekst(pubKolomType) + "\"" + "";
+            sqlInsert = "Insert into " + Program.ApplicatiePrefix + Program.VestigingString + "SPKolommen(" + "KolomActief" + ", " + "KolomAddToDefaultView" + ", " + "KolomCode" + ", " + "KolomDisplayName" + ", " + "KolomGroup" + ", " + "KolomInternalName" + ", " + "KolomLastChangeDate" + ", " + "KolomList" + ", " + "KolomLogAantekening" + ", " + "KolomLogComputer" + ", " + "KolomLogDatum" + ", " + "KolomLogGebruiker" + ", " + "KolomLogProgramVersion" + ", " + "KolomType" + ") values (" + pubKolomActief + ", " + pubKolomAddToDefaultView + ", " + "\"" + SqlTekst(pubKolomCode) + "\"" + ", " + "\"" + SqlTekst(pubKolomDisplayName) + "\"" + ", " + "\"" + SqlTekst(pubKolomGroup) + "\"" + ", " + "\"" + SqlTekst(pubKolomInternalName) + "\"" + ", " + ScriptaMySql.MaakMySqlDatumTijd(pubKolomLastChangeDate, true) + ", " + "\"" + SqlTekst(pubKolomList) + "\"" + ", " + "\"" + SqlTekst(pubKolomLogAantekening) + "\"" + ", " + "\"" + SqlTekst(pubKolomLogComputer) + "\"" + ", " + ScriptaMySql.MaakMySqlDatumTijd(pubKolomLogDatum, true) + ", " + "\"" + SqlTekst(pubKolomLogGebruiker) + "\"" + ", " + "\"" + SqlTekst(pubKolomLogProgramVersion) + "\"" + ", " + "\"" + SqlTekst(pubKolomType) + "\"" + ")  on duplicate key update " + "KolomActief" + " =  " + pubKolomActief + ", " + "KolomAddToDefaultView" + " =  " + pubKolomAddToDefaultView + ", " + "KolomCode" + " =  " + "\"" + SqlTekst(pubKolomCode) + "\"" + ", " + "KolomDisplayName" + " =  " + "\"" + SqlTekst(pubKolomDisplayName) + "\"" + ", " + "KolomGroup" + " =  " + "\"" + SqlTekst(pubKolomGroup) + "\"" + ", " + "KolomInternalName" + " =  " + "\"" + SqlTekst(pubKolomInternalName) + "\"" + ", " + "KolomLastChangeDate" + " =  " + ScriptaMySql.MaakMySqlDatumTijd(pubKolomLastChangeDate, true) + ", KolomList =  " + "\"" + SqlTekst(pubKolomList) + "\"" + ", " + "KolomLogAantekening" + " =  " + "\"" + SqlTekst(pubKolomLogAantekening) + "\"" + ", " + "KolomLogComputer" + " =  " + "\"" + SqlTekst(pubKolomLogComputer) + "\"" + ", " + "KolomLogDatum" + " =  " + ScriptaMySql.MaakMySqlDatumTijd(pubKolomLogDatum, true) + ", " + "KolomLogGebruiker" + " =  " + "\"" + SqlTekst(pubKolomLogGebruiker) + "\"" + ", " + "KolomLogProgramVersion" + " =  " + "\"" + SqlTekst(pubKolomLogProgramVersion) + "\"" + ", " + "KolomType" + " =  " + "\"" + SqlTekst(pubKolomType) + "\"" + "";
             if (pubKolomID > -1)
             {
-                sqlInsert = "Update " + Program.ApplicatiePrefix + Program.VestigingString + "SPKolommen set " + "KolomActief" + " =  " + pubKolomActief + ", " + "KolomAddToDefaultView" + " =  " + pubKolomAddToDefaultView + ", " + "KolomCode" + " =  " + "\"" + SqlTekst(pubKolomCode) + "\"" + ", " + "KolomDisplayName" + " =  " + "\"" + SqlTekst(pubKolomDisplayName) + "\"" + ", " + "KolomGroup" + " =  " + "\"" + SqlTekst(pubKolomGroup) + "\"" + ", " + "KolomInternalName" + " =  " + "\"" + SqlTekst(pubKolomInternalName) + "\"" + ", " + "KolomLastChangeDate" + " =  " + ZendatixMySql.MaakMySqlDatumTijd(pubKolomLastChangeDate, true) + ", KolomList =  " + "\"" + SqlTekst(pubKolomList) + "\"" + ", " + "KolomLogAantekening" + " =  " + "\"" + SqlTekst(pubKolomLogAantekening) + "\"" + ", " + "KolomLogComputer" + " =  " + "\"" + SqlTekst(pubKolomLogComputer) + "\"" + ", " + "KolomLogDatum" + " =  " + ZendatixMySql.MaakMySqlDatumTijd(pubKolomLogDatum, true) + ", " + "KolomLogGebruiker" + " =  " + "\"" + SqlTekst(pubKolomLogGebruiker) + "\"" + ", " + "KolomLogProgramVersion" + " =  " + "\"" + SqlTekst(pubKolomLogProgramVersion) + "\"" + ", " + "KolomType" + " =  " + "\"" + SqlTekst(pubKolomType) + "\"" + "";
+                sqlInsert = "Update " + Program.ApplicatiePrefix + Program.VestigingString + "SPKolommen set " + "KolomActief" + " =  " + pubKolomActief + ", " + "KolomAddToDefaultView" + " =  " + pubKolomAddToDefaultView + ", " + "KolomCode" + " =  " + "\"" + SqlTekst(pubKolomCode) + "\"" + ", " + "KolomDisplayName" + " =  " + "\"" + SqlTekst(pubKolomDisplayName) + "\"" + ", " + "KolomGroup" + " =  " + "\"" + SqlTekst(pubKolomGroup) + "\"" + ", " + "KolomInternalName" + " =  " + "\"" + SqlTekst(pubKolomInternalName) + "\"" + ", " + "KolomLastChangeDate" + " =  " + ScriptaMySql.MaakMySqlDatumTijd(pubKolomLastChangeDate, true) + ", KolomList =  " + "\"" + SqlTekst(pubKolomList) + "\"" + ", " + "KolomLogAantekening" + " =  " + "\"" + SqlTekst(pubKolomLogAantekening) + "\"" + ", " + "KolomLogComputer" + " =  " + "\"" + SqlTekst(pubKolomLogComputer) + "\"" + ", " + "KolomLogDatum" + " =  " + ScriptaMySql.MaakMySqlDatumTijd(pubKolomLogDatum, true) + ", " + "KolomLogGebruiker" + " =  " + "\"" + SqlTekst(pubKolomLogGebruiker) + "\"" + ", " + "KolomLogProgramVersion" + " =  " + "\"" + SqlTekst(pubKolomLogProgramVersion) + "\"" + ", " + "KolomType" + " =  " + "\"" + SqlTekst(pubKolomType) + "\"" + "";
                 sqlInsert += " where " + "KolomID" + " = " + pubKolomID;
             }
             try
             {
-                await ZendatixMySql.RunSQLAsync(sqlInsert, "", true, true, "Aanroepende functie niet ingesteld");
+                await ScriptaMySql.RunSQLAsync(sqlInsert, "", true, true, "Aanroepende functie niet ingesteld");
             }
             catch
             {
-                if (Program.ZendatixMedewerker)
+                if (Program.ScriptaMedewerker)
                 {
-                    ZendatixMessageBoxNew.Show("Onjuiste SQL: " + sqlInsert, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
+                    ScriptaMessageBoxNew.Show("Onjuiste SQL: " + sqlInsert, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
                 }
                 else
                 {
-                    ZendatixMessageBoxNew.Show("Waarschuw Zendatix Consultancy, bewaren niet gelukt (onjuiste sql instructie)", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
+                    ScriptaMessageBoxNew.Show("Waarschuw Zendatix Consultancy, bewaren niet gelukt (onjuiste sql instructie)", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
                 }
             }
             _dtSPKolommen = new DataTable(); // signal to retreive gewijzigde mogelijk veranderde volgorde en wijzigingen
@@ -634,11 +634,11 @@ namespace BelvoBex.DataLayer.SPKolommen
         private static void CheckdtSPKolommen(DataTable dtSPKolommen)
         {
         }
-        private async Task<bool> LaadDataToFormSync(ZendatixForm Formulier)
+        private async Task<bool> LaadDataToFormSync(ScriptaForm Formulier)
         {
             return await this.LaadDataToFormSync(this, Formulier);
         }
-        public async Task<bool> LaadDataToFormSync(SPKolommen SPKolommenDossier, ZendatixForm Formulier)
+        public async Task<bool> LaadDataToFormSync(SPKolommen SPKolommenDossier, ScriptaForm Formulier)
         {
             if (dtFormulierVelden.Rows.Count == 0)
             {

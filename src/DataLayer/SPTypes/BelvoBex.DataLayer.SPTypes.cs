@@ -1,4 +1,4 @@
-using ZendatixUtil;
+using ScriptaUtil;
 using System;
 using System.Data;
 using System.Reflection;
@@ -36,7 +36,7 @@ namespace BelvoBex.DataLayer.SPTypes
         // Opgehaalde tabel formuliervelden en Data van het laatst opgehaalde record t.b.v. Soft exit
         private DataTable pubdtFormulierVelden = new DataTable();
 
-        public static async Task<DataTable> FormulierVelden(ZendatixForm Formulier)
+        public static async Task<DataTable> FormulierVelden(ScriptaForm Formulier)
         {
             try
             {
@@ -44,7 +44,7 @@ namespace BelvoBex.DataLayer.SPTypes
             }
             catch
             {
-                ZendatixMessageBoxNew.Show("Catch, waarschijnlijk geen formuliervelden gedefinieerd voor " + Formulier.Name + ", waarschuw Zendatix Consultancy", "", MessageBoxButtons.OK);
+                ScriptaMessageBoxNew.Show("Catch, waarschijnlijk geen formuliervelden gedefinieerd voor " + Formulier.Name + ", waarschuw Zendatix Consultancy", "", MessageBoxButtons.OK);
                 return null;
             }
         }
@@ -89,7 +89,7 @@ namespace BelvoBex.DataLayer.SPTypes
         {
             if (_dtSPTypes.Columns.Count == 0)
             {
-                _dtSPTypes = await ZendatixMySql.dtAlgemeenAsync("Select * from MA" + ZendatixUtil.Program.VestigingString + "SPTypes order by TypeCode", "", "Terug");
+                _dtSPTypes = await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "SPTypes order by TypeCode", "", "Terug");
                 CheckdtSPTypes(_dtSPTypes);
             }
             return _dtSPTypes;
@@ -99,9 +99,9 @@ namespace BelvoBex.DataLayer.SPTypes
             await Task.Delay(1);
             if (pubTypeID == -1)
             {
-                if (ZendatixUtil.Program.ZendatixMedewerker && !pubNewSPTypes)
+                if (ScriptaUtil.Program.ScriptaMedewerker && !pubNewSPTypes)
                 {
-                    ZendatixMessageBoxNew.Show("pubTypeID is niet gezet, data niet geladen", "", MessageBoxButtons.OK);
+                    ScriptaMessageBoxNew.Show("pubTypeID is niet gezet, data niet geladen", "", MessageBoxButtons.OK);
                 }
                 return false;
             }
@@ -114,9 +114,9 @@ namespace BelvoBex.DataLayer.SPTypes
             }
             if (dtStamgegeven.Rows.Count == 0)
             {
-                if (ZendatixUtil.Program.ZendatixMedewerker)
+                if (ScriptaUtil.Program.ScriptaMedewerker)
                 {
-                    ZendatixMessageBoxNew.Show("Geen gegevens aangetroffen voor TypeID " + pubTypeID.ToString(), "", MessageBoxButtons.OK);
+                    ScriptaMessageBoxNew.Show("Geen gegevens aangetroffen voor TypeID " + pubTypeID.ToString(), "", MessageBoxButtons.OK);
                 }
                 return false;
             }
@@ -125,7 +125,7 @@ namespace BelvoBex.DataLayer.SPTypes
         }
         private void LaadDataRegels(DataTable pubdtSPTypes)
         {
-            try { pubTypeID = Formulieren.ZendatixConvertToInt32(pubdtSPTypes.Rows[0]["TypeID"].ToString()); } catch { }
+            try { pubTypeID = Formulieren.ScriptaConvertToInt32(pubdtSPTypes.Rows[0]["TypeID"].ToString()); } catch { }
             try
             {
                 if (pubdtSPTypes.Rows[0]["TypeLogDatum"].ToString() != "")
@@ -168,9 +168,9 @@ namespace BelvoBex.DataLayer.SPTypes
             }
             catch { }
             try { pubTypeDescription = pubdtSPTypes.Rows[0]["TypeDescription"].ToString(); } catch { }
-            try { pubTypeVolgorde = Formulieren.ZendatixConvertToInt32(pubdtSPTypes.Rows[0]["TypeVolgorde"].ToString()); } catch { }
+            try { pubTypeVolgorde = Formulieren.ScriptaConvertToInt32(pubdtSPTypes.Rows[0]["TypeVolgorde"].ToString()); } catch { }
         }
-        private async Task<bool> LaadDataToFormGenerated(ZendatixForm Formulier, int RegelNummer)
+        private async Task<bool> LaadDataToFormGenerated(ScriptaForm Formulier, int RegelNummer)
         {
             pubTypeID = RegelNummer;
             DataTable FormulierVeldenTable;
@@ -180,33 +180,33 @@ namespace BelvoBex.DataLayer.SPTypes
             }
             catch (Exception ex)
             {
-                if (ZendatixUtil.Program.ZendatixMedewerker || Program.ShowDebugMessages)
+                if (ScriptaUtil.Program.ScriptaMedewerker || Program.ShowDebugMessages)
                 {
-                    ZendatixMessageBoxNew.Show("Zendatix Consultancy mededeling:\r\n" + ex.Message, "", MessageBoxButtons.OK);
+                    ScriptaMessageBoxNew.Show("Zendatix Consultancy mededeling:\r\n" + ex.Message, "", MessageBoxButtons.OK);
                     return false;
                 }
             }
             FormulierVeldenTable = await FormulierVelden(Formulier);
             if (FormulierVeldenTable == null || FormulierVeldenTable.Rows.Count == 0)
             {
-                ZendatixMessageBoxNew.Show("Geen formuliervelden gedefinieerd voor " + Formulier.Name + " in SPTypes, waarschuw Zendatix Consultancy", "", MessageBoxButtons.OK);
+                ScriptaMessageBoxNew.Show("Geen formuliervelden gedefinieerd voor " + Formulier.Name + " in SPTypes, waarschuw Zendatix Consultancy", "", MessageBoxButtons.OK);
                 return false;
             }
-            return ZendatixUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, FormulierVeldenTable, this);
+            return ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, FormulierVeldenTable, this);
         }
 
         public async Task<DataTable> DataLayerDataTable()
         {
-            return await ZendatixMySql.dtAlgemeenAsync("Select * from MA" + ZendatixUtil.Program.VestigingString + "TabelNaamSelected + ", "", "Terug");
+            return await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "TabelNaamSelected + ", "", "Terug");
         }
 
-        private async Task<bool> SaveDataFromFormGenerated(ZendatixForm frmFormulier)
+        private async Task<bool> SaveDataFromFormGenerated(ScriptaForm frmFormulier)
         {
             if (pubTypeID > 0)
             {
-                if (!await ZendatixUtil.DataLayer.DataLayersUtil.CheckLastChangeDate(pubTypeID, "TypeID", pubTypeLastChangeDate, ZendatixUtil.Program.ApplicatiePrefix + ZendatixUtil.Program.VestigingString + "SPTypes", "Type"))
+                if (!await ScriptaUtil.DataLayer.DataLayersUtil.CheckLastChangeDate(pubTypeID, "TypeID", pubTypeLastChangeDate, ScriptaUtil.Program.ApplicatiePrefix + ScriptaUtil.Program.VestigingString + "SPTypes", "Type"))
                 {
-                    ZendatixMessageBoxNew.Show("De door u gewijzigde gegevens kunnen niet bewaard worden omdat vanuit een andere instantie van " + ZendatixUtil.Program.Applicatie + " gegevens bewaard zijn nadat u ze heeft ingelezen" + "\r\n" + "Laad de gegevens opnieuw en voer de wijzigingen opnieuw door", "", MessageBoxButtons.OK);
+                    ScriptaMessageBoxNew.Show("De door u gewijzigde gegevens kunnen niet bewaard worden omdat vanuit een andere instantie van " + ScriptaUtil.Program.Applicatie + " gegevens bewaard zijn nadat u ze heeft ingelezen" + "\r\n" + "Laad de gegevens opnieuw en voer de wijzigingen opnieuw door", "", MessageBoxButtons.OK);
                     return false;
                 }
             }
@@ -215,15 +215,15 @@ namespace BelvoBex.DataLayer.SPTypes
             {
                 return false;
             }
-            if (!ZendatixUtil.DataLayer.DataLayersUtil.LoadPropertiesFromForm(frmFormulier, dtFormulierVelden, this))
+            if (!ScriptaUtil.DataLayer.DataLayersUtil.LoadPropertiesFromForm(frmFormulier, dtFormulierVelden, this))
             {
                 return false;
             }
             pubTypeLastChangeDate = DateTime.Now;
             if (pubTypeID == 0)
             {
-                ZendatixMessageBoxNew.Show("ID is 0, dit komt waarschijnlijk doordat ID veld niet als standaardwaarde -1 heeft, corrigeer dit", "", MessageBoxButtons.OK);
-                ZendatixMessageBoxNew.Show("Zet code stop!", "", MessageBoxButtons.OK);
+                ScriptaMessageBoxNew.Show("ID is 0, dit komt waarschijnlijk doordat ID veld niet als standaardwaarde -1 heeft, corrigeer dit", "", MessageBoxButtons.OK);
+                ScriptaMessageBoxNew.Show("Zet code stop!", "", MessageBoxButtons.OK);
             }
             bool BewarenGelukt = false;
             try
@@ -233,7 +233,7 @@ namespace BelvoBex.DataLayer.SPTypes
             catch { }
             try
             {
-                ZendatixUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(frmFormulier, dtFormulierVelden, this);
+                ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(frmFormulier, dtFormulierVelden, this);
             }
             catch { }
             return BewarenGelukt;
@@ -244,10 +244,10 @@ namespace BelvoBex.DataLayer.SPTypes
         }
         private async Task<bool> SaveDataGenerated()
         {
-            ZendatixMySql.MaakMySqlDatumTijd(DateTime.Now, true);
+            ScriptaMySql.MaakMySqlDatumTijd(DateTime.Now, true);
             if (DescribeTables.dtDescribeSPTypes.Columns.Count == 0)
             {
-                DescribeTables.dtDescribeSPTypes = await ZendatixMySql.dtAlgemeenAsync("Describe " + ZendatixUtil.Program.ApplicatiePrefix + ZendatixUtil.Program.VestigingString + "SPTypes", "", "Terug");
+                DescribeTables.dtDescribeSPTypes = await ScriptaMySql.dtAlgemeenAsync("Describe " + ScriptaUtil.Program.ApplicatiePrefix + ScriptaUtil.Program.VestigingString + "SPTypes", "", "Terug");
             }
             PropertyInfo[] Properties = GetType().GetProperties();
             for (int j = 0; j < dtFormulierVelden.Rows.Count; j++)
@@ -274,7 +274,7 @@ namespace BelvoBex.DataLayer.SPTypes
                             string PropertyValue = Properties[PropertyIndex].GetValue(this).ToString();
                             if (PropertyValue.Length > MaximumLength)
                             {
-                                ZendatixMessageBoxNew.Show("Ingevulde waarde " + PropertyValue + " is " + PropertyValue.Length.ToString() + ", de maximaal toegestane lengte is " + MaximumLength.ToString(), "", MessageBoxButtons.OK);
+                                ScriptaMessageBoxNew.Show("Ingevulde waarde " + PropertyValue + " is " + PropertyValue.Length.ToString() + ", de maximaal toegestane lengte is " + MaximumLength.ToString(), "", MessageBoxButtons.OK);
                                 return false;
                             }
                         }
@@ -282,28 +282,28 @@ namespace BelvoBex.DataLayer.SPTypes
                 }
             }
             string sqlInsert = "Insert into "
-                + ZendatixUtil.Program.ApplicatiePrefix + ZendatixUtil.Program.VestigingString + "SPTypes(TypeLogDatum, TypeLogComputer, TypeLogGebruiker, TypeLogAantekening, TypeLogProgramVersion, TypeCode, TypeActief, TypeLastChangeDate, TypeDefault, TypeDescription, TypeVolgorde) values ("
-                        + ZendatixMySql.MaakMySqlDatumTijd(pubTypeLogDatum, true) + ", \"" + MaakSqlTekst(pubTypeLogComputer) + "\", \"" + MaakSqlTekst(pubTypeLogGebruiker) + "\", \"" + MaakSqlTekst(pubTypeLogAantekening) + "\", \"" + MaakSqlTekst(pubTypeLogProgramVersion) + "\", \"" + MaakSqlTekst(pubTypeCode) + "\", " + pubTypeActief.ToString() + ", " + ZendatixMySql.MaakMySqlDatumTijd(pubTypeLastChangeDate, true) + ", " + pubTypeDefault.ToString() + ", \"" + MaakSqlTekst(pubTypeDescription) + "\", " + pubTypeVolgorde.ToString() + ")  "
-                        + "on duplicate key update TypeLogDatum =  " + ZendatixMySql.MaakMySqlDatumTijd(pubTypeLogDatum, true) + ", TypeLogComputer =  \"" + MaakSqlTekst(pubTypeLogComputer) + "\", TypeLogGebruiker =  \"" + MaakSqlTekst(pubTypeLogGebruiker) + "\", TypeLogAantekening =  \"" + MaakSqlTekst(pubTypeLogAantekening) + "\", TypeLogProgramVersion =  \"" + MaakSqlTekst(pubTypeLogProgramVersion) + "\", TypeCode =  \"" + MaakSqlTekst(pubTypeCode) + "\", TypeActief =  " + pubTypeActief.ToString() + ", TypeLastChangeDate =  " + ZendatixMySql.MaakMySqlDatumTijd(pubTypeLastChangeDate, true) + ", TypeDefault =  " + pubTypeDefault.ToString() + ", TypeDescription =  \"" + MaakSqlTekst(pubTypeDescription) + "\", TypeVolgorde =  " + pubTypeVolgorde.ToString();
+                + ScriptaUtil.Program.ApplicatiePrefix + ScriptaUtil.Program.VestigingString + "SPTypes(TypeLogDatum, TypeLogComputer, TypeLogGebruiker, TypeLogAantekening, TypeLogProgramVersion, TypeCode, TypeActief, TypeLastChangeDate, TypeDefault, TypeDescription, TypeVolgorde) values ("
+                        + ScriptaMySql.MaakMySqlDatumTijd(pubTypeLogDatum, true) + ", \"" + MaakSqlTekst(pubTypeLogComputer) + "\", \"" + MaakSqlTekst(pubTypeLogGebruiker) + "\", \"" + MaakSqlTekst(pubTypeLogAantekening) + "\", \"" + MaakSqlTekst(pubTypeLogProgramVersion) + "\", \"" + MaakSqlTekst(pubTypeCode) + "\", " + pubTypeActief.ToString() + ", " + ScriptaMySql.MaakMySqlDatumTijd(pubTypeLastChangeDate, true) + ", " + pubTypeDefault.ToString() + ", \"" + MaakSqlTekst(pubTypeDescription) + "\", " + pubTypeVolgorde.ToString() + ")  "
+                        + "on duplicate key update TypeLogDatum =  " + ScriptaMySql.MaakMySqlDatumTijd(pubTypeLogDatum, true) + ", TypeLogComputer =  \"" + MaakSqlTekst(pubTypeLogComputer) + "\", TypeLogGebruiker =  \"" + MaakSqlTekst(pubTypeLogGebruiker) + "\", TypeLogAantekening =  \"" + MaakSqlTekst(pubTypeLogAantekening) + "\", TypeLogProgramVersion =  \"" + MaakSqlTekst(pubTypeLogProgramVersion) + "\", TypeCode =  \"" + MaakSqlTekst(pubTypeCode) + "\", TypeActief =  " + pubTypeActief.ToString() + ", TypeLastChangeDate =  " + ScriptaMySql.MaakMySqlDatumTijd(pubTypeLastChangeDate, true) + ", TypeDefault =  " + pubTypeDefault.ToString() + ", TypeDescription =  \"" + MaakSqlTekst(pubTypeDescription) + "\", TypeVolgorde =  " + pubTypeVolgorde.ToString();
             if (pubTypeID > -1)
             {
                 sqlInsert = "Update "
-                + ZendatixUtil.Program.ApplicatiePrefix + ZendatixUtil.Program.VestigingString + "SPTypes set TypeLogDatum =  " + ZendatixMySql.MaakMySqlDatumTijd(pubTypeLogDatum, true) + ", TypeLogComputer =  \"" + MaakSqlTekst(pubTypeLogComputer) + "\", TypeLogGebruiker =  \"" + MaakSqlTekst(pubTypeLogGebruiker) + "\", TypeLogAantekening =  \"" + MaakSqlTekst(pubTypeLogAantekening) + "\", TypeLogProgramVersion =  \"" + MaakSqlTekst(pubTypeLogProgramVersion) + "\", TypeCode =  \"" + MaakSqlTekst(pubTypeCode) + "\", TypeActief =  " + pubTypeActief.ToString() + ", TypeLastChangeDate =  " + ZendatixMySql.MaakMySqlDatumTijd(pubTypeLastChangeDate, true) + ", TypeDefault =  " + pubTypeDefault.ToString() + ", TypeDescription =  \"" + MaakSqlTekst(pubTypeDescription) + "\", TypeVolgorde =  " + pubTypeVolgorde.ToString();
+                + ScriptaUtil.Program.ApplicatiePrefix + ScriptaUtil.Program.VestigingString + "SPTypes set TypeLogDatum =  " + ScriptaMySql.MaakMySqlDatumTijd(pubTypeLogDatum, true) + ", TypeLogComputer =  \"" + MaakSqlTekst(pubTypeLogComputer) + "\", TypeLogGebruiker =  \"" + MaakSqlTekst(pubTypeLogGebruiker) + "\", TypeLogAantekening =  \"" + MaakSqlTekst(pubTypeLogAantekening) + "\", TypeLogProgramVersion =  \"" + MaakSqlTekst(pubTypeLogProgramVersion) + "\", TypeCode =  \"" + MaakSqlTekst(pubTypeCode) + "\", TypeActief =  " + pubTypeActief.ToString() + ", TypeLastChangeDate =  " + ScriptaMySql.MaakMySqlDatumTijd(pubTypeLastChangeDate, true) + ", TypeDefault =  " + pubTypeDefault.ToString() + ", TypeDescription =  \"" + MaakSqlTekst(pubTypeDescription) + "\", TypeVolgorde =  " + pubTypeVolgorde.ToString();
                 sqlInsert = sqlInsert + " where TypeID = " + pubTypeID.ToString();
             }
             try
             {
-                await ZendatixMySql.RunSQLAsync(sqlInsert);
+                await ScriptaMySql.RunSQLAsync(sqlInsert);
             }
             catch
             {
-                if (ZendatixUtil.Program.ZendatixMedewerker)
+                if (ScriptaUtil.Program.ScriptaMedewerker)
                 {
-                    ZendatixMessageBoxNew.Show("Onjuiste SQL: " + sqlInsert, "", MessageBoxButtons.OK);
+                    ScriptaMessageBoxNew.Show("Onjuiste SQL: " + sqlInsert, "", MessageBoxButtons.OK);
                 }
                 else
                 {
-                    ZendatixMessageBoxNew.Show("Waarschuw Zendatix Consultancy, bewaren niet gelukt (onjuiste sql instructie)", "", MessageBoxButtons.OK);
+                    ScriptaMessageBoxNew.Show("Waarschuw Zendatix Consultancy, bewaren niet gelukt (onjuiste sql instructie)", "", MessageBoxButtons.OK);
                 }
             }
             _dtSPTypes = new DataTable();
@@ -333,7 +333,7 @@ namespace BelvoBex.DataLayer.SPTypes
         {
             if (pubTypeLogGebruiker == "")
             {
-                pubTypeLogGebruiker = ZendatixUtil.Program.Gebruiker;
+                pubTypeLogGebruiker = ScriptaUtil.Program.Gebruiker;
             }
             if (pubTypeLogComputer == "")
             {
@@ -345,11 +345,11 @@ namespace BelvoBex.DataLayer.SPTypes
             }
             return await SaveDataGenerated();
         }
-        public async Task<bool> SaveDataFromForm(ZendatixForm frmSave)
+        public async Task<bool> SaveDataFromForm(ScriptaForm frmSave)
         {
             return await SaveDataFromFormGenerated(frmSave);
         }
-        public async Task<bool> LaadDataToForm(ZendatixForm frmLaad, int IntPrimaryKey)
+        public async Task<bool> LaadDataToForm(ScriptaForm frmLaad, int IntPrimaryKey)
         {
             return await LaadDataToFormGenerated(frmLaad, IntPrimaryKey);
         }
@@ -357,18 +357,18 @@ namespace BelvoBex.DataLayer.SPTypes
         {
             return await LaadDataGenerated();
         }
-        private async Task<bool> LaadDataToFormSync(ZendatixForm Formulier)
+        private async Task<bool> LaadDataToFormSync(ScriptaForm Formulier)
         {
             return await LaadDataToFormSync(this, Formulier);
         }
-        public async Task<bool> LaadDataToFormSync(SPTypes SPTypesDossier, ZendatixForm Formulier)
+        public async Task<bool> LaadDataToFormSync(SPTypes SPTypesDossier, ScriptaForm Formulier)
         {
             if (dtFormulierVelden.Rows.Count == 0)
             {
                 dtFormulierVelden = await FormulierVelden(Formulier);
             }
             await SPTypesDossier.LaadDataGenerated();
-            return ZendatixUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+            return ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
         }
     }
 }

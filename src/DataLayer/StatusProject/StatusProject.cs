@@ -1,5 +1,3 @@
-using BelvoBex.FBrede;
-using BelvoBex.Projecten;
 using ScriptaUtil;
 using ScriptaUtil.BaseClasses;
 using ScriptaUtil.DataLayer;

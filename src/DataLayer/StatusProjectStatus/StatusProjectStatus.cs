@@ -4,7 +4,6 @@ using System.Data;
 using ScriptaUtil;
 using ScriptaMySql = ScriptaUtil.ScriptaMySql;
 using DataLayersUtil = ScriptaUtil.DataLayer.DataLayersUtil;
-using System.Data.Odbc;
 using System.Threading.Tasks;
 using System.Linq;
 using Formulieren = ScriptaUtil.Formulieren;

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 
 using ScriptaUtil;
-using ScriptaAV1;
 
 
 namespace BelvoBex.DataLayer.StatusTijdbesteding

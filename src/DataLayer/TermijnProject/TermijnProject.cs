@@ -156,7 +156,7 @@ string mySelectQuery = "Proj_Nummer = " + pubProj_Nummer;
 var mySelectRows = dtTermijnProject.Select(mySelectQuery);
 if (mySelectRows.GetUpperBound(0) == -1)
 {
-pubdtTermijnProject = dtTermijnProject;
+pubdtTermijnProject = dtTermijnProject.Clone();
 }
 else
 {

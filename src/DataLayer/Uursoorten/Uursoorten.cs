@@ -232,12 +232,12 @@ namespace BelvoBex.DataLayer.Uursoorten
 
 				return false;
 			}
-
+			DataTable pubdtUursoorten = Uursoorten.pubdtUursoorten; // a local, so the shared static cache is not replaced by the selection below
 			string mySelectQuery = "UursoortNummer = " + pubUursoortNummer;
 			var mySelectRows = pubdtUursoorten.Select(mySelectQuery);
 			if (mySelectRows.GetUpperBound(0) == -1)
 			{
-				pubdtUursoorten = pubdtUursoorten;
+				pubdtUursoorten = pubdtUursoorten.Clone();
 			}
 			else
 			{
@@ -270,12 +270,12 @@ namespace BelvoBex.DataLayer.Uursoorten
 
 				return false;
 			}
-			;
+			DataTable pubdtUursoorten = Uursoorten.pubdtUursoorten; // a local, so the shared static cache is not replaced by the selection below
 			string mySelectQuery = "UursoortNummer = " + pubUursoortNummer;
 			var mySelectRows = pubdtUursoorten.Select(mySelectQuery);
 			if (mySelectRows.GetUpperBound(0) == -1)
 			{
-				pubdtUursoorten = pubdtUursoorten;
+				pubdtUursoorten = pubdtUursoorten.Clone();
 			}
 			else
 			{
