@@ -11,28 +11,47 @@ namespace BelvoBex.Tests
 	/// </summary>
 	public static class Ui
 	{
-		public static void Run(Func<Task> body, int timeoutSeconds = 120)
+		static Form starter;
+
+		/// <summary>One UI thread for all tests, as the program has one: a hidden form keeps its message loop running.</summary>
+		static Form Starter()
 		{
-			Exception fout = null;
+			if (starter != null) { return starter; }
+			var klaar = new ManualResetEventSlim();
 			Thread thread = new Thread(() =>
 			{
-				SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-				SynchronizationContext.Current.Post(async _ =>
-				{
-					try { await body(); }
-					catch (Exception e) { fout = e; }
-					finally
-					{
-						foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Dispose(); }
-						Application.ExitThread();
-					}
-				}, null);
-				Application.Run();
+				starter = new Form { ShowInTaskbar = false, Opacity = 0, Size = new System.Drawing.Size(1, 1) };
+				starter.Load += (s, e) => klaar.Set();
+				Application.Run(starter);
 			});
 			thread.SetApartmentState(ApartmentState.STA);
 			thread.IsBackground = true;
 			thread.Start();
-			if (!thread.Join(TimeSpan.FromSeconds(timeoutSeconds)))
+			klaar.Wait();
+			return starter;
+		}
+
+		public static void Run(Func<Task> body, int timeoutSeconds = 60)
+		{
+			Exception fout = null;
+			var klaar = new ManualResetEventSlim();
+			Form s = Starter();
+			s.BeginInvoke(new Action(async () =>
+			{
+				try { await body(); }
+				catch (Exception ex) { fout = ex; }
+				finally
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != s).ToList())
+					{
+						// A dialog still open means the test left something unanswered: end it and report what it said.
+						if (f.Modal) { fout = fout ?? new InvalidOperationException("Dialog left open: " + AlleTekst(f)); f.DialogResult = DialogResult.Cancel; }
+						else { f.Dispose(); }
+					}
+					klaar.Set();
+				}
+			}));
+			if (!klaar.Wait(TimeSpan.FromSeconds(timeoutSeconds)))
 			{
 				throw new TimeoutException("UI test did not finish");
 			}
