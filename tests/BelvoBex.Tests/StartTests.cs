@@ -21,7 +21,7 @@ namespace BelvoBex.Tests
 				Assert.StartsWith("BelvoBex (", container.Text);
 				Assert.EndsWith(", admin, ADM, 1", container.Text);
 				Assert.Equal("tcBelvoBex", ScriptaUtil.Program.pubNaamTabcontrolContainerformulier);
-				Assert.Equal(1, Sessie.Query("select count(*) from MAccLogInlogPoging where InlogGebruiker = 'admin' and InlogGelukt = 1").Rows[0][0] is long n ? (int)n : -1);
+				Assert.Equal(true, Sessie.Query("select InlogGelukt from MAccLogInlogPoging where InlogGebruiker = 'admin' order by InlogPogingID desc limit 1").Rows[0][0]);
 			});
 		}
 
