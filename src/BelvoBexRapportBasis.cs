@@ -17,15 +17,14 @@ namespace BelvoBex
         }
 
         /// <summary>
-        /// Not virtual, so derived forms can only hide it with new; calls through this base type
-        /// still show this notice.
+        /// Derived report forms override Afdruk and Preview; this base only shows the notice.
         /// </summary>
-        protected void Afdruk()
+        protected virtual void Afdruk()
         {
             ScriptaUtil.ScriptaMessageBoxNew.Show("Knop Afdruk moet nog overschreven worden in afgeleide formulier", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
         }
 
-        protected void Preview()
+        protected virtual void Preview()
         {
             ScriptaUtil.ScriptaMessageBoxNew.Show("Knop preview moet nog overschreven worden in afgeleide formulier", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
         }

@@ -87,16 +87,17 @@ namespace BelvoBex.Rapporten
 
 
             // The logo is downloaded only when this file is missing; afterwards the cached copy is
-            // used.
+            // used. The address is the appSetting LogoUrl; without it no logo is downloaded.
             string mRandom = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"BelvoBex\DrameviaLogo.png");
             FileInfo myFile = new FileInfo(mRandom);
-            if (!myFile.Exists) // -> Downloaden en lokaal opstellen
+            string LogoUrl = System.Configuration.ConfigurationManager.AppSettings["LogoUrl"] ?? "";
+            if (!myFile.Exists && LogoUrl != "") // -> Downloaden en lokaal opstellen
             {
                 Computer.BestaatMyFiles(mRandom.ExtractDirnaam(), "Niet aan kunnen maken");
                 WebClient wc = new WebClient();
                 try
                 {
-                    wc.DownloadFile("http://www.vendor.example/projects/belvobex/DrameviaLogo.png", mRandom);
+                    wc.DownloadFile(LogoUrl, mRandom);
                 }
                 catch(Exception ex) 
                 {
