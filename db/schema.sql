@@ -1510,3 +1510,12 @@ CREATE OR REPLACE VIEW `MA01V_Registranten` AS
   SELECT * FROM `MA01TorroroRegistranten`;
 
 SET FOREIGN_KEY_CHECKS = 1;
+
+-- Step 7: Reports
+-- predefined queries of Rapporten > Export Excel (ScriptaUtil.FrmExportExcel)
+CREATE TABLE `MAccScriptaExportQueries` (
+  `ExportQueryID` int(11) NOT NULL AUTO_INCREMENT,
+  `ExportQueryNaam` varchar(100) NULL DEFAULT '',
+  `ExportQuerySQL` text NULL DEFAULT NULL,
+  PRIMARY KEY (`ExportQueryID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

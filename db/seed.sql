@@ -313,3 +313,16 @@ INSERT INTO `MAccFormulierVelden` (`FormVeldFormulier`, `FormVeldTabel`, `FormVe
   ('FrmTorroro20AdmMaint', 'TorroroAVAdministraties', 'AVAdmLogDatum', 'tbLogDatum', 'datetime', 0),
   ('FrmTorroro20AdmMaint', 'TorroroAVAdministraties', 'AVAdmLogAantekening', 'tbLogAantekening', 'text', 0),
   ('FrmTorroro20AdmMaint', 'TorroroAVAdministraties', 'AVAdmLogProgramVersion', 'tbLogProgramVersion', 'varchar', 0);
+
+-- Step 7: Reports
+INSERT INTO `MAccFormulierVelden` (`FormVeldFormulier`, `FormVeldTabel`, `FormVeldTabelVeld`, `FormVeldControl`, `FormVeldType`, `FormVeldKey`) VALUES
+  ('FrmBelvoBexSecretariatenMaint', 'Secretariaten', 'SecretariatenID', 'tbSecretariatenID', 'int', 1),
+  ('FrmBelvoBexSecretariatenMaint', 'Secretariaten', 'SecretariatenCode', 'tbSecretariatenCode', 'varchar', 0),
+  ('FrmBelvoBexSecretariatenMaint', 'Secretariaten', 'SecretariatenNaam', 'tbSecretariatenNaam', 'varchar', 0),
+  ('FrmBelvoBexSecretariatenMaint', 'Secretariaten', 'SecretariatenActief', 'cbSecretariatenActief', 'bool', 0),
+  ('FrmBelvoBexSecretariatenMaint', 'Secretariaten', 'SecretariatenLogAantekening', 'tbLogAantekening', 'text', 0);
+
+INSERT INTO `MAccScriptaExportQueries` (`ExportQueryNaam`, `ExportQuerySQL`) VALUES
+  ('Medewerkers', 'Select Emp_Nr, Ad_Name, EmpEmail, Date_In, Date_Out from MA01Employee order by Emp_Nr'),
+  ('Projecten', 'Select Proj_Code, Adm_Code, Proj_Desc, Sub_Nr, Emp_Nr from MA01Projects order by Adm_Code, Proj_Code'),
+  ('Uren per medewerker per maand', 'Select UurJaar, UurPeriode, UurMedewerker, Sum(UurAantal) as Uren, Sum(UurKilometer) as Kilometers from MA01Uren group by UurJaar, UurPeriode, UurMedewerker order by UurJaar, UurPeriode, UurMedewerker');

@@ -22,8 +22,6 @@ namespace BelvoBex
         private ScriptaTextBox tbPeriodeVan;
         private ScriptaTextBox tbPeriodeTot;
         private ScriptaTextBox tbProjectSelect;
-        private ScriptaButton knNacalculatie;
-        private ScriptaButton knVerzamelfactuur;
         private Edneeis.Controls.MultiColumnComboBox mcbAdministraties;
 
         public FrmBelvoBexCalcVer()
@@ -34,36 +32,21 @@ namespace BelvoBex
             knScriptaNieuw.Visible = false;
             gbActief.Visible = false;
             string Vorige = (DateTime.Today.Month == 1 ? 12 : DateTime.Today.Month - 1).ToString();
-            tbAdministratie = Veld("tbAdministratie", "Administratie", 12, 130, Program.Adm_Code);
-            tbPeriodeVan = Veld("tbPeriodeVan", "Periode van", 250, 40, Vorige);
-            tbPeriodeTot = Veld("tbPeriodeTot", "tm", 300, 40, Vorige);
-            tbProjectSelect = Veld("tbProjectSelect", "Projecten (begint met)", 350, 130, "");
-            knNacalculatie = Knop("Nacalculatie", 500, "Maak de nacalculatierapporten (PDF) van de getoonde projecten over de periode", knNacalculatie_Click);
-            knVerzamelfactuur = Knop("Verzamelfactuur", 610, "Maak één conceptfactuur van de getoonde projecten over de periode", knVerzamelfactuur_Click);
+            tbAdministratie = Rapporten.FrmBelvoBexRptHandmatig.RapportVeld(this, "tbAdministratie", "Administratie", 12, 130, Program.Adm_Code);
+            tbPeriodeVan = Rapporten.FrmBelvoBexRptHandmatig.RapportVeld(this, "tbPeriodeVan", "Periode van", 250, 40, Vorige);
+            tbPeriodeTot = Rapporten.FrmBelvoBexRptHandmatig.RapportVeld(this, "tbPeriodeTot", "tm", 300, 40, Vorige);
+            tbProjectSelect = Rapporten.FrmBelvoBexRptHandmatig.RapportVeld(this, "tbProjectSelect", "Projecten (begint met)", 350, 130, "");
+            Rapporten.FrmBelvoBexRptHandmatig.RapportKnop(this, "knNacalculatie", "Nacalculatie", 500, knNacalculatie_Click);
+            Rapporten.FrmBelvoBexRptHandmatig.RapportKnop(this, "knVerzamelfactuur", "Verzamelfactuur", 610, knVerzamelfactuur_Click);
+            ttScripta.SetToolTip(Controls["knNacalculatie"], "Maak de nacalculatierapporten (PDF) van de getoonde projecten over de periode");
+            ttScripta.SetToolTip(Controls["knVerzamelfactuur"], "Maak één conceptfactuur van de getoonde projecten over de periode");
             dgvSelect.Top = 100;
             Load += new EventHandler(FrmBelvoBexCalcVer_Load);
         }
 
-        private ScriptaTextBox Veld(string Naam, string Label, int Links, int Breedte, string Tekst)
-        {
-            Controls.Add(new ScriptaLabel() { Text = Label, Location = new Point(Links, 52), AutoSize = true });
-            ScriptaTextBox tbVeld = new ScriptaTextBox() { Name = Naam, Location = new Point(Links, 70), Width = Breedte, Text = Tekst };
-            Controls.Add(tbVeld);
-            return tbVeld;
-        }
-
-        private ScriptaButton Knop(string Tekst, int Links, string ToolTip, EventHandler Klik)
-        {
-            ScriptaButton knKnop = new ScriptaButton() { Text = Tekst, Name = "kn" + Tekst, Location = new Point(Links, 68), Size = new Size(100, 26) };
-            knKnop.Click += Klik;
-            ttScripta.SetToolTip(knKnop, ToolTip);
-            Controls.Add(knKnop);
-            return knKnop;
-        }
-
         private void FrmBelvoBexCalcVer_Load(object sender, EventArgs e)
         {
-            knVerzamelfactuur.Visible = pubVerzamelfactuur;
+            Controls["knVerzamelfactuur"].Visible = pubVerzamelfactuur;
             if (pubVerzamelfactuur)
             {
                 tbFormulierNaam.Text = "Verzamelfacturen";

@@ -59,7 +59,11 @@ namespace BelvoBex
                 new MySqlParameter("@tot", PeriodeTot), new MySqlParameter("@med", Medewerker));
         }
 
-        private async Task<Report> MaakRapport()
+        /// <summary>
+        /// Het rapport over de ingevoerde periode en medewerker; null na een melding (periode onjuist, of
+        /// geen eigen rapport: dan de melding van de basis voor Afdruk of Preview).
+        /// </summary>
+        private async Task<Report> MaakRapport(bool Afdrukken)
         {
             int PeriodeVan;
             int PeriodeTot;
@@ -73,30 +77,40 @@ namespace BelvoBex
             DataTable dtRapport = await HaalGegevens(PeriodeVan, PeriodeTot, Medewerker);
             if (dtRapport == null)
             {
-                base.Preview();
+                if (Afdrukken)
+                {
+                    base.Afdruk();
+                }
+                else
+                {
+                    base.Preview();
+                }
                 return null;
             }
 
-            Report rptMedewerkers = new Report();
-            rptMedewerkers.Name = RapportTitel;
+            return StandaardRapport(RapportTitel + " " + Program.Jaar + (Medewerker == "" ? "" : ", medewerker " + Medewerker), PeriodeVan, PeriodeTot, RapportTitel, dtRapport);
+        }
+
+        /// <summary>
+        /// Rapport met de standaard paginakop (titel, periode in maanden als PeriodeVan > -1, logo) en
+        /// -voet, en de regels als gegevensbron Naam.
+        /// </summary>
+        internal static Report StandaardRapport(string Titel, int PeriodeVan, int PeriodeTot, string Naam, DataTable dtRapport)
+        {
+            Report rptStandaard = new Report();
+            rptStandaard.Name = Naam;
             ReportPage Pagina = new ReportPage() { Name = "Page1" };
-            rptMedewerkers.Pages.Add(Pagina);
+            rptStandaard.Pages.Add(Pagina);
             Pagina.PageHeader = new PageHeaderBand() { Name = "PageHeader1" };
-            new Rapporten.clRapporten()
-            {
-                pubHeaderRapportTitel = RapportTitel + " " + Program.Jaar + (Medewerker == "" ? "" : ", medewerker " + Medewerker),
-                pubPeriodeVanaf = PeriodeVan,
-                pubPeriodeTM = PeriodeTot,
-                pubPeriodeAanduiding = "maand"
-            }.BelvoBexRapportHeaderIntern(rptMedewerkers);
-            clMisaUtil.FastReportFooter(rptMedewerkers);
-            rptMedewerkers.RegisterData(dtRapport, RapportTitel);
-            return rptMedewerkers;
+            new Rapporten.clRapporten() { pubHeaderRapportTitel = Titel, pubPeriodeVanaf = PeriodeVan, pubPeriodeTM = PeriodeTot, pubPeriodeAanduiding = "maand" }.BelvoBexRapportHeaderIntern(rptStandaard);
+            clMisaUtil.FastReportFooter(rptStandaard);
+            rptStandaard.RegisterData(dtRapport, Naam);
+            return rptStandaard;
         }
 
         protected override async void Preview()
         {
-            Report rptMedewerkers = await MaakRapport();
+            Report rptMedewerkers = await MaakRapport(false);
             if (rptMedewerkers != null)
             {
                 rptMedewerkers.Show();
@@ -105,22 +119,30 @@ namespace BelvoBex
 
         protected override async void Afdruk()
         {
-            Report rptMedewerkers = await MaakRapport();
-            if (rptMedewerkers == null)
+            Report rptMedewerkers = await MaakRapport(true);
+            if (rptMedewerkers != null)
             {
-                return;
+                privPrinterNaam = PDFAfdrukken(rptMedewerkers, Name, privPrinterNaam);
             }
-            string Bestand = Path.Combine(Path.GetTempPath(), Name + "_" + DateTime.Now.ToString("yyyyMMdd-HHmmss") + ".pdf");
+        }
+
+        /// <summary>
+        /// Schrijft het rapport als PDF in de tijdelijke map (naam plus tijdstip) en drukt het af op de
+        /// printer (zie clRapport.printPDF); geeft de gebruikte printer terug.
+        /// </summary>
+        internal static string PDFAfdrukken(Report Rapport, string Naam, string Printer)
+        {
+            string Bestand = Path.Combine(Path.GetTempPath(), Naam + "_" + DateTime.Now.ToString("yyyyMMdd-HHmmss") + ".pdf");
             try
             {
-                rptMedewerkers.Export(new PDFExport(), Bestand);
+                Rapport.Export(new PDFExport(), Bestand);
             }
             catch (Exception ex)
             {
                 ScriptaMessageBoxNew.Show("Niet gelukt rapport " + Bestand + " aan te maken, vaak staat het bestand nog open\r\n" + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
-                return;
+                return Printer;
             }
-            privPrinterNaam = new PDFRapport.clRapport().printPDF(Bestand, privPrinterNaam, 1);
+            return new PDFRapport.clRapport().printPDF(Bestand, Printer, 1);
         }
 
         private void knAfdruk_Click(object sender, EventArgs e)
