@@ -1510,3 +1510,6 @@ CREATE OR REPLACE VIEW `MA01V_Registranten` AS
   SELECT * FROM `MA01TorroroRegistranten`;
 
 SET FOREIGN_KEY_CHECKS = 1;
+
+-- Step 6: AccountView synchronisation (FrmBelvoBexSync2015): a Transact line is known by its AccountView number
+ALTER TABLE `MA01Transact` ADD COLUMN `Trn_Nr` int(11) NULL DEFAULT NULL, ADD KEY `Trn_Nr` (`Adm_Code`,`Trn_Nr`);

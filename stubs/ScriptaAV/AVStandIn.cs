@@ -1,8 +1,8 @@
 // Stand-in for AccountView itself (the bookkeeping package the ScriptaAV and ScriptaAV2018 wrappers
 // drive over COM on Windows). AccountView can't run here; this class holds what it would hold:
 // users, administrations, contacts (debtors AR1 / creditors AP1), sales orders (SO_HDR / SOI_LINE),
-// document links, open items, transactions, ledger accounts, payment conditions and project
-// statuses, in memory and, when Map is set, in the file Map\AccountView.xml, so that what the
+// document links, open items, transactions, ledger accounts, payment conditions, projects and
+// project statuses, in memory and, when Map is set, in the file Map\AccountView.xml, so that what the
 // program writes into it, it reads back. No licence server, no SDK key: the stand-in only keeps data.
 using System;
 using System.Collections.Generic;
@@ -30,6 +30,7 @@ namespace ScriptaAV
 		public const string Grootboek = "GROOTBOEK";
 		public const string Betalingscondities = "PAY_COND";
 		public const string ProjectStatussen = "PROJ_STAT";
+		public const string Projecten = "PROJECT";
 
 		private static readonly object Slot = new object();
 		private static DataSet privGegevens;
@@ -342,6 +343,11 @@ namespace ScriptaAV
 
 			dt = ds.Tables.Add(ProjectStatussen);
 			foreach (string k in new[] { "ADM_CODE", "STAT_CODE", "STAT_DESC" }) { Kolom(dt, k, typeof(string)); }
+
+			// SUB_NR the debtor, EMP_NR the project leader; BLOCKED: no longer in use
+			dt = ds.Tables.Add(Projecten);
+			foreach (string k in new[] { "ADM_CODE", "PROJ_CODE", "PROJ_DESC", "SUB_NR", "EMP_NR" }) { Kolom(dt, k, typeof(string)); }
+			Kolom(dt, "BLOCKED", typeof(bool));
 
 			return ds;
 		}

@@ -194,6 +194,14 @@ namespace ScriptaAV2018
 			return Task.FromResult(Kopieer(AVStandIn.Transacties, Administratie, f));
 		}
 
+		/// <summary>
+		/// The projects of the administration (PROJ_CODE, PROJ_DESC, SUB_NR, EMP_NR, BLOCKED).
+		/// </summary>
+		public static Task<DataTable> AVKopieerProjecten(string Administratie)
+		{
+			return Task.FromResult(Kopieer(AVStandIn.Projecten, Administratie, ""));
+		}
+
 		private static bool Open(string Administratie)
 		{
 			if (!clAVApplication.Koppel()) { return false; }
