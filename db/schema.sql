@@ -1519,3 +1519,5 @@ CREATE TABLE `MAccScriptaExportQueries` (
   `ExportQuerySQL` text NULL DEFAULT NULL,
   PRIMARY KEY (`ExportQueryID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+-- Step 6: AccountView synchronisation (FrmBelvoBexSync2015): a Transact line is known by its AccountView number
+ALTER TABLE `MA01Transact` ADD COLUMN `Trn_Nr` int(11) NULL DEFAULT NULL, ADD KEY `Trn_Nr` (`Adm_Code`,`Trn_Nr`);
