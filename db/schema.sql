@@ -1519,3 +1519,28 @@ CREATE TABLE `MAccScriptaExportQueries` (
   `ExportQuerySQL` text NULL DEFAULT NULL,
   PRIMARY KEY (`ExportQueryID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Step 14: purchase invoices (BIFFacturen): the data, approval and booking of a scanned invoice, and the
+-- administrations the incoming scans are sorted into (a file whose name contains BIFHerkenning goes to
+-- the scan folder of BIFAdminCode)
+ALTER TABLE `MA01BIFFacturen`
+  ADD COLUMN `BIFCrediteur` varchar(20) NULL DEFAULT '',
+  ADD COLUMN `BIFFactuurNummerCrediteur` varchar(30) NULL DEFAULT '',
+  ADD COLUMN `BIFFactuurDatum` date NULL DEFAULT NULL,
+  ADD COLUMN `BIFBedrag` decimal(12,2) NULL DEFAULT 0,
+  ADD COLUMN `BIFGrootboek` varchar(20) NULL DEFAULT '',
+  ADD COLUMN `BIFProject` varchar(20) NULL DEFAULT '',
+  ADD COLUMN `BIFOmschrijving` varchar(255) NULL DEFAULT '',
+  ADD COLUMN `BIFGoedgekeurd` tinyint(1) NULL DEFAULT 0,
+  ADD COLUMN `BIFGoedgekeurdDoor` varchar(50) NULL DEFAULT '',
+  ADD COLUMN `BIFGoedgekeurdDatum` datetime NULL DEFAULT NULL,
+  ADD COLUMN `BIFGeboekt` tinyint(1) NULL DEFAULT 0,
+  ADD COLUMN `BIFGeboektDatum` datetime NULL DEFAULT NULL;
+
+CREATE TABLE `MA01BIFAdministraties` (
+  `BIFAdministratieID` int(11) NOT NULL AUTO_INCREMENT,
+  `BIFAdminCode` varchar(20) NULL DEFAULT '',
+  `BIFHerkenning` varchar(100) NULL DEFAULT '',
+  `BIFActief` tinyint(1) NULL DEFAULT 1,
+  PRIMARY KEY (`BIFAdministratieID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -326,3 +326,10 @@ INSERT INTO `MAccScriptaExportQueries` (`ExportQueryNaam`, `ExportQuerySQL`) VAL
   ('Medewerkers', 'Select Emp_Nr, Ad_Name, EmpEmail, Date_In, Date_Out from MA01Employee order by Emp_Nr'),
   ('Projecten', 'Select Proj_Code, Adm_Code, Proj_Desc, Sub_Nr, Emp_Nr from MA01Projects order by Adm_Code, Proj_Code'),
   ('Uren per medewerker per maand', 'Select UurJaar, UurPeriode, UurMedewerker, Sum(UurAantal) as Uren, Sum(UurKilometer) as Kilometers from MA01Uren group by UurJaar, UurPeriode, UurMedewerker order by UurJaar, UurPeriode, UurMedewerker');
+
+-- Step 14: the fields of the sorting-administration form (BIFFacturen)
+INSERT INTO `MAccFormulierVelden` (`FormVeldFormulier`, `FormVeldTabel`, `FormVeldTabelVeld`, `FormVeldControl`, `FormVeldType`, `FormVeldKey`) VALUES
+  ('FrmBIFAdministratiesMaint', 'BIFAdministraties', 'BIFAdministratieID', 'tbBIFAdministratieID', 'int', 1),
+  ('FrmBIFAdministratiesMaint', 'BIFAdministraties', 'BIFAdminCode', 'tbBIFAdminCode', 'varchar', 0),
+  ('FrmBIFAdministratiesMaint', 'BIFAdministraties', 'BIFHerkenning', 'tbBIFHerkenning', 'varchar', 0),
+  ('FrmBIFAdministratiesMaint', 'BIFAdministraties', 'BIFActief', 'cbBIFActief', 'bool', 0);
