@@ -313,3 +313,22 @@ INSERT INTO `MAccFormulierVelden` (`FormVeldFormulier`, `FormVeldTabel`, `FormVe
   ('FrmTorroro20AdmMaint', 'TorroroAVAdministraties', 'AVAdmLogDatum', 'tbLogDatum', 'datetime', 0),
   ('FrmTorroro20AdmMaint', 'TorroroAVAdministraties', 'AVAdmLogAantekening', 'tbLogAantekening', 'text', 0),
   ('FrmTorroro20AdmMaint', 'TorroroAVAdministraties', 'AVAdmLogProgramVersion', 'tbLogProgramVersion', 'varchar', 0);
+
+-- Step 10: form fields of the product group and project type maintenance forms
+INSERT INTO `MAccFormulierVelden` (`FormVeldFormulier`, `FormVeldTabel`, `FormVeldTabelVeld`, `FormVeldControl`, `FormVeldType`, `FormVeldKey`) VALUES
+  ('FrmBelvoBexProductGroepMaint', 'ProductGroep', 'ProductGroepNummer', 'tbProductGroepNummer', 'int', 1),
+  ('FrmBelvoBexProductGroepMaint', 'ProductGroep', 'ProductGroepCode', 'tbProductGroepCode', 'varchar', 0),
+  ('FrmBelvoBexProductGroepMaint', 'ProductGroep', 'ProductGroepOmschrijving', 'tbProductGroepOmschrijving', 'varchar', 0),
+  ('FrmBelvoBexProductGroepMaint', 'ProductGroep', 'AdviesSoortNummer', 'mcbAdviesSoort', 'int', 0),
+  ('FrmBelvoBexProductGroepMaint', 'ProductGroep', 'ArtikelNummer', 'tbArtikelNummer', 'varchar', 0),
+  ('FrmBelvoBexProductGroepMaint', 'ProductGroep', 'ProductGroepActief', 'cbProductGroepActief', 'bool', 0),
+  ('FrmBelvoBexProductGroepMaint', 'ProductGroep', 'ProductGroepDeclarabel', 'cbProductGroepDeclarabel', 'bool', 0),
+  ('FrmBelvoBexProductGroepMaint', 'ProductGroep', 'ProductGroepToonDefaultFacturen', 'cbProductGroepToonDefaultFacturen', 'bool', 0),
+  ('FrmBelvoBexProjectTypeMaint', 'MAccProjectTypes', 'ProjectTypeNummer', 'tbProjectTypeNummer', 'int', 1),
+  ('FrmBelvoBexProjectTypeMaint', 'MAccProjectTypes', 'ProjectTypeCode', 'tbProjectTypeCode', 'varchar', 0),
+  ('FrmBelvoBexProjectTypeMaint', 'MAccProjectTypes', 'ProjectTypeOmschrijving', 'tbProjectTypeOmschrijving', 'varchar', 0),
+  ('FrmBelvoBexProjectTypeMaint', 'MAccProjectTypes', 'ProjectTypeDefault', 'cbProjectTypeDefault', 'bool', 0),
+  ('FrmBelvoBexProjectTypeMaint', 'MAccProjectTypes', 'ProjectTypeKleurNummer', 'tbProjectTypeKleurNummer', 'varchar', 0),
+  ('FrmBelvoBexProjectTypeMaint', 'MAccProjectTypes', 'ProjectTypeKleurOmschrijving', 'tbProjectTypeKleurOmschrijving', 'varchar', 0),
+  ('FrmBelvoBexProjectTypeMaint', 'MAccProjectTypes', 'ProjectTypeGebruiker', 'tbProjectTypeGebruiker', 'varchar', 0),
+  ('FrmBelvoBexProjectTypeMaint', 'MAccProjectTypes', 'ProjectTypeDatum', 'tbProjectTypeDatum', 'datetime', 0);

@@ -129,7 +129,7 @@ namespace BelvoBex.DataLayer.ProductGroep
         public bool pubSQLProductGroepToonDefaultFacturen { get; set; }
         public static async System.Threading.Tasks.Task<DataTable> pubdtProductGroep(bool RefreshDataTable = false)
         {
-            if (_dtProductGroep.Columns.Count == 0)
+            if (_dtProductGroep.Columns.Count == 0 || RefreshDataTable)
             {
                 _dtProductGroep = await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "ProductGroep order by ProductGroepCode", "", "Terug", false);
                 CheckdtProductGroep(_dtProductGroep);
