@@ -159,6 +159,16 @@ namespace ScriptaUtil
             }
         }
 
+        /// <summary>
+        /// De lijst wordt gevuld nadat alle Load-handlers (ook die van afgeleide formulieren, die bijvoorbeeld
+        /// een peildatum of keuzelijst klaarzetten) gelopen hebben.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            FrmScriptaBasisSelect_Load(this, e);
+        }
+
         private async void FrmScriptaBasisSelect_Load(object sender, EventArgs e)
         {
             if (DesignMode)
@@ -386,7 +396,6 @@ namespace ScriptaUtil
             Controls.Add(knScriptaSluiten);
             Name = "FrmScriptaBasisSelect";
             Text = "FrmScriptaBasisSelect";
-            Load += FrmScriptaBasisSelect_Load;
             Activated += FrmScriptaBasisSelect_Activated;
 
             ((ISupportInitialize)dgvSelect).EndInit();

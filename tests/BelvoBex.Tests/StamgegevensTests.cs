@@ -1,8 +1,10 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using ScriptaUtil;
@@ -13,6 +15,18 @@ namespace BelvoBex.Tests
 	/// <summary>Step 10: master data and small screens, each opened as its menu handler opens it.</summary>
 	public class StamgegevensTests
 	{
+		/// <summary>
+		/// Runs the test as a user of the firm does: in the Dutch culture (dates as 31-12-2025), which the program's
+		/// date texts and their parsing assume; the culture of the shared UI thread is restored afterwards.
+		/// </summary>
+		static void Run(Func<Task> body) => Ui.Run(async () =>
+		{
+			CultureInfo oud = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("nl-NL");
+			try { await body(); }
+			finally { Thread.CurrentThread.CurrentCulture = oud; }
+		});
+
 		static T Veld<T>(Control c, string naam) where T : Control => (T)c.Controls.Find(naam, true)[0];
 
 		static ScriptaDataGridView Lijst(Form f) => Veld<ScriptaDataGridView>(f, "dgvSelect");
@@ -51,7 +65,7 @@ namespace BelvoBex.Tests
 		[Fact]
 		public void Uursoorten_lijst_toont_algemeen_tarief_en_bewerk_bewaart()
 		{
-			Ui.Run(async () =>
+			Run(async () =>
 			{
 				await Sessie.Start();
 				ProductGroepMetUursoort(901, 9011, "US9011");
@@ -75,7 +89,7 @@ namespace BelvoBex.Tests
 		[Fact]
 		public void Uursoorten_vanuit_help_is_alleen_lezen()
 		{
-			Ui.Run(async () =>
+			Run(async () =>
 			{
 				await Sessie.Start();
 				ProductGroepMetUursoort(902, 9021, "US9021");
@@ -89,7 +103,7 @@ namespace BelvoBex.Tests
 		[Fact]
 		public void Nieuwe_uursoort_zonder_productgroep_wordt_niet_bewaard_en_met_krijgt_een_nummer()
 		{
-			Ui.Run(async () =>
+			Run(async () =>
 			{
 				await Sessie.Start();
 				ProductGroepMetUursoort(903, 9031, "US9031");
@@ -116,7 +130,7 @@ namespace BelvoBex.Tests
 		[Fact]
 		public void Tarief_voor_productgroep_sluit_lopend_algemeen_tarief_af()
 		{
-			Ui.Run(async () =>
+			Run(async () =>
 			{
 				await Sessie.Start();
 				ProductGroepMetUursoort(904, 9041, "US9041");
@@ -143,6 +157,149 @@ namespace BelvoBex.Tests
 				Assert.Equal(new DateTime(2029, 12, 31), t.Rows[0]["UursoortTariefEindDatum"]);
 				Assert.Equal(DBNull.Value, t.Rows[1]["UursoortTariefEindDatum"]);
 				Assert.Equal(99.5m, t.Rows[2]["UursoortTarief"]);
+			});
+		}
+
+		[Fact]
+		public void Uurtarieven_nieuw_op_regel_sluit_het_oude_tarief_af()
+		{
+			Run(async () =>
+			{
+				await Sessie.Start();
+				Sessie.Uitvoeren("replace into MA01UursoortTarieven (UursoortTariefNummer, UursoortTariefEmployee, UursoortTarief, UursoortTariefStartDatum) values (9051, 'ADM', 100, '2020-01-01')");
+				var select = await OpLijst(new FrmBelvoBexUursoortTarieven2015Select(), "Uurtarieven");
+				DataGridView dgv = Lijst(select);
+				Klik(dgv, "knNieuw", Rij(dgv, "UursoortTariefNummer", 9051));
+				var maint = await Geopend<FrmBelvoBexUursoortTarieven2015Maint>();
+				await Ui.Wacht(() => Veld<TextBox>(maint, "tbUursoortTarief").Text != "" && Veld<TextBox>(maint, "tbUursoortTariefNummer").Text == "");
+				Veld<TextBox>(maint, "tbUursoortTarief").Text = "110";
+				Veld<TextBox>(maint, "tbUursoortTariefStartDatum").Text = new DateTime(2030, 2, 1).ToShortDateString();
+				Program.pubMededelingUurtarievenWeergegeven = true;
+				Veld<Button>(maint, "knScriptaBewaar").PerformClick();
+				await Ui.Wacht(() => maint.IsDisposed);
+				Assert.Equal(new DateTime(2030, 1, 31), Waarde("select UursoortTariefEindDatum from MA01UursoortTarieven where UursoortTariefNummer = 9051"));
+				DataRow nieuw = Sessie.Query("select * from MA01UursoortTarieven where UursoortTariefEmployee = 'ADM' and UursoortTariefStartDatum = '2030-02-01'").Rows[0];
+				Assert.Equal(110m, nieuw["UursoortTarief"]);
+				Assert.Equal(DBNull.Value, nieuw["UursoortTariefEindDatum"]);
+			});
+		}
+
+		[Fact]
+		public void Jaartarieven_kopieert_projecttarieven_naar_het_nieuwe_jaar()
+		{
+			Run(async () =>
+			{
+				await Sessie.Start();
+				Sessie.Uitvoeren("replace into MA01UursoortTarieven (UursoortTariefNummer, UursoortTariefEmployee, UursoortProject, UursoortTarief, UursoortTariefStartDatum, UursoortTariefEindDatum) values (9061, 'ADM', '7123', 120, '2027-01-01', null), (9062, 'ADM', '7124', 130, '2027-01-01', '2027-06-30')");
+				var select = await OpLijst(new FrmBelvoBexUursoortTarieven2015Select(), "Uurtarieven");
+				Task dialoog = InDialoog<FrmBelvoBexUursoortTarievenProjectJaar>(f =>
+				{
+					Veld<TextBox>(f, "tbHuidigJaarCijfer").Text = "7";
+					Veld<TextBox>(f, "tbNieuwJaarCijfer").Text = "8";
+					Veld<TextBox>(f, "tbIngangsDatum").Text = new DateTime(2028, 1, 1).ToShortDateString();
+					Veld<Button>(f, "knAanmakenUurtarieven").PerformClick();
+					return Task.CompletedTask;
+				});
+				Veld<Button>(select, "knJaarTarieven").PerformClick();
+				await dialoog;
+				Assert.Equal(new DateTime(2027, 12, 31), Waarde("select UursoortTariefEindDatum from MA01UursoortTarieven where UursoortTariefNummer = 9061"));
+				DataTable kopie = Sessie.Query("select * from MA01UursoortTarieven where UursoortProject like '8%'");
+				Assert.Single(kopie.Rows);
+				Assert.Equal("8123", kopie.Rows[0]["UursoortProject"]);
+				Assert.Equal(120m, kopie.Rows[0]["UursoortTarief"]);
+				Assert.Equal(new DateTime(2028, 1, 1), kopie.Rows[0]["UursoortTariefStartDatum"]);
+			});
+		}
+
+		[Fact]
+		public void Uurtarief_gaat_van_project_naar_uursoort_productgroep_en_medewerker()
+		{
+			Run(async () =>
+			{
+				await Sessie.Start();
+				ProductGroepMetUursoort(906, 9061, "US9061");
+				ProductGroepMetUursoort(906, 9062, "US9062");
+				ProductGroepMetUursoort(907, 9071, "US9071");
+				Sessie.Uitvoeren("replace into MA01UursoortTarieven (UursoortTariefNummer, UursoortTariefEmployee, UursoortNummer, ProductGroepNummer, AdviesSoortNummer, UursoortProject, UursoortTarief, UursoortTariefStartDatum) values " +
+					"(9071, 'T1', 0, 0, 0, '', 50, '2020-01-01'), (9072, 'T1', 0, 906, 0, '', 60, '2020-01-01'), (9073, 'T1', 9061, 0, 0, '', 70, '2020-01-01'), (9074, 'T1', 0, 0, 0, 'P906', 80, '2020-01-01'), (9075, 'T1', 0, 0, 0, '', 40, '2019-01-01')");
+				Sessie.Uitvoeren("update MA01UursoortTarieven set UursoortTariefEindDatum = '2019-12-31' where UursoortTariefNummer = 9075");
+				clMisaData.VerversStamtabellen();
+				DateTime d = new DateTime(2024, 5, 1);
+				Assert.Equal(80, await clMisaUurtarief.VindTariefUur("T1", d, 9061, "P906"));
+				Assert.Equal(70, await clMisaUurtarief.VindTariefUur("T1", d, 9061, "X"));
+				Assert.Equal(60, await clMisaUurtarief.VindTariefUur("T1", d, 9062, "X"));
+				Assert.Equal(50, await clMisaUurtarief.VindTariefUur("T1", d, 9071, "X"));
+				Assert.Equal(40, await clMisaUurtarief.VindTariefUur("T1", new DateTime(2019, 6, 1), 9071, "X"));
+				Assert.Equal(0, await clMisaUurtarief.VindTariefUur("T2", d, 9071, "X"));
+			});
+		}
+
+		[Fact]
+		public void Adviessoort_nieuw_krijgt_nummer_en_verschijnt_in_de_lijst()
+		{
+			Run(async () =>
+			{
+				await Sessie.Start();
+				var select = await OpLijst(new FrmBelvoBexAdviesSoortenSelect(), "Advies");
+				Veld<Button>(select, "knScriptaNieuw").PerformClick();
+				var maint = await Geopend<FrmBelvoBexAdviesSoortenMaint>();
+				Task<string> melding = Ui.Beantwoord("omschrijving voor de adviessoort", DialogResult.OK);
+				Veld<TextBox>(maint, "tbAdviesSoortCode").Text = "ADV908";
+				Veld<Button>(maint, "knScriptaBewaar").PerformClick();
+				await melding;
+				Veld<TextBox>(maint, "tbAdviesSoortOmschrijving").Text = "Advies 908";
+				Veld<Button>(maint, "knScriptaBewaar").PerformClick();
+				await Ui.Wacht(() => maint.IsDisposed);
+				DataRow r = Sessie.Query("select * from MA01AdviesSoorten where AdviesSoortCode = 'ADV908'").Rows[0];
+				Assert.True(Convert.ToInt32(r["AdviesSoortNummer"]) > 0);
+				Assert.Equal("admin", r["AdviesSoortGebruiker"]);
+				await Ui.Wacht(() => Lijst(select).Rows.Cast<DataGridViewRow>().Any(x => Convert.ToString(x.Cells["AdviesSoortCode"].Value) == "ADV908"));
+			});
+		}
+
+		[Fact]
+		public void Vervoerswijze_standaard_is_er_maar_een_en_code_moet_drie_tekens_hebben()
+		{
+			Run(async () =>
+			{
+				await Sessie.Start();
+				var select = await OpLijst(new FrmBelvoBexVervoerSelect(), "Vervoer");
+				Assert.Contains("AUTO", Lijst(select).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["VervoerCode"].Value)));
+				Veld<Button>(select, "knScriptaNieuw").PerformClick();
+				var maint = await Geopend<FrmBelvoBexVervoerMaint>();
+				Veld<TextBox>(maint, "tbVervoerCode").Text = "FI";
+				Veld<TextBox>(maint, "tbVervoerOmschrijving").Text = "Fiets van de zaak";
+				Veld<CheckBox>(maint, "cbVervoerDefault").Checked = true;
+				Task<string> melding = Ui.Beantwoord("minimale lengte van 3", DialogResult.OK);
+				Veld<Button>(maint, "knScriptaBewaar").PerformClick();
+				await melding;
+				Veld<TextBox>(maint, "tbVervoerCode").Text = "FIETS";
+				Veld<Button>(maint, "knScriptaBewaar").PerformClick();
+				await Ui.Wacht(() => maint.IsDisposed);
+				Assert.Equal("FIETS", Waarde("select group_concat(VervoerCode) from MA01Vervoer where VervoerDefault = 1"));
+
+				melding = Ui.Beantwoord("mag niet gewijzigd", DialogResult.OK);
+				Klik(Lijst(select), "knBewerk", Rij(Lijst(select), "VervoerNummer", 0));
+				await melding;
+			});
+		}
+
+		[Fact]
+		public void Kilometers_bewerk_bewaart_de_afstand()
+		{
+			Run(async () =>
+			{
+				await Sessie.Start();
+				Sessie.Uitvoeren("insert into MA01Projects (Proj_Code, Adm_Code, Sub_Nr, ProjectNonActief) values ('P9091', 'MISA_2016', 'D9091', 0)");
+				Sessie.Uitvoeren("replace into MA01Kilometers (KilometerNummer, Sub_Nr, VervoerNummer, KilometerAantal, KilometerOmschrijving, KilometerActief) values (9091, 'D9091', 0, 12, 'Klant 9091', 1)");
+				var select = await OpLijst(new FrmBelvoBexKilometerSelect(), "Kilometers");
+				Klik(Lijst(select), "knBewerk", Rij(Lijst(select), "KilometerNummer", 9091));
+				var maint = await Geopend<FrmBelvoBexKilometerMaint>();
+				await Ui.Wacht(() => Veld<TextBox>(maint, "tbKilometerAantal").Text == "12");
+				Veld<TextBox>(maint, "tbKilometerAantal").Text = "34";
+				Veld<Button>(maint, "knScriptaBewaar").PerformClick();
+				await Ui.Wacht(() => maint.IsDisposed);
+				Assert.Equal(34, Convert.ToInt32(Waarde("select KilometerAantal from MA01Kilometers where KilometerNummer = 9091")));
 			});
 		}
 
