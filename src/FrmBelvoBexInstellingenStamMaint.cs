@@ -30,6 +30,8 @@ namespace BelvoBex
         public FrmBelvoBexInstellingenStamMaint()
         {
             this.InitializeComponent();
+            // The number is typed (the code asks for settings by fixed numbers), so none is drawn from the system table.
+            pubPrimaryAutoNumber = true;
         }
 
         /// <summary>

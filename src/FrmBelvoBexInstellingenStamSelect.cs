@@ -30,6 +30,15 @@ namespace BelvoBex
             f.Show();
         }
 
+        protected override void dgvSelect_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex == -1 || e.ColumnIndex == -1 || dgvSelect.Columns[e.ColumnIndex].Name != "knBewerk")
+                return;
+            this.pubVulDGVonActivated = true;
+            var f = new FrmBelvoBexInstellingenStamMaint() { MdiParent = MdiParent, pubKeyValueInt = Convert.ToInt32(dgvSelect.Rows[e.RowIndex].Cells["InstellingStamNummer"].Value) };
+            f.Show();
+        }
+
         override protected async Task VulDGVAsync()
         {
             // The table name is built from the branch string, so each branch reads its own

@@ -303,10 +303,218 @@ namespace BelvoBex.Tests
 			});
 		}
 
+		[Fact]
+		public void Productgroep_nieuw_en_bewerk_via_de_datalaag()
+		{
+			Run(async () =>
+			{
+				await Sessie.Start();
+				Sessie.Uitvoeren("replace into MA01ProductGroep (ProductGroepNummer, ProductGroepCode, ProductGroepOmschrijving, ProductGroepActief) values (910, 'PG910', 'Oud', 1)");
+				var select = await OpLijst(new FrmBelvoBexProductGroepSelect(), "ProductGroep");
+				Klik(Lijst(select), "knBewerk", Rij(Lijst(select), "ProductGroepNummer", 910));
+				var maint = await Geopend<FrmBelvoBexProductGroepMaint>();
+				await Ui.Wacht(() => Veld<TextBox>(maint, "tbProductGroepCode").Text == "PG910");
+				Veld<TextBox>(maint, "tbProductGroepOmschrijving").Text = "Nieuw";
+				Veld<Button>(maint, "knScriptaBewaar").PerformClick();
+				await Ui.Wacht(() => maint.IsDisposed);
+				Assert.Equal("Nieuw", Waarde("select ProductGroepOmschrijving from MA01ProductGroep where ProductGroepNummer = 910"));
+
+				Veld<Button>(select, "knScriptaNieuw").PerformClick();
+				maint = await Geopend<FrmBelvoBexProductGroepMaint>(f => !f.IsDisposed);
+				await Ui.Wacht(() => Veld<TextBox>(maint, "tbProductGroepNummer").Text == "-1");
+				Task<string> melding = Ui.Beantwoord("Geef een code voor de productgroep", DialogResult.OK);
+				Veld<Button>(maint, "knScriptaBewaar").PerformClick();
+				await melding;
+				Veld<TextBox>(maint, "tbProductGroepCode").Text = "PG911";
+				Veld<TextBox>(maint, "tbProductGroepOmschrijving").Text = "Groep 911";
+				Veld<Button>(maint, "knScriptaBewaar").PerformClick();
+				await Ui.Wacht(() => maint.IsDisposed);
+				DataRow r = Sessie.Query("select * from MA01ProductGroep where ProductGroepCode = 'PG911'").Rows[0];
+				Assert.True(Convert.ToInt32(r["ProductGroepNummer"]) > 0);
+				Assert.Equal("admin", r["ProductGroepGebruiker"]);
+				await Ui.Wacht(() => Lijst(select).Rows.Cast<DataGridViewRow>().Any(x => Convert.ToString(x.Cells["ProductGroepCode"].Value) == "PG911"));
+			});
+		}
+
+		[Fact]
+		public void Projecttype_nieuw_wordt_de_enige_standaard_en_een_onbekende_kleur_wordt_geweigerd()
+		{
+			Run(async () =>
+			{
+				await Sessie.Start();
+				var select = await OpLijst(new BelvoBex.FrmBelvoBexProjectTypeSelect(), "Projecttypes");
+				Rij(Lijst(select), "ProjectTypeCode", "ALG");
+				Veld<Button>(select, "knScriptaNieuw").PerformClick();
+				var maint = await Geopend<FrmBelvoBexProjectTypeMaint>();
+				Veld<TextBox>(maint, "tbProjectTypeCode").Text = "NAC";
+				Veld<TextBox>(maint, "tbProjectTypeOmschrijving").Text = "Nacalculatie";
+				Veld<TextBox>(maint, "tbProjectTypeKleurNummer").Text = "Geenkleur";
+				Veld<CheckBox>(maint, "cbProjectTypeDefault").Checked = true;
+				Task<string> melding = Ui.Beantwoord("is onbekend", DialogResult.OK);
+				Veld<Button>(maint, "knScriptaBewaar").PerformClick();
+				await melding;
+				Assert.Equal(1L, Waarde("select count(*) from MAccProjectTypes where ProjectTypeDefault = 1 and ProjectTypeCode = 'ALG'"));
+				Veld<TextBox>(maint, "tbProjectTypeKleurNummer").Text = "LightGreen";
+				Veld<Button>(maint, "knScriptaBewaar").PerformClick();
+				await Ui.Wacht(() => maint.IsDisposed);
+				Assert.Equal("NAC", Waarde("select group_concat(ProjectTypeCode) from MAccProjectTypes where ProjectTypeDefault = 1"));
+				await Ui.Wacht(() => Lijst(select).Rows.Cast<DataGridViewRow>().Any(x => Convert.ToString(x.Cells["ProjectTypeCode"].Value) == "NAC"));
+			});
+		}
+
+		[Fact]
+		public void Vestiging_bewaart_instellingen_en_ververst_de_programmagegevens()
+		{
+			Run(async () =>
+			{
+				await Sessie.Start();
+				FrmBelvoBexVestigingMaint frm = new FrmBelvoBexVestigingMaint();
+				frm.pubVestigingNummer = Program.Vestiging;
+				clMisaUtil.FormulierOpTabblad(frm, "Vestiging");
+				await Ui.Wacht(() => Veld<TextBox>(frm, "tbVestigingNaam").Text == "Vestiging 1");
+				Assert.Equal("\\tmp\\belvobex\\nacalculatie", Veld<TextBox>(frm, "tbLocatieNacalculatieRapporten").Text);
+				Assert.True(Veld<TextBox>(frm, "tbVestigingNummer").ReadOnly);
+				Veld<TextBox>(frm, "tbVestigingNaam").Text = "Hoofdkantoor";
+				Veld<TextBox>(frm, "tbLocatieNacalculatieRapporten").Text = "\\tmp\\rapporten";
+				Veld<Button>(frm, "knBewaar").PerformClick();
+				await Ui.Wacht(() => frm.IsDisposed);
+				DataRow r = Sessie.Query("select * from MAccVestigingen where VestigingNummer = 1").Rows[0];
+				Assert.Equal("Hoofdkantoor", r["VestigingNaam"]);
+				Assert.Equal("/tmp/rapporten", r["LocatieNacalculatieRapporten"]);
+				Assert.Equal("Hoofdkantoor", Program.dtVestiging.Rows[0]["VestigingNaam"]);
+				Sessie.Uitvoeren("update MAccVestigingen set VestigingNaam = 'Vestiging 1', LocatieNacalculatieRapporten = '/tmp/belvobex/nacalculatie' where VestigingNummer = 1");
+			});
+		}
+
+		[Fact]
+		public void Vestigingen_kiest_een_vestiging_en_opent_haar_onderhoud()
+		{
+			Run(async () =>
+			{
+				await Sessie.Start();
+				Sessie.Uitvoeren("replace into MAccVestigingen (VestigingNummer, VestigingNaam) values (2, 'Vestiging 2')");
+				Task kiezen = InDialoog<FrmVestigingSelect>(f =>
+				{
+					DataGridView dgv = Veld<DataGridView>(f, "dgvVestigingen");
+					dgv.CurrentCell = dgv.Rows[Rij(dgv, "VestigingNummer", 2)].Cells["VestigingNaam"];
+					Veld<Button>(f, "knKies").PerformClick();
+					return Task.CompletedTask;
+				});
+				// as the handler tsmVestigingen_Click does
+				ScriptaUtil.FrmVestigingSelect frmVestigingSelect = new FrmVestigingSelect(Program.ConnectStringMySQL, "MAccVestigingen", "", "FrmBelvoBexVestigingMaint");
+				frmVestigingSelect.ShowDialog();
+				await kiezen;
+				Assert.Equal(2, frmVestigingSelect.pubVestiging);
+				clMisaUtil.FormulierOpTabblad(new FrmBelvoBexVestigingMaint() { pubVestigingNummer = frmVestigingSelect.pubVestiging }, "Vestiging");
+				var maint = await Geopend<FrmBelvoBexVestigingMaint>();
+				await Ui.Wacht(() => Veld<TextBox>(maint, "tbVestigingNaam").Text == "Vestiging 2");
+				Assert.Equal("2", Veld<TextBox>(maint, "tbVestigingNummer").Text);
+			});
+		}
+
+		[Fact]
+		public void Vestiging_wisselen_zet_de_programmagegevens_op_de_nieuwe_vestiging()
+		{
+			Run(async () =>
+			{
+				FrmBelvoBexContainer container = await Sessie.Start();
+				Sessie.Uitvoeren("replace into MAccVestigingen (VestigingNummer, VestigingNaam) values (2, 'Vestiging 2')");
+				Sessie.Uitvoeren("create table if not exists MA02Vervoer like MA01Vervoer");
+				Sessie.Uitvoeren("create table if not exists MA02Administraties like MA01Administraties");
+				Sessie.Uitvoeren("create table if not exists MA02SysteemTabel like MA01SysteemTabel");
+				Sessie.Uitvoeren("insert ignore into MA02SysteemTabel (SysteemTabelNaam, SysteemTabelWaarde) select SysteemTabelNaam, SysteemTabelStartWaarde from MAccSysteemTabelStandaard");
+				try
+				{
+					// as the handler tsmVestiging_Click does
+					Task antwoord = InDialoog<Form>(f => { Veld<TextBox>(f, "tbInvoer").Text = "2"; Veld<Button>(f, "OK").PerformClick(); return Task.CompletedTask; });
+					Program.Vestiging = Convert.ToInt32((ScriptaUtil.InputBox.Show("geef de nieuwe vestiging", "")).Text);
+					await antwoord;
+					await clMisaUtil.SetProgramVariables(Program.Vestiging);
+					Assert.Equal("02", Program.VestigingString);
+					Assert.Equal("Vestiging 2", Program.dtVestiging.Rows[0]["VestigingNaam"]);
+					Assert.EndsWith(", 2", container.Text);
+					Assert.Equal("NVT", Waarde("select VervoerCode from MA02Vervoer where VervoerNummer = 0"));
+				}
+				finally
+				{
+					await clMisaUtil.SetProgramVariables(1);
+				}
+			});
+		}
+
+		[Fact]
+		public void Stamgegevens_instellingen_bewerk_en_nieuw()
+		{
+			Run(async () =>
+			{
+				await Sessie.Start();
+				var select = await OpLijst(new FrmBelvoBexInstellingenStamSelect(), "Stam");
+				Klik(Lijst(select), "knBewerk", Rij(Lijst(select), "InstellingStamNummer", 2));
+				var maint = await Geopend<FrmBelvoBexInstellingenStamMaint>();
+				await Ui.Wacht(() => Veld<TextBox>(maint, "tbInstellingStamCode").Text == "RAPPORTEN");
+				Veld<TextBox>(maint, "tbInstellingStamOmschrijving").Text = "Map rapporten";
+				Veld<Button>(maint, "knScriptaBewaar").PerformClick();
+				await Ui.Wacht(() => maint.IsDisposed);
+				Assert.Equal("Map rapporten", Waarde("select InstellingStamOmschrijving from MA01InstellingenStam where InstellingStamNummer = 2"));
+
+				Veld<Button>(select, "knScriptaNieuw").PerformClick();
+				maint = await Geopend<FrmBelvoBexInstellingenStamMaint>(f => !f.IsDisposed);
+				Veld<TextBox>(maint, "tbInstellingStamNummer").Text = "912";
+				Veld<TextBox>(maint, "tbInstellingStamCode").Text = "NIEUW912";
+				Veld<Button>(maint, "knScriptaBewaar").PerformClick();
+				await Ui.Wacht(() => maint.IsDisposed);
+				Assert.Equal("NIEUW912", Waarde("select InstellingStamCode from MA01InstellingenStam where InstellingStamNummer = 912"));
+				Assert.Equal(0L, Waarde("select count(*) from MA01InstellingenStam where InstellingStamNummer = 0"));
+			});
+		}
+
+		[Fact]
+		public void Administratie_bewaart_de_kopiemap_versleuteld_en_weigert_een_jaar_buiten_bereik()
+		{
+			Run(async () =>
+			{
+				await Sessie.Start();
+				var select = await OpLijst(new FrmBelvoBexAdministratieSelect(), "Administraties");
+				Klik(Lijst(select), "knBewerk", Rij(Lijst(select), "AdminCode", "MISA_2016"));
+				var maint = await Geopend<FrmBelvoBexAdministratieMaint>();
+				await Ui.Wacht(() => Veld<TextBox>(maint, "tbJaar").Text == "2016");
+				Assert.False(Veld<TextBox>(maint, "tbAdminCode").Enabled);
+				Veld<TextBox>(maint, "tbJaar").Text = "1999";
+				Task<string> melding = Ui.Beantwoord("buiten het bereik", DialogResult.OK);
+				Veld<Button>(maint, "knScriptaBewaar").PerformClick();
+				await melding;
+				Veld<TextBox>(maint, "tbJaar").Text = "2016";
+				Veld<TextBox>(maint, "tbLocatieKopieDocumentenPlain").Text = "\\data\\kopie\\2016";
+				Veld<Button>(maint, "knScriptaBewaar").PerformClick();
+				await Ui.Wacht(() => maint.IsDisposed);
+				string opgeslagen = (string)Waarde("select LocatieKopieDocumenten from MA01Administraties where AdminCode = 'MISA_2016'");
+				Assert.NotEqual("\\data\\kopie\\2016", opgeslagen);
+				Assert.Equal("\\data\\kopie\\2016", Encryptie.Decrypt(opgeslagen, true, Program.EncryptionString));
+			});
+		}
+
+		[Fact]
+		public void High_five_wordt_bewaard()
+		{
+			Run(async () =>
+			{
+				await Sessie.Start();
+				FrmBelvoBexAddHighFive frm = new FrmBelvoBexAddHighFive();
+				clMisaUtil.FormulierOpTabblad(frm, "HighFive");
+				Veld<TextBox>(frm, "tbHighFive").Text = "Klant \"blij\" met rapport 913";
+				Veld<Button>(frm, "knScriptaBewaar").PerformClick();
+				await Ui.Wacht(() => frm.IsDisposed);
+				DataRow r = Sessie.Query("select * from MA01HighFive where HighFiveInhoud like '%913'").Rows[0];
+				Assert.Equal("Klant 'blij' met rapport 913", r["HighFiveInhoud"]);
+				Assert.Equal("admin", r["HighFiveGebruiker"]);
+				Assert.Equal(DateTime.Today, r["HighFiveDatum"]);
+			});
+		}
+
 		/// <summary>Acts inside the modal dialog of type T once it is open (the test goes on while it is modal).</summary>
 		static async Task InDialoog<T>(Func<T, Task> actie) where T : Form
 		{
-			T f = await Geopend<T>(x => x.Visible);
+			T f = await Geopend<T>(x => x.Visible && x.Modal);
 			await Task.Delay(200);
 			await actie(f);
 			await Ui.Wacht(() => !f.Visible);
