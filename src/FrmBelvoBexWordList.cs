@@ -61,7 +61,7 @@ namespace BelvoBex
                 // only an exact ".doc" extension is kept.
                 if (filenames[i].Substring(filenames[i].LastIndexOf('.')).ToLower() == ".doc")
                 {
-                    String locatie = filenames[i].Substring(0, filenames[i].LastIndexOf("\\"));
+                    String locatie = filenames[i].Substring(0, filenames[i].LastIndexOf(Path.DirectorySeparatorChar));
                     String bestandsNaam = filenames[i].Substring(locatie.Length+1);
                     DataRow dr = dt.NewRow();
                     dr["Locatie"] = locatie;

@@ -494,6 +494,35 @@ namespace BelvoBex.Tests
 		}
 
 		[Fact]
+		public void Administratie_nieuw_jaar_kiest_uit_accountview_en_schuift_het_jaar_door()
+		{
+			Run(async () =>
+			{
+				await Sessie.Start();
+				ScriptaAV.AVStandIn.Map = "";
+				ScriptaAV.AVStandIn.VoegGebruikerToe("av915", "geheim");
+				ScriptaAV.AVStandIn.VoegAdministratieToe("AA_2017", "Andere 2017");
+				ScriptaAV.AVStandIn.VoegAdministratieToe("BX_2017", "BelvoBex 2017");
+				Program.AV = null; Program.AVGebruiker = "av915"; Program.AVWachtwoord = "geheim";
+				Sessie.Uitvoeren("update MA01Administraties set LocatieKopieDocumenten = @p0, ProjectFilter = '6' where AdminCode = 'MISA_2016'", Encryptie.Encrypt("\\kopie\\2016", true, Program.EncryptionString));
+				var select = await OpLijst(new FrmBelvoBexAdministratieSelect(), "Administraties");
+				Klik(Lijst(select), "knOpties", Rij(Lijst(select), "AdminCode", "MISA_2016"));
+				select.GetType().GetMethod("MaakNieuweAdministratie", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(select, new object[] { null, EventArgs.Empty });
+				var maint = await Geopend<FrmBelvoBexAdministratieMaint>();
+				await Ui.Wacht(() => Veld<TextBox>(maint, "tbJaar").Text == "2017" && maint.Controls.ContainsKey("mcbAdministraties"));
+				Assert.Equal("\\kopie\\2017", Veld<TextBox>(maint, "tbLocatieKopieDocumentenPlain").Text);
+				Assert.Equal("7", Veld<TextBox>(maint, "tbProjectFilter").Text);
+				((ComboBox)maint.Controls["mcbAdministraties"]).SelectedValue = "BX_2017";
+				Assert.Equal("BelvoBex 2017", Veld<TextBox>(maint, "tbAdministratieNaam").Text);
+				Veld<Button>(maint, "knScriptaBewaar").PerformClick();
+				await Ui.Wacht(() => maint.IsDisposed);
+				DataRow r = Sessie.Query("select * from MA01Administraties where AdminCode = 'BX_2017'").Rows[0];
+				Assert.Equal(2017, Convert.ToInt32(r["Jaar"]));
+				Assert.Equal("\\kopie\\2017", Encryptie.Decrypt((string)r["LocatieKopieDocumenten"], true, Program.EncryptionString));
+			});
+		}
+
+		[Fact]
 		public void High_five_wordt_bewaard()
 		{
 			Run(async () =>
@@ -508,6 +537,60 @@ namespace BelvoBex.Tests
 				Assert.Equal("Klant 'blij' met rapport 913", r["HighFiveInhoud"]);
 				Assert.Equal("admin", r["HighFiveGebruiker"]);
 				Assert.Equal(DateTime.Today, r["HighFiveDatum"]);
+			});
+		}
+
+		/// <summary>Writes an OLE2 document holding the summary information Word keeps in a .doc.</summary>
+		static void MaakDoc(string pad, string titel, string onderwerp, string auteur)
+		{
+			var poifs = new NPOI.POIFS.FileSystem.POIFSFileSystem();
+			var si = NPOI.HPSF.PropertySetFactory.CreateSummaryInformation();
+			si.Title = titel; si.Subject = onderwerp; si.Author = auteur; si.Keywords = "rapport"; si.RevNumber = "3"; si.LastAuthor = auteur;
+			si.CreateDateTime = new DateTime(2024, 3, 1); si.LastSaveDateTime = new DateTime(2024, 3, 2);
+			si.Write(poifs.Root, NPOI.HPSF.SummaryInformation.DEFAULT_STREAM_NAME);
+			var dsi = NPOI.HPSF.PropertySetFactory.CreateDocumentSummaryInformation();
+			dsi.Company = "Firma";
+			dsi.Write(poifs.Root, NPOI.HPSF.DocumentSummaryInformation.DEFAULT_STREAM_NAME);
+			using (FileStream fs = File.Create(pad)) { poifs.WriteFileSystem(fs); }
+		}
+
+		[Fact]
+		public void Word_lijst_toont_titel_onderwerp_en_auteur_van_elk_doc_bestand()
+		{
+			Run(async () =>
+			{
+				await Sessie.Start();
+				string map = Path.Combine(Path.GetTempPath(), "belvobex_word_" + Guid.NewGuid().ToString("N"));
+				Directory.CreateDirectory(Path.Combine(map, "sub"));
+				MaakDoc(Path.Combine(map, "offerte.doc"), "Offerte 914", "Advies", "Jansen");
+				MaakDoc(Path.Combine(map, "sub", "brief.doc"), "Brief 914", "Contract", "Pietersen");
+				MaakDoc(Path.Combine(map, "nieuw.docx"), "Geen doc", "", "");
+				File.WriteAllText(Path.Combine(map, "kapot.doc"), "geen Word document");
+
+				FrmBelvoBexWordList frm = new FrmBelvoBexWordList();
+				clMisaUtil.FormulierOpTabblad(frm, "Word Lijst");
+				await Ui.Wacht(() => Veld<Button>(frm, "knScriptaVervers").Text == "Zoek");
+				Task<string> leeg = Ui.Beantwoord("Geef nog een directory", DialogResult.OK);
+				Veld<Button>(frm, "knScriptaVervers").PerformClick();
+				await leeg;
+
+				Veld<TextBox>(frm, "tbFormulierNaam").Text = map;
+				Veld<Button>(frm, "knScriptaVervers").PerformClick();
+				await Ui.Wacht(() => Lijst(frm).DataSource is DataTable);
+				DataTable dt = (DataTable)Lijst(frm).DataSource;
+				Assert.Equal(new[] { "Brief 914|Contract|Pietersen|brief.doc", "Offerte 914|Advies|Jansen|offerte.doc" },
+					dt.Rows.Cast<DataRow>().Select(r => r["Title"] + "|" + r["Subject"] + "|" + r["Author"] + "|" + r["BestandsNaam"]).OrderBy(x => x).ToArray());
+				Assert.Contains(dt.Rows.Cast<DataRow>(), r => (string)r["Locatie"] == Path.Combine(map, "sub"));
+
+				Veld<CheckBox>(frm, "cbSubDirectories").Checked = false;
+				Veld<TextBox>(frm, "tbMaxAantal").Text = "veel";
+				Task<string> fout = Ui.Beantwoord("geheel getal", DialogResult.OK);
+				Veld<Button>(frm, "knScriptaVervers").PerformClick();
+				await fout;
+				Veld<TextBox>(frm, "tbMaxAantal").Text = "-1";
+				Veld<Button>(frm, "knScriptaVervers").PerformClick();
+				await Ui.Wacht(() => ((DataTable)Lijst(frm).DataSource).Rows.Count == 1);
+				Directory.Delete(map, true);
 			});
 		}
 
