@@ -19,7 +19,7 @@ namespace BelvoBex
         /// </summary>
         protected bool ZonderProductGroep;
 
-        private MultiColumnComboBox mcbAdministraties;
+        protected MultiColumnComboBox mcbAdministraties;
 
         public FrmBelvoBexProjectSelect()
         {

@@ -204,7 +204,7 @@ namespace BelvoBex
 
             for (int _i = 0; _i < dtAdministratieCopy.Rows.Count; _i++)
             {
-                if (dtAdministratieCopy.Rows[_i]["DefaultAdministratie"].ToString() == "1")
+                if (dtAdministratieCopy.Rows[_i]["DefaultAdministratie"].ToString() == "1" || dtAdministratieCopy.Rows[_i]["DefaultAdministratie"].ToString() == "True")
                 {
                     // A default found here also becomes the program-wide Adm_Code that the project
                     // and debtor lists use afterwards.
