@@ -440,7 +440,8 @@ namespace ScriptaUtil.DataLayer
 
         static object StandaardWaarde(Type Type)
         {
-            return Type.IsValueType ? Activator.CreateInstance(Type) : null;
+            // An empty pick list leaves a text property empty, not null (the data layers quote it).
+            return Type == typeof(string) ? "" : Type.IsValueType ? Activator.CreateInstance(Type) : null;
         }
 
         static bool ConverteerObject(object Bron, Type Type, out object Waarde)

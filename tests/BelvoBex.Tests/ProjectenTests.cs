@@ -28,7 +28,9 @@ namespace BelvoBex.Tests
 		{
 			T f = null;
 			await Ui.Wacht(() => (f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && x.Modal)) != null);
-			await actie(f);
+			// A failing step closes the dialog, so the test reports it instead of hanging in it.
+			try { await actie(f); }
+			catch { f.DialogResult = DialogResult.Cancel; throw; }
 		}
 
 		static T Open<T>(T frm, string tab) where T : ScriptaUtil.ScriptaForm
@@ -194,5 +196,184 @@ namespace BelvoBex.Tests
 				Assert.True(NonActief("M11A", "T11_NIEUW"));
 			});
 		}
+
+		static int Activiteit(string project, string omschrijving, bool gereed = false, string volgende = null) =>
+			Sessie.Uitvoeren("insert into MA01StatusProject (StatusProjectProject, StatusProjectOmschrijving, StatusProjectProjectLeider, StatusProjectGereed, StatusProjectActief, StatusProjectVolgendeActie) values (@p0, @p1, 'ADM', @p2, 1, @p3)",
+				project, omschrijving, gereed, (object)volgende ?? DBNull.Value);
+
+		static object Waarde(string sql, params object[] p) => Sessie.Query(sql, p).Rows[0][0];
+
+		[Fact]
+		public void ProjectActiviteit_Bewerk_maakt_de_eerste_activiteit_van_een_project_met_uren_en_statushistorie()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				Project("S11A", "MISA_2016", "Activiteiten project");
+				Sessie.Uitvoeren("insert into MA01StatusProjectStatus (StatusCode, StatusOmschrijving, StatusActief) values ('S11OPEN', 'Open', 1)");
+				int status = Convert.ToInt32(Waarde("select StatusID from MA01StatusProjectStatus where StatusCode = 'S11OPEN'"));
+				var frm = Open(new ProjectActies.FrmBelvoBexProjectStatusSelect(), "Project\r\nActiviteit");
+				await Ui.Wacht(() => Lijst(frm).Columns.Contains("knBewerk") && Lijst(frm).Rows.Count > 0);
+				int r = Regel(Lijst(frm), "Proj_Code", "S11A");
+				Assert.Equal(0L, Convert.ToInt64(Lijst(frm).Rows[r].Cells["Activiteiten"].Value));
+
+				Task nieuw = Dialoog<ProjectActies.FrmBelvoBexProjectStatusMaint>(async m =>
+				{
+					await Ui.Wacht(() => m.Controls.ContainsKey("mcbEmployee") && Convert.ToString(((ComboBox)Veld(m, "mcbEmployee")).SelectedValue) == "ADM");
+					Assert.Equal("S11A", Veld(m, "tbStatusProjectProject").Text);
+					Veld(m, "tbStatusProjectOmschrijving").Text = "Rapportage opstellen";
+					((ComboBox)Veld(m, "mcbProjectStatus")).SelectedValue = status;
+					Veld(m, "tbStatusProjectDeadline").Text = "31-12-2030";
+					Veld(m, "tbUren").Text = "2,5";
+					Klik(m, "knScriptaBewaar");
+				});
+				KlikCel(Lijst(frm), "knBewerk", r);
+				await nieuw;
+				DataRow a = Sessie.Query("select * from MA01StatusProject where StatusProjectProject = 'S11A'").Rows[0];
+				Assert.Equal("Rapportage opstellen", a["StatusProjectOmschrijving"]);
+				Assert.Equal(status, Convert.ToInt32(a["StatusProjectStatus"]));
+				Assert.Equal(new DateTime(2030, 12, 31), a["StatusProjectDeadline"]);
+				Assert.Equal("admin", a["StatusProjectLogGebruiker"]);
+				Assert.Equal(2.5, Convert.ToDouble(Waarde("select sum(StatusTijdbestedingUren) from MA01StatusTijdbesteding where StatusTijdbestedingProjectID = @p0 and StatusTijdbestedingProjectLeider = 'ADM'", a["StatusProjectID"])));
+				Assert.Equal(status, Convert.ToInt32(Waarde("select StatusProjectStatus from MA01StatusHistorie where StatusProjectID = @p0", a["StatusProjectID"])));
+			});
+		}
+
+		[Fact]
+		public void ProjectActiviteit_met_meerdere_activiteiten_vraagt_welke_en_annuleren_opent_niets()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				Project("S11B", "MISA_2016", "Twee activiteiten");
+				Activiteit("S11B", "Eerste");
+				Activiteit("S11B", "Tweede");
+				var frm = Open(new ProjectActies.FrmBelvoBexProjectStatusSelect(), "Project\r\nActiviteit");
+				await Ui.Wacht(() => Lijst(frm).Columns.Contains("knBewerk") && Lijst(frm).Rows.Count > 0);
+				int r = Regel(Lijst(frm), "Proj_Code", "S11B");
+				Assert.Equal(2L, Convert.ToInt64(Lijst(frm).Rows[r].Cells["Activiteiten"].Value));
+
+				Task annuleer = Dialoog<ProjectActies.FrmBelvoBexProjectStatusSubSelect>(async k => { await Ui.Wacht(() => Lijst(k).Rows.Count == 2); k.Close(); });
+				KlikCel(Lijst(frm), "knBewerk", r);
+				await annuleer;
+				await Task.Delay(300);
+				Assert.Empty(Application.OpenForms.OfType<ProjectActies.FrmBelvoBexProjectStatusMaint>());
+
+				Task kies = Dialoog<ProjectActies.FrmBelvoBexProjectStatusSubSelect>(async k =>
+				{
+					await Ui.Wacht(() => Lijst(k).Rows.Count == 2);
+					KlikCel(Lijst(k), "knKies", Regel(Lijst(k), "StatusProjectOmschrijving", "Tweede"));
+				});
+				Task bewerk = Dialoog<ProjectActies.FrmBelvoBexProjectStatusMaint>(async m =>
+				{
+					await Ui.Wacht(() => Veld(m, "tbStatusProjectOmschrijving").Text == "Tweede");
+					Assert.True(Veld(m, "tbStatusProjectProject").Enabled && ((TextBox)Veld(m, "tbStatusProjectProject")).ReadOnly);
+					Klik(m, "knScriptaSluit");
+				});
+				KlikCel(Lijst(frm), "knBewerk", r);
+				await kies;
+				await bewerk;
+			});
+		}
+
+		[Fact]
+		public void ProjectActies_toont_open_acties_op_datum_en_Nieuw_weigert_een_onbekend_project()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				Project("A11P", "MISA_2016", "Acties");
+				Activiteit("A11P", "Later", false, "2031-02-01");
+				Activiteit("A11P", "Eerder", false, "2031-01-01");
+				Activiteit("A11P", "Klaar", true, "2030-01-01");
+				var frm = Open(new ProjectActies.FrmBelvoBexProjectActiesSelect(), "ProjectActies");
+				await Ui.Wacht(() => Lijst(frm).Columns.Contains("knBewerk") && Lijst(frm).Rows.Count > 0);
+				string[] acties = Lijst(frm).Rows.Cast<DataGridViewRow>().Where(x => Convert.ToString(x.Cells["StatusProjectProject"].Value) == "A11P").Select(x => Convert.ToString(x.Cells["StatusProjectOmschrijving"].Value)).ToArray();
+				Assert.Equal(new[] { "Eerder", "Later" }, acties);
+
+				Task nieuw = Dialoog<ProjectActies.FrmBelvoBexProjectStatusMaint>(async m =>
+				{
+					await Ui.Wacht(() => m.Controls.ContainsKey("mcbEmployee") && ((ComboBox)Veld(m, "mcbEmployee")).Items.Count > 0);
+					Veld(m, "tbStatusProjectProject").Text = "GEEN11";
+					Veld(m, "tbStatusProjectOmschrijving").Text = "Offerte";
+					Task<string> fout = Ui.Beantwoord("bestaat niet", DialogResult.OK);
+					Klik(m, "knScriptaBewaar");
+					await fout;
+					Veld(m, "tbStatusProjectProject").Text = "A11P";
+					((CheckBox)Veld(m, "cbStatusProjectGereed")).Checked = true;
+					Klik(m, "knScriptaBewaar");
+				});
+				Klik(frm, "knScriptaNieuw");
+				await nieuw;
+				Assert.Equal(0L, Waarde("select count(*) from MA01StatusProject where StatusProjectProject = 'GEEN11'"));
+				Assert.Equal(DateTime.Today, Waarde("select StatusProjectGereedDatum from MA01StatusProject where StatusProjectOmschrijving = 'Offerte'"));
+			});
+		}
+
+		[Fact]
+		public void Status_stamgegevens_nieuw_unieke_code_en_bewaren_na_wijziging_door_een_ander_geweigerd()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				var frm = Open(new ProjectActies.FrmBelvoBexProjectStatusStamSelect(), "Stam\r\nstatus");
+				await Ui.Wacht(() => Lijst(frm).Columns.Contains("knBewerk"));
+				Func<string, string, Task> nieuw = (code, melding) => Dialoog<ProjectActies.FrmBelvoBexProjectStatusStamMaint>(async m =>
+				{
+					Veld(m, "tbStatusCode").Text = code;
+					Veld(m, "tbStatusOmschrijving").Text = "Wacht op klant";
+					if (melding != null) { Task<string> fout = Ui.Beantwoord(melding, DialogResult.OK); Klik(m, "knScriptaBewaar"); await fout; Klik(m, "knScriptaSluit"); }
+					else { Klik(m, "knScriptaBewaar"); }
+				});
+				Task t = nieuw("S11WACHT", null);
+				Klik(frm, "knScriptaNieuw");
+				await t;
+				await Ui.Wacht(() => Lijst(frm).Rows.Cast<DataGridViewRow>().Any(x => Convert.ToString(x.Cells["StatusCode"].Value) == "S11WACHT"));
+				Assert.True(Convert.ToBoolean(Waarde("select StatusActief from MA01StatusProjectStatus where StatusCode = 'S11WACHT'")));
+				t = nieuw("S11WACHT", "bestaat al");
+				Klik(frm, "knScriptaNieuw");
+				await t;
+				Assert.Equal(1L, Waarde("select count(*) from MA01StatusProjectStatus where StatusCode = 'S11WACHT'"));
+
+				Task bewerk = Dialoog<ProjectActies.FrmBelvoBexProjectStatusStamMaint>(async m =>
+				{
+					await Ui.Wacht(() => Veld(m, "tbStatusCode").Text == "S11WACHT");
+					Sessie.Uitvoeren("update MA01StatusProjectStatus set StatusLastChangeDate = now() + interval 1 hour where StatusCode = 'S11WACHT'");
+					Veld(m, "tbStatusOmschrijving").Text = "Overschreven";
+					Task<string> fout = Ui.Beantwoord("kunnen niet bewaard worden", DialogResult.OK);
+					Klik(m, "knScriptaBewaar");
+					await fout;
+					Klik(m, "knScriptaSluit");
+				});
+				KlikCel(Lijst(frm), "knBewerk", Regel(Lijst(frm), "StatusCode", "S11WACHT"));
+				await bewerk;
+				Assert.Equal("Wacht op klant", Waarde("select StatusOmschrijving from MA01StatusProjectStatus where StatusCode = 'S11WACHT'"));
+			});
+		}
+
+		[Fact]
+		public void Rapport_project_activiteiten_toont_de_open_activiteiten_met_geboekte_uren()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				Activiteit("R11A", "Open rapportactiviteit");
+				Activiteit("R11A", "Gereed rapportactiviteit", true);
+				Sessie.Uitvoeren("insert into MA01StatusTijdbesteding (StatusTijdbestedingProjectID, StatusTijdbestedingUren, StatusTijdbestedingActief) select StatusProjectID, 3, 1 from MA01StatusProject where StatusProjectOmschrijving = 'Open rapportactiviteit'");
+				var frm = Open(new Rapporten.FrmBelvoBexReportProjectStatus(), "Rapport ProjectStatus");
+				await Ui.Wacht(() => frm.Controls.ContainsKey("mcbEmployee"));
+				Klik(frm, "knPreview");
+				Form voorbeeld = null;
+				await Ui.Wacht(() => (voorbeeld = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Project Activiteiten")) != null);
+				DataTable dt = (DataTable)AlleControls(voorbeeld).OfType<DataGridView>().First().DataSource;
+				DataRow[] r11 = dt.Select("Project = 'R11A'");
+				Assert.Single(r11);
+				Assert.Equal("Open rapportactiviteit", r11[0]["Activiteit"]);
+				Assert.Equal(3.0, Convert.ToDouble(r11[0]["Uren"]));
+				voorbeeld.Close();
+			});
+		}
+
+		static System.Collections.Generic.IEnumerable<Control> AlleControls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AlleControls(x)));
 	}
 }

@@ -124,7 +124,7 @@ namespace BelvoBex.DataLayer.StatusProjectStatus
 
     public static async Task<DataTable> pubdtStatusProjectStatus(Boolean RefreshDataTable = false)
     {
-      if (_dtStatusProjectStatus.Columns.Count==0)
+      if (_dtStatusProjectStatus.Columns.Count==0 || RefreshDataTable)
       {
         _dtStatusProjectStatus = await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "StatusProjectStatus order by StatusCode", "", "Terug", false);
         CheckdtStatusProjectStatus(_dtStatusProjectStatus);
