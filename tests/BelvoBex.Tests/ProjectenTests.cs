@@ -98,6 +98,63 @@ namespace BelvoBex.Tests
 		}
 
 		[Fact]
+		public void Projecten_zonder_productgroep_krijgen_er_een_via_Bewerk_en_verdwijnen_dan_uit_de_lijst()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				Sessie.Uitvoeren("insert into MA01ProductGroep (ProductGroepNummer, ProductGroepCode, ProductGroepOmschrijving, ProductGroepActief) values (1111, 'PG11', 'Advies', 1)");
+				Project("G11A", "MISA_2016", "Zonder groep");
+				Project("G11B", "MISA_2016", "Met groep", false, 1111);
+				var frm = Open(new FrmBelvoBexProjectsWithoutProductGroepSelect(), "Proj-Groep");
+				await Ui.Wacht(() => Lijst(frm).Columns.Contains("Proj_Code") && Lijst(frm).Rows.Count > 0);
+				Assert.Contains("G11A", Codes(Lijst(frm)));
+				Assert.DoesNotContain("G11B", Codes(Lijst(frm)));
+
+				Task bewerk = Dialoog<FrmBelvoBexProjectMaint>(async m =>
+				{
+					await Ui.Wacht(() => Veld(m, "tbProjCode").Text == "G11A" && m.Controls.ContainsKey("mcbProductGroep"));
+					((ComboBox)Veld(m, "mcbProductGroep")).SelectedValue = 1111;
+					Klik(m, "knScriptaBewaar");
+				});
+				KlikCel(Lijst(frm), "knBewerk", Regel(Lijst(frm), "Proj_Code", "G11A"));
+				await bewerk;
+				Assert.Equal(1111, Convert.ToInt32(Waarde("select ProductGroepNummer from MA01Projects where Proj_Code = 'G11A'")));
+				await Ui.Wacht(() => !Codes(Lijst(frm)).Contains("G11A"));
+			});
+		}
+
+		[Fact]
+		public void Project_bewaren_weigert_een_lege_of_dubbele_projectcode_in_dezelfde_administratie()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				Project("D11A", "MISA_2016", "Bestaat");
+				var frm = Open(new FrmBelvoBexProjectSelect(), "Projecten");
+				await Ui.Wacht(() => Lijst(frm).Columns.Contains("Proj_Code"));
+				Task nieuw = Dialoog<FrmBelvoBexProjectMaint>(async m =>
+				{
+					await Ui.Wacht(() => Veld(m, "tbAdmCode").Text == "MISA_2016");
+					Task<string> leeg = Ui.Beantwoord("Vul projectcode", DialogResult.OK);
+					Klik(m, "knScriptaBewaar");
+					await leeg;
+					Veld(m, "tbProjCode").Text = "D11A";
+					Veld(m, "tbProjDesc").Text = "Dubbel";
+					Task<string> dubbel = Ui.Beantwoord("bestaat al", DialogResult.OK);
+					Klik(m, "knScriptaBewaar");
+					Assert.Contains("MISA_2016", await dubbel);
+					Veld(m, "tbAdmCode").Text = "T11_ANDER";
+					Klik(m, "knScriptaBewaar");
+				});
+				Klik(frm, "knScriptaNieuw");
+				await nieuw;
+				Assert.Equal(1L, Waarde("select count(*) from MA01Projects where Proj_Code = 'D11A' and Adm_Code = 'MISA_2016'"));
+				Assert.Equal("Dubbel", Waarde("select Proj_Desc from MA01Projects where Proj_Code = 'D11A' and Adm_Code = 'T11_ANDER'"));
+			});
+		}
+
+		[Fact]
 		public void Afsluiten_projecten_sluit_een_project_of_na_ja_alle_projecten_van_de_administratie()
 		{
 			Ui.Run(async () =>
