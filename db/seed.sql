@@ -326,3 +326,25 @@ INSERT INTO `MAccScriptaExportQueries` (`ExportQueryNaam`, `ExportQuerySQL`) VAL
   ('Medewerkers', 'Select Emp_Nr, Ad_Name, EmpEmail, Date_In, Date_Out from MA01Employee order by Emp_Nr'),
   ('Projecten', 'Select Proj_Code, Adm_Code, Proj_Desc, Sub_Nr, Emp_Nr from MA01Projects order by Adm_Code, Proj_Code'),
   ('Uren per medewerker per maand', 'Select UurJaar, UurPeriode, UurMedewerker, Sum(UurAantal) as Uren, Sum(UurKilometer) as Kilometers from MA01Uren group by UurJaar, UurPeriode, UurMedewerker order by UurJaar, UurPeriode, UurMedewerker');
+
+-- Step 15: SharePoint maintenance forms over the data layers SPTennants, SPKolommen and SPTypes (no key row: the forms load by ID through the data layer)
+INSERT INTO `MAccFormulierVelden` (`FormVeldFormulier`, `FormVeldTabel`, `FormVeldTabelVeld`, `FormVeldControl`, `FormVeldType`, `FormVeldKey`) VALUES
+  ('FrmTennantMaint', 'SPTennants', 'TennantCode', 'tbTennantCode', 'varchar', 0),
+  ('FrmTennantMaint', 'SPTennants', 'TennantNaam', 'tbTennantNaam', 'varchar', 0),
+  ('FrmTennantMaint', 'SPTennants', 'TennantActief', 'cbTennantActief', 'bool', 0),
+  ('FrmTennantMaint', 'SPTennants', 'TennantLogAantekening', 'tbTennantLogAantekening', 'text', 0),
+  ('FrmKolommenMaint', 'SPKolommen', 'KolomCode', 'tbKolomCode', 'varchar', 0),
+  ('FrmKolommenMaint', 'SPKolommen', 'KolomDisplayName', 'tbKolomDisplayName', 'varchar', 0),
+  ('FrmKolommenMaint', 'SPKolommen', 'KolomInternalName', 'tbKolomInternalName', 'varchar', 0),
+  ('FrmKolommenMaint', 'SPKolommen', 'KolomGroup', 'tbKolomGroup', 'varchar', 0),
+  ('FrmKolommenMaint', 'SPKolommen', 'KolomList', 'tbKolomList', 'varchar', 0),
+  ('FrmKolommenMaint', 'SPKolommen', 'KolomType', 'mcbSPColumnType', 'varchar', 0),
+  ('FrmKolommenMaint', 'SPKolommen', 'KolomAddToDefaultView', 'cbKolomAddToDefaultView', 'bool', 0),
+  ('FrmKolommenMaint', 'SPKolommen', 'KolomActief', 'cbKolomActief', 'bool', 0),
+  ('FrmKolommenMaint', 'SPKolommen', 'KolomLogAantekening', 'tbKolomLogAantekening', 'text', 0),
+  ('FrmTeamTypesMaint', 'SPTypes', 'TypeCode', 'tbTypeCode', 'varchar', 0),
+  ('FrmTeamTypesMaint', 'SPTypes', 'TypeDescription', 'tbTypeDescription', 'varchar', 0),
+  ('FrmTeamTypesMaint', 'SPTypes', 'TypeVolgorde', 'tbTypeVolgorde', 'int', 0),
+  ('FrmTeamTypesMaint', 'SPTypes', 'TypeDefault', 'cbTypeDefault', 'bool', 0),
+  ('FrmTeamTypesMaint', 'SPTypes', 'TypeActief', 'cbTypeActief', 'bool', 0),
+  ('FrmTeamTypesMaint', 'SPTypes', 'TypeLogAantekening', 'tbTypeLogAantekening', 'text', 0);

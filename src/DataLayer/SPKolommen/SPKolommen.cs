@@ -287,7 +287,7 @@ namespace BelvoBex.DataLayer.SPKolommen
         }
         public static async Task<DataTable> pubdtSPKolommen(bool RefreshDataTable = false)
         {
-            if (_dtSPKolommen.Columns.Count == 0)
+            if (_dtSPKolommen.Columns.Count == 0 || RefreshDataTable)
             {
                 _dtSPKolommen = await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "SPKolommen order by KolomCode", "", "Terug", false);
                 CheckdtSPKolommen(_dtSPKolommen);

@@ -165,7 +165,7 @@ namespace BelvoBex.DataLayer.SPTennants
         private static DataTable _dtSPTennants = new DataTable();
         public static async Task<DataTable> pubdtSPTennants(bool RefreshDataTable = false)
         {
-            if (_dtSPTennants.Columns.Count == 0)
+            if (_dtSPTennants.Columns.Count == 0 || RefreshDataTable)
             {
                 _dtSPTennants = await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "SPTennants order by TennantCode", "", "Terug", false);
                 CheckdtSPTennants(_dtSPTennants);

@@ -87,7 +87,7 @@ namespace BelvoBex.DataLayer.SPTypes
         // ***************************************************************************
         public static async Task<DataTable> pubdtSPTypes(bool RefreshDataTable = false)
         {
-            if (_dtSPTypes.Columns.Count == 0)
+            if (_dtSPTypes.Columns.Count == 0 || RefreshDataTable)
             {
                 _dtSPTypes = await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "SPTypes order by TypeCode", "", "Terug");
                 CheckdtSPTypes(_dtSPTypes);
