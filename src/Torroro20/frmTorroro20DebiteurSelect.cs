@@ -47,7 +47,7 @@ namespace BelvoBex.Torroro20
         protected async override Task VulDGVAsync()
         {
             dgvSelect.Columns.Clear();
-            DataTable dt = await TorroroAVDebiteuren.pubdtTorroroAVDebiteuren(false);
+            DataTable dt = await TorroroAVDebiteuren.pubdtTorroroAVDebiteuren(true);
 
             // The filter runs only when rbActief is checked. CopyToDataTable throws when
             // Select finds no rows, and the catch then keeps the unfiltered table.

@@ -132,7 +132,7 @@ namespace BelvoBex.DataLayer.TorroroAVAdministraties
         static DataTable _dtTorroroAVAdministraties = new DataTable();
         public static async Task<DataTable> pubdtTorroroAVAdministraties(bool RefreshDataTable = false)
         {
-            if (_dtTorroroAVAdministraties.Columns.Count == 0)
+            if (_dtTorroroAVAdministraties.Columns.Count == 0 || RefreshDataTable)
             {
                 _dtTorroroAVAdministraties = await ScriptaUtil.ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "TorroroAVAdministraties order by AVAdmCode", "", "Terug", false);
                 CheckdtTorroroAVAdministraties(_dtTorroroAVAdministraties);
@@ -153,7 +153,7 @@ namespace BelvoBex.DataLayer.TorroroAVAdministraties
             }
 
             string SelectString = "AVAdmCode = '" + pubAVAdmCode.Replace("'", "''") + "'";
-            System.Data.DataRow[] _dr = ((await pubdtTorroroAVAdministraties()).Select(SelectString));
+            System.Data.DataRow[] _dr = ((await pubdtTorroroAVAdministraties(true)).Select(SelectString));
             DataTable dtStamgegeven = new DataTable();
 
             if (_dr.GetUpperBound(0) != -1)

@@ -146,7 +146,7 @@ namespace BelvoBex.DataLayer.TorroroAVDebiteuren
         // User defined attributes
         public static async Task<System.Data.DataTable> pubdtTorroroAVDebiteuren(System.Boolean RefreshDataTable = false)
         {
-            if (_dtTorroroAVDebiteuren.Columns.Count == 0)
+            if (_dtTorroroAVDebiteuren.Columns.Count == 0 || RefreshDataTable)
             {
                 _dtTorroroAVDebiteuren =  await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "TorroroAVDebiteuren order by AVDebSub_Nr");
                 CheckdtTorroroAVDebiteuren(_dtTorroroAVDebiteuren);
@@ -169,7 +169,7 @@ namespace BelvoBex.DataLayer.TorroroAVDebiteuren
                 return false;
             }
             String SelectString = "AVDebSUB_NR = '" + pubAVDebSUB_NR + "'";
-            DataRow[] dr = (await pubdtTorroroAVDebiteuren()).Select(SelectString);
+            DataRow[] dr = (await pubdtTorroroAVDebiteuren(true)).Select(SelectString);
             DataTable dtStamgegeven = new DataTable();
             if (dr.GetUpperBound(0) != -1)
             {

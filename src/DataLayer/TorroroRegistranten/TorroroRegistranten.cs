@@ -316,7 +316,7 @@ namespace BelvoBex.DataLayer.TorroroRegistranten
 
         public static async Task<DataTable> pubdtTorroroRegistranten(bool RefreshDataTable = false)
         {
-            if (_dtTorroroRegistranten.Columns.Count == 0)
+            if (_dtTorroroRegistranten.Columns.Count == 0 || RefreshDataTable)
             {
                 _dtTorroroRegistranten = await ScriptaMySql.dtAlgemeenAsync(
                     "Select * from MA" + ScriptaUtil.Program.VestigingString + "TorroroRegistranten order by ID", "",
@@ -342,7 +342,7 @@ namespace BelvoBex.DataLayer.TorroroRegistranten
             }
 
             var SelectString = "ID = " + pubID;
-            var i = (await pubdtTorroroRegistranten()).Select(SelectString);
+            var i = (await pubdtTorroroRegistranten(true)).Select(SelectString);
             var dtStamgegeven = new DataTable();
             if (i.GetUpperBound(0) != -1) dtStamgegeven = i.CopyToDataTable();
 
