@@ -92,7 +92,7 @@ namespace BelvoBex.Torroro20
                     if (Records.GetUpperBound(0) == -1)
                     {
                         await clMisaData.RunSQL("Insert into MA" + Program.VestigingString + "TorroroLogboekUserAlerts (TorroroUserAlertsActief, TorroroUserAlertsDatumVanaf, TorroroUserAlertsEvent, TorroroUserAlertsUser) " +
-                            "values (" + true.ToString() + ", " + ScriptaMySql.MaakMySqlDatum(DateTime.Today, true) + ", '" + Veld.Name + "', '" + SqlTekst(Program.Gebruiker) + "')");
+                            "values (" + true.ToString() + ", " + ScriptaMySql.MaakMySqlDatum(Convert.ToDateTime(tbDatumVanaf.Text), true) + ", '" + Veld.Name + "', '" + SqlTekst(Program.Gebruiker) + "')");
 
                         // Each change is logged only after its own write has been awaited.
                         await LoggingAlertMutatie(Veld.Name, true);

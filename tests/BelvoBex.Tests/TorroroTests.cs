@@ -200,5 +200,105 @@ namespace BelvoBex.Tests
 				Assert.Equal("Boekjaar 2024", Sessie.Query("select AVAdmOmschrijving from MA01TorroroAVAdministraties where AVAdmCode = 'TOR2024'").Rows[0][0]);
 			});
 		}
+
+		[Fact]
+		public void Logboek_toont_laatste_regels_met_naam_en_alleen_Scripta_mag_verwijderen()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				Registrant(5020, "Mulder");
+				Sessie.Uitvoeren("insert into MA01TorroroRegistrantenLogboek (TorroroLogRegistrant, TorroroLogDatum, TorroroLogEvent, TorroroLogFactuur) values (5020, now(), 'Verkoopfactuur', 'F5020'), (99999, now(), 'Betaling', 'F99999')");
+				frmTorroro20Logboek logboek = new frmTorroro20Logboek();
+				logboek.pubCloseTabPageOnClosing = true;
+				clMisaUtil.FormulierOpTabblad(logboek, "Logboek\r\nRegistranten");
+				DataGridView dgv = Grid(logboek);
+				await Ui.Wacht(() => dgv.Rows.Cast<DataGridViewRow>().Any(r => r.Cells["TorroroLogFactuur"].Value?.ToString() == "F5020"));
+				DataGridViewRow rij = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["TorroroLogFactuur"].Value?.ToString() == "F5020");
+				Assert.Equal("Mulder", rij.Cells["Achternaam"].Value);
+				// A log row without a known registrant is left out, and only Scripta staff get the delete button.
+				Assert.DoesNotContain(dgv.Rows.Cast<DataGridViewRow>(), r => r.Cells["TorroroLogFactuur"].Value?.ToString() == "F99999");
+				Assert.False(dgv.Columns.Contains("knDelete"));
+				logboek.Close();
+
+				Program.ScriptaMedewerker = true;
+				try
+				{
+					logboek = new frmTorroro20Logboek();
+					clMisaUtil.FormulierOpTabblad(logboek, "Logboek\r\nRegistranten");
+					dgv = Grid(logboek);
+					await Ui.Wacht(() => dgv.Columns.Contains("knDelete") && dgv.Rows.Cast<DataGridViewRow>().Any(r => r.Cells["TorroroLogFactuur"].Value?.ToString() == "F5020"));
+					Klik(dgv, "TorroroLogFactuur", "F5020", "knDelete");
+					await Ui.Wacht(() => Getal("select count(*) from MA01TorroroRegistrantenLogboek where TorroroLogRegistrant = 5020") == 0);
+				}
+				finally { Program.ScriptaMedewerker = false; }
+			});
+		}
+
+		[Fact]
+		public void Abonneer_zet_aan_uit_en_weer_aan_met_mutaties()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				FrmTorroro20UserEventSubscribe abonneer = new FrmTorroro20UserEventSubscribe();
+				abonneer.pubCloseTabPageOnClosing = true;
+				clMisaUtil.FormulierOpTabblad(abonneer, "Abonneer");
+				await Ui.Wacht(() => abonneer.Controls.ContainsKey("cbBetaling"));
+				Assert.Equal(typeof(TorroroLogboekEvents).GetFields().Length, abonneer.Controls.OfType<CheckBox>().Count(c => c.Name.StartsWith("cb")));
+				CheckBox betaling = (CheckBox)abonneer.Controls["cbBetaling"];
+				Button bewaar = Veld<Button>(abonneer, "knBewaar");
+				Func<long> mutaties = () => Getal("select count(*) from MA01TorroroLogboekUserAlertsMutaties where TorroroUserAlertsUser = 'admin' and TorroroUserAlertsEvent = 'Betaling'");
+				Func<long> actief = () => Getal("select TorroroUserAlertsActief from MA01TorroroLogboekUserAlerts where TorroroUserAlertsUser = 'admin' and TorroroUserAlertsEvent = 'Betaling'");
+
+				// A date in the past is allowed for a new subscription.
+				Veld<TextBox>(abonneer, "tbDatumVanaf").Text = new DateTime(2024, 3, 1).ToShortDateString();
+				betaling.Checked = true;
+				bewaar.PerformClick();
+				await Ui.Wacht(() => mutaties() == 1);
+				Assert.Equal(1L, actief());
+				Assert.Equal(new DateTime(2024, 3, 1), Sessie.Query("select TorroroUserAlertsDatumVanaf from MA01TorroroLogboekUserAlerts where TorroroUserAlertsEvent = 'Betaling'").Rows[0][0]);
+
+				betaling.Checked = false;
+				bewaar.PerformClick();
+				await Ui.Wacht(() => mutaties() == 2);
+				Assert.Equal(0L, actief());
+
+				betaling.Checked = true;
+				bewaar.PerformClick();
+				await Ui.Wacht(() => mutaties() == 3);
+				Assert.Equal(1L, actief());
+				Assert.Equal(1L, Getal("select count(*) from MA01TorroroLogboekUserAlerts where TorroroUserAlertsEvent = 'Betaling'"));
+				// Saving again without a change writes nothing.
+				bewaar.PerformClick();
+				await Task.Delay(500);
+				Assert.Equal(3L, mutaties());
+			});
+		}
+
+		[Fact]
+		public void Controle_facturen_kleurt_regels_naar_conceptstap_uit_logboek()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				Registrant(5030, "Smit");
+				Registrant(5031, "Meijer");
+				Sessie.Uitvoeren("insert into MA01TorroroImportAlleRegistranten (ImportRegistrantID, ImportAchternaam) values (5030, 'Smit'), (5031, 'Meijer'), (5032, 'Nieuw')");
+				foreach (var (id, soort) in new[] { (5030, "Concept stap 7 verzamel"), (5031, "Concept stap 0 individueel") })
+				{
+					await new Torroro20BewaarRegistrantenLogboek { pubRegistrant = id, pubEvent = soort, pubGebeurtenis = "Concept" }.BewaarLogEntry();
+				}
+				frmTorroro20ControleFacturen controle = new frmTorroro20ControleFacturen();
+				clMisaUtil.FormulierOpTabblad(controle, "Controle\r\nFacturatie");
+				DataGridView dgv = Grid(controle);
+				await Ui.Wacht(() => dgv.Columns.Contains("ImportRegistrantID") && dgv.Rows.Cast<DataGridViewRow>().Count(r => r.Cells["ImportRegistrantID"].Value?.ToString().StartsWith("503") == true) == 3);
+				Func<int, System.Drawing.Color> kleur = id => dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ImportRegistrantID"].Value.ToString() == id.ToString()).DefaultCellStyle.BackColor;
+				await Ui.Wacht(() => kleur(5030) == System.Drawing.Color.LightGreen, 5);
+				Assert.Equal(System.Drawing.Color.LightBlue, kleur(5031));
+				Assert.Equal(System.Drawing.Color.Empty, kleur(5032));
+				Assert.Equal("Smit", dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ImportRegistrantID"].Value.ToString() == "5030").Cells["Achternaam"].Value);
+			});
+		}
 	}
 }
