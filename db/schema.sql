@@ -1510,3 +1510,36 @@ CREATE OR REPLACE VIEW `MA01V_Registranten` AS
   SELECT * FROM `MA01TorroroRegistranten`;
 
 SET FOREIGN_KEY_CHECKS = 1;
+
+-- Step 13: the website CSV rows also carry the address, company mail, competences and registration date
+-- (as the CSV text, dd-mm-yyyy) that the registrant import (clConceptFacturen.InlezenRegistranten) compares and writes.
+ALTER TABLE `MA01TorroroImportAlleRegistranten`
+  ADD COLUMN `ImportPostAdres` varchar(100) NULL DEFAULT '',
+  ADD COLUMN `ImportPostHuisnummer` varchar(10) NULL DEFAULT '',
+  ADD COLUMN `ImportPostToevoeging` varchar(10) NULL DEFAULT '',
+  ADD COLUMN `ImportPostPostcode` varchar(10) NULL DEFAULT '',
+  ADD COLUMN `ImportPostPlaats` varchar(100) NULL DEFAULT '',
+  ADD COLUMN `ImportBedrijfsMail` varchar(100) NULL DEFAULT '',
+  ADD COLUMN `ImportCompetentieNiveau` varchar(20) NULL DEFAULT '',
+  ADD COLUMN `ImportDatumRegistratie` varchar(10) NULL DEFAULT '00-00-0000';
+CREATE OR REPLACE VIEW `MA01V_CSVWebsite` AS
+  SELECT `ImportID`,
+         `ImportRegistrantID` AS `ID`,
+         `ImportVoornaam` AS `Voornaam`,
+         `ImportTussenvoegsel` AS `Tussenvoegsel`,
+         `ImportAchternaam` AS `Achternaam`,
+         `ImportEmail` AS `Email`,
+         `ImportTelefoonnummer` AS `Telefoonnummer`,
+         `ImportPostAdres` AS `PostAdres`,
+         `ImportPostHuisnummer` AS `PostHuisnummer`,
+         `ImportPostToevoeging` AS `PostToevoeging`,
+         `ImportPostPostcode` AS `PostPostcode`,
+         `ImportPostPlaats` AS `PostPlaats`,
+         `ImportBedrijfsNaam` AS `BedrijfsNaam`,
+         `ImportBedrijfsMail` AS `BedrijfsMail`,
+         `ImportCertificaat` AS `Certificaat`,
+         `ImportCompetentieNiveau` AS `CompetentieNiveau`,
+         `ImportDatumRegistratie` AS `DatumRegistratie`,
+         `ImportVerwerkt` AS `Verwerkt`,
+         `ImportDatum`
+  FROM `MA01TorroroImportAlleRegistranten`;

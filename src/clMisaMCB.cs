@@ -87,7 +87,7 @@ namespace BelvoBex
             {
                 // The first row whose default flag prints as "1" wins; an empty string means no
                 // default was found.
-                if(dtTorroroAVAdministratie.Rows[i]["AVAdmDefault"].ToString() == "1")
+                if(Convert.ToBoolean(dtTorroroAVAdministratie.Rows[i]["AVAdmDefault"]))
                 {
                     return dtTorroroAVAdministratie.Rows[i]["AVAdmCode"].ToString().Trim();
                 }

@@ -204,7 +204,7 @@ namespace BelvoBex.Torroro20
 				if (DataRij.GetUpperBound(0) > -1) 
 							{
 							DebAV = DataRij[0]["AVDebSUB_NR"].ToString();
-							if (DataRij[0]["AVDebVerzamel"].ToString() == "1") { DebStatus = 103; }
+							if (Convert.ToBoolean(DataRij[0]["AVDebVerzamel"])) { DebStatus = 103; }
 							else { DebStatus = 101; }
 							}
 				// The e-mail is tried only when the number gave no match, and only when it is not
@@ -216,7 +216,7 @@ namespace BelvoBex.Torroro20
 					if (DataRij2.GetUpperBound(0) > -1) 
 							{
 							DebAV = DataRij2[0]["AVDebSUB_NR"].ToString();
-							if (DataRij2[0]["AVDebVerzamel"].ToString() == "1") { DebStatus = 103; }
+							if (Convert.ToBoolean(DataRij2[0]["AVDebVerzamel"])) { DebStatus = 103; }
 							else { DebStatus = 102; }
 							}
 					}

@@ -300,5 +300,152 @@ namespace BelvoBex.Tests
 				Assert.Equal("Smit", dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ImportRegistrantID"].Value.ToString() == "5030").Cells["Achternaam"].Value);
 			});
 		}
+
+		static async Task<FrmTorroro20ConceptFacturen> Concepten(int stap, params int[] ids)
+		{
+			FrmTorroro20ConceptFacturen frm = new FrmTorroro20ConceptFacturen();
+			frm.pubFacturatieStapNummer = stap;
+			clMisaUtil.FormulierOpTabblad(frm, "Torroro " + stap);
+			await Ui.Wacht(() => Grid(frm).Columns.Contains("Status") && ids.All(id => Rij(frm, id) != null));
+			return frm;
+		}
+
+		static DataGridViewRow Rij(Form frm, int id) => Grid(frm).Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["ID"].Value?.ToString() == id.ToString());
+
+		static string Datum(int dagen) => DateTime.Today.AddDays(dagen).ToString("yyyy-MM-dd");
+
+		[Fact]
+		public void Conceptfacturen_stap_0_zet_nieuwe_registranten_met_debiteur_klaar()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				Debiteur("D300", "Installatiebedrijf Kok");
+				Sessie.Uitvoeren("update MA01TorroroRegistranten set RegActief = 0");
+				Registrant(5040, "Kok", "D300", ", DatumRegistratie = '" + Datum(-10) + "'");
+				Registrant(5041, "Zonder", "", ", DatumRegistratie = '" + Datum(-10) + "'");
+				Registrant(5042, "Oud", "D300", ", DatumRegistratie = '" + Datum(-400) + "'");
+				FrmTorroro20ConceptFacturen frm = await Concepten(0, 5040, 5041);
+				Assert.Null(Rij(frm, 5042));
+				Assert.Equal(TorroroRegistrantStatus.Status0, Rij(frm, 5040).Cells["Status"].Value);
+
+				Task<string> melding = Ui.Beantwoord("klaargezet", DialogResult.OK);
+				Veld<Button>(frm, "knMaakConcepten").PerformClick();
+				string tekst = await melding;
+				Assert.Contains("1 registranten zonder debiteur", tekst);
+				Assert.Equal(1L, Getal("select MaakConcept from MA01TorroroRegistranten where ID = 5040"));
+				Assert.Equal(0L, Getal("select MaakConcept from MA01TorroroRegistranten where ID = 5041"));
+				Assert.Equal(TorroroLogboekEvents.ConceptA, Sessie.Query("select TorroroLogGebeurtenis from MA01TorroroRegistrantenLogboek where TorroroLogRegistrant = 5040").Rows[0][0]);
+				await Ui.Wacht(() => (bool)Rij(frm, 5040).Cells["MaakConcept"].Value);
+			});
+		}
+
+		[Fact]
+		public void Conceptfacturen_stap_7_alleen_verlengingen_waarvan_de_conceptdatum_bereikt_is()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				Debiteur("D300", "Installatiebedrijf Kok");
+				Sessie.Uitvoeren("update MA01TorroroRegistranten set RegActief = 0");
+				Registrant(5050, "Verlenger", "D300", ", DatumRegistratie = '" + Datum(-400) + "', DatumConcept = '" + Datum(-1) + "'");
+				Registrant(5051, "Later", "D300", ", DatumRegistratie = '" + Datum(-400) + "', DatumConcept = '" + Datum(30) + "'");
+				Registrant(5052, "Gestopt", "D300", ", DatumRegistratie = '" + Datum(-400) + "'");
+				Sessie.Uitvoeren("update MA01TorroroRegistranten set RegActief = 0 where ID = 5052");
+				FrmTorroro20ConceptFacturen frm = await Concepten(7, 5050);
+				Assert.Null(Rij(frm, 5051));
+				Assert.Null(Rij(frm, 5052));
+
+				Task<string> melding = Ui.Beantwoord("klaargezet", DialogResult.OK);
+				Veld<Button>(frm, "knMaakConcepten").PerformClick();
+				Assert.Contains("1 conceptfacturen stap 7", await melding);
+				DataRow r = Sessie.Query("select MaakConcept, DatumStap7 from MA01TorroroRegistranten where ID = 5050").Rows[0];
+				Assert.True((bool)r[0]);
+				Assert.Equal(DateTime.Today, r[1]);
+				Assert.Equal(0L, Getal("select MaakConcept from MA01TorroroRegistranten where ID = 5051"));
+			});
+		}
+
+		[Fact]
+		public void Factuurstatus_volgt_order_factuur_en_betaling()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				foreach (int id in new[] { 5070, 5071, 5072, 5073 }) { Registrant(id, "Status" + id, "D300", ", DatumRegistratie = '" + Datum(-20) + "'"); }
+				Sessie.Uitvoeren("update MA01TorroroRegistranten set DatumConcept = @p0 where ID = 5073", DateTime.Today.AddYears(1));
+				Sessie.Uitvoeren("insert into MA01TorroroFacturen (ORD_NR, RegistratieID, SUB_NR, INV_NR) values (95071, 5071, 'D300', 'F71'), (95072, 5072, 'D300', 'F72')");
+				Sessie.Uitvoeren("insert into MA01TorroroOpenItems (SUB_NR, INV_NR, ITEM_BAL, ADM_CODE) values ('D300', 'F71', 121.00, 'TOR'), ('D300', 'F72', 0, 'TOR')");
+				FrmTorroro20ConceptFacturen frm = await Concepten(0, 5070, 5071, 5072, 5073);
+				Assert.Equal(TorroroRegistrantStatus.Status0, Rij(frm, 5070).Cells["Status"].Value);
+				Assert.Equal(TorroroRegistrantStatus.Status0Factuur, Rij(frm, 5071).Cells["Status"].Value);
+				Assert.Equal(TorroroRegistrantStatus.Status0Betaald, Rij(frm, 5072).Cells["Status"].Value);
+				Assert.Equal(TorroroRegistrantStatus.Onbekend, Rij(frm, 5073).Cells["Status"].Value);
+
+				// Only a registrant without an invoice is put ready in step 0.
+				Task<string> melding = Ui.Beantwoord("klaargezet", DialogResult.OK);
+				Veld<Button>(frm, "knMaakConcepten").PerformClick();
+				await melding;
+				Assert.Equal(1L, Getal("select count(*) from MA01TorroroRegistranten where ID between 5070 and 5073 and MaakConcept = 1"));
+				Assert.Equal(1L, Getal("select MaakConcept from MA01TorroroRegistranten where ID = 5070"));
+			});
+		}
+
+		[Fact]
+		public void Inlezen_website_neemt_registranten_over_en_koppelt_debiteur()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				Debiteur("D310", "Schildersbedrijf Dekker");
+				Registrant(5061, "Oudenaam");
+				Sessie.Uitvoeren("insert into MA01TorroroImportAlleRegistranten (ImportRegistrantID, ImportVoornaam, ImportAchternaam, ImportEmail, ImportBedrijfsMail, ImportPostPlaats, ImportCompetentieNiveau, ImportDatumRegistratie) values " +
+					"(5060, 'Piet', 'Dekker', 'piet@dekker.nl', 'd310@bedrijf.nl', 'Zwolle', 'A', @p0), (5061, 'Jan', 'Nieuwenaam', 'jan@voorbeeld.nl', '', @p1, '', '00-00-0000')",
+					DateTime.Today.AddDays(-5).ToString("dd-MM-yyyy"), new string('x', 60));
+				FrmTorroro20ConceptFacturen frm = await Concepten(0);
+
+				Task<string> bijzonderheden = Ui.Beantwoord("Bijzonderheden bij inlezen", DialogResult.OK);
+				Task<string> klaar = Ui.Beantwoord("registranten van de website ingelezen", DialogResult.OK);
+				Veld<Button>(frm, "knInlezen").PerformClick();
+				Assert.Contains("PostPlaats", await bijzonderheden);
+				Assert.Contains("2 registranten", await klaar);
+
+				DataRow nieuw = Sessie.Query("select Achternaam, DebiteurAV, DebiteurStatus, DatumRegistratie, DatumLaattsteImport from MA01TorroroRegistranten where ID = 5060").Rows[0];
+				Assert.Equal("Dekker", nieuw[0]);
+				Assert.Equal("D310", nieuw[1]);
+				Assert.Equal(102, Convert.ToInt32(nieuw[2]));
+				Assert.Equal(DateTime.Today.AddDays(-5), nieuw[3]);
+				Assert.Equal(DateTime.Today, nieuw[4]);
+				DataRow bestaand = Sessie.Query("select Achternaam, PostPlaats from MA01TorroroRegistranten where ID = 5061").Rows[0];
+				Assert.Equal("Nieuwenaam", bestaand[0]);
+				Assert.Equal(new string('x', 50), bestaand[1]);
+				await Ui.Wacht(() => Rij(frm, 5060) != null);
+				Assert.Equal(0L, Getal("select count(*) from MA01TorroroImportAlleRegistranten where ImportVerwerkt = 0"));
+
+				Task<string> niets = Ui.Beantwoord("Geen nieuwe regels", DialogResult.OK);
+				Veld<Button>(frm, "knInlezen").PerformClick();
+				await niets;
+			});
+		}
+
+		[Fact]
+		public void Debiteurstatus_op_nummer_mail_en_verzamel()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				Debiteur("5080", "Eigen nummer");
+				Debiteur("D320", "Verzamelaar", true);
+				Registrant(5080, "OpNummer");
+				Registrant(5081, "OpMail", "", ", BedrijfsMail = 'd320@bedrijf.nl'");
+				Registrant(5082, "Onbekend", "", ", BedrijfsMail = ''");
+				Sessie.Uitvoeren("update MA01TorroroRegistranten set DebiteurAV = '', DebiteurStatus = 0 where ID between 5080 and 5082");
+				await clConceptFacturen.BerekenDebiteurStatus();
+				Func<int, string> status = id => Sessie.Query("select concat(DebiteurAV, '/', DebiteurStatus) from MA01TorroroRegistranten where ID = @p0", id).Rows[0][0].ToString();
+				Assert.Equal("5080/101", status(5080));
+				Assert.Equal("D320/103", status(5081));
+				Assert.Equal("/0", status(5082));
+			});
+		}
 	}
 }
