@@ -1543,3 +1543,5 @@ CREATE OR REPLACE VIEW `MA01V_CSVWebsite` AS
          `ImportVerwerkt` AS `Verwerkt`,
          `ImportDatum`
   FROM `MA01TorroroImportAlleRegistranten`;
+-- Step 13: a collective invoice is one order (ORD_NR) for several registrants, each with its own row.
+ALTER TABLE `MA01TorroroFacturen` DROP PRIMARY KEY, ADD PRIMARY KEY (`ORD_NR`, `RegistratieID`);

@@ -388,11 +388,12 @@ namespace BelvoBex.Torroro20
 
             MaakdtDocumentKoppelingen();
             MaakdtVerzamelFacturenRegistranten();
+            VerzamelFactuurRegistrantenUpdated = false;
             int i;
             for (i = 0; i < dtDebiteurenVerzamel.Rows.Count; i++)
             {
                 string sqlRegistratieConcepten = "Select * from MA" + Program.VestigingString + "TorroroRegistranten as Registranten inner join MA" + Program.VestigingString + "TorroroAVDebiteuren as Debiteuren " +
-               " on Registranten.DebiteurAV = Debiteuren.AVDebSUB_NR where MaakConcept = true and DatumRegistratie = " + ScriptaMySql.MaakMySqlDatum(dtDebiteurenVerzamel.Rows[i]["DatumRegistratie"].ToString()) +
+               " on Registranten.DebiteurAV = Debiteuren.AVDebSUB_NR where MaakConcept = true and DatumRegistratie = " + ScriptaMySql.MaakMySqlDatum(Convert.ToDateTime(dtDebiteurenVerzamel.Rows[i]["DatumRegistratie"]), true) +
                " and DebiteurAV  = '" + SqlTekst(dtDebiteurenVerzamel.Rows[i]["DebiteurAV"].ToString().Trim()) + "'";
 
                 DataTable dtRegistrantenConcepten = await ScriptaMySql.dtAlgemeenAsync(sqlRegistratieConcepten, "", "Terug", false);
@@ -503,6 +504,7 @@ namespace BelvoBex.Torroro20
 
             MaakdtDocumentKoppelingen();
             MaakdtVerzamelFacturenRegistranten();
+            VerzamelFactuurRegistrantenUpdated = false;
 
             int i;
             for (i = 0; i < dtDebiteurenVerzamel.Rows.Count; i++)

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using BelvoBex.Torroro20;
+using ScriptaAV;
 using ScriptaUtil;
 using Xunit;
 
@@ -177,27 +178,27 @@ namespace BelvoBex.Tests
 			Ui.Run(async () =>
 			{
 				await Sessie.Start();
-				Sessie.Uitvoeren("replace into MA01TorroroAVAdministraties (AVAdmCode, AVAdmOmschrijving, AVAdmJaar, AVAdmVerzamel, AVAdmDefault, AVAdmActief) values ('TOR2023', '2023', 2023, '1300', 1, 1)");
+				Sessie.Uitvoeren("replace into MA01TorroroAVAdministraties (AVAdmCode, AVAdmOmschrijving, AVAdmJaar, AVAdmVerzamel, AVAdmDefault, AVAdmActief) values ('ADM2030', '2030', 2030, '1300', 1, 1)");
 				FrmTorroro20AdmSelect select = new FrmTorroro20AdmSelect();
 				clMisaUtil.FormulierOpTabblad(select, "Torroro Adm");
 				DataGridView dgv = Grid(select);
-				await Ui.Wacht(() => dgv.Columns.Contains("knOpties") && dgv.Rows.Cast<DataGridViewRow>().Any(r => r.Cells["AVAdmCode"].Value?.ToString() == "TOR2023"));
-				Klik(dgv, "AVAdmCode", "TOR2023", "knOpties");
+				await Ui.Wacht(() => dgv.Columns.Contains("knOpties") && dgv.Rows.Cast<DataGridViewRow>().Any(r => r.Cells["AVAdmCode"].Value?.ToString() == "ADM2030"));
+				Klik(dgv, "AVAdmCode", "ADM2030", "knOpties");
 
 				Task<string> herinnering = Ui.Beantwoord("Vergeet niet", DialogResult.OK);
 				typeof(FrmTorroro20AdmSelect).GetMethod("NieuwBoekjaar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(select, new object[] { null, EventArgs.Empty });
 				await herinnering;
 				FrmTorroro20AdmMaint maint = await Open<FrmTorroro20AdmMaint>();
-				await Ui.Wacht(() => Veld<TextBox>(maint, "tbAVAdmCode").Text == "TOR2024" && Veld<TextBox>(maint, "tbAVAdmJaar").Text == "2024");
+				await Ui.Wacht(() => Veld<TextBox>(maint, "tbAVAdmCode").Text == "ADM2031" && Veld<TextBox>(maint, "tbAVAdmJaar").Text == "2031");
 				Assert.Equal("1300", Veld<TextBox>(maint, "tbAVAdmVerzamel").Text);
 				Assert.False(Veld<CheckBox>(maint, "cbAVAdmDefault").Checked);
 
 				Veld<CheckBox>(maint, "cbAVAdmDefault").Checked = true;
-				Veld<TextBox>(maint, "tbAVAdmOmschrijving").Text = "Boekjaar 2024";
+				Veld<TextBox>(maint, "tbAVAdmOmschrijving").Text = "Boekjaar 2031";
 				Veld<Button>(maint, "knBewaar").PerformClick();
-				await Ui.Wacht(() => Getal("select AVAdmDefault from MA01TorroroAVAdministraties where AVAdmCode = 'TOR2024'") == 1);
-				Assert.Equal(0L, Getal("select AVAdmDefault from MA01TorroroAVAdministraties where AVAdmCode = 'TOR2023'"));
-				Assert.Equal("Boekjaar 2024", Sessie.Query("select AVAdmOmschrijving from MA01TorroroAVAdministraties where AVAdmCode = 'TOR2024'").Rows[0][0]);
+				await Ui.Wacht(() => Getal("select AVAdmDefault from MA01TorroroAVAdministraties where AVAdmCode = 'ADM2031'") == 1);
+				Assert.Equal(0L, Getal("select AVAdmDefault from MA01TorroroAVAdministraties where AVAdmCode = 'ADM2030'"));
+				Assert.Equal("Boekjaar 2031", Sessie.Query("select AVAdmOmschrijving from MA01TorroroAVAdministraties where AVAdmCode = 'ADM2031'").Rows[0][0]);
 			});
 		}
 
@@ -445,6 +446,176 @@ namespace BelvoBex.Tests
 				Assert.Equal("5080/101", status(5080));
 				Assert.Equal("D320/103", status(5081));
 				Assert.Equal("/0", status(5082));
+			});
+		}
+
+		/// <summary>An empty AccountView (in memory) with administration TOR2024, the default Torroro administration; no registrant waits for a concept.</summary>
+		static void AccountView()
+		{
+			AVStandIn.Map = "";
+			AVStandIn.Leeg();
+			AVStandIn.VoegAdministratieToe("TOR2024", "Torroro 2024");
+			Sessie.Uitvoeren("update MA01TorroroAVAdministraties set AVAdmDefault = 0");
+			Sessie.Uitvoeren("replace into MA01TorroroAVAdministraties (AVAdmCode, AVAdmOmschrijving, AVAdmJaar, AVAdmVerzamel, AVAdmDefault, AVAdmActief) values ('TOR2024', 'Torroro', 2024, '1300', 1, 1)");
+			Sessie.Uitvoeren("update MA01TorroroRegistranten set MaakConcept = 0");
+			Sessie.Uitvoeren("update MA01TorroroAVDebiteuren set AVDebStatus = 100 where AVDebStatus = 200");
+		}
+
+		static async Task<FrmTorroroAVUitwissel> Uitwissel()
+		{
+			FrmTorroroAVUitwissel frm = new FrmTorroroAVUitwissel();
+			clMisaUtil.FormulierOpTabblad(frm, "Torroro AV");
+			await Ui.Wacht(() => Veld<TextBox>(frm, "tbHuidigeAdministratie").Text == "TOR2024");
+			return frm;
+		}
+
+		static async Task<string> Klik(Form frm, string knop, string melding)
+		{
+			Task<string> antwoord = Ui.Beantwoord(melding, DialogResult.OK);
+			Veld<Button>(frm, knop).PerformClick();
+			return await antwoord;
+		}
+
+		static DataTable AV(string tabel, string filter) => AVStandIn.Kopieer(tabel, "TOR2024", filter);
+
+		[Fact]
+		public void Uitwisselen_kopieert_debiteuren_uit_AccountView_en_toont_licentie()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				AccountView();
+				AVStandIn.VoegRijToe(AVStandIn.Contacten, new System.Collections.Generic.Dictionary<string, object> { { "ADM_CODE", "TOR2024" }, { "LEDGER", "AR1" }, { "SUB_NR", "AV100" }, { "ACCT_NAME", "Klant uit AccountView" }, { "CITY", "Deventer" }, { "BLK_SP", true } });
+				AVStandIn.VoegRijToe(AVStandIn.Contacten, new System.Collections.Generic.Dictionary<string, object> { { "ADM_CODE", "TOR2024" }, { "LEDGER", "AP1" }, { "SUB_NR", "CR100" }, { "ACCT_NAME", "Leverancier" } });
+				FrmTorroroAVUitwissel frm = await Uitwissel();
+				Veld<Button>(frm, "knAVDebiteuren").PerformClick();
+				await Ui.Wacht(() => Getal("select count(*) from MA01TorroroAVDebiteuren where AVDebSUB_NR = 'AV100'") == 1);
+				DataRow r = Sessie.Query("select AVDebACCT_NAME, AVDebCITY, AVDebBLK_SP, AVDebActief from MA01TorroroAVDebiteuren where AVDebSUB_NR = 'AV100'").Rows[0];
+				Assert.Equal("Klant uit AccountView", r[0]);
+				Assert.Equal("Deventer", r[1]);
+				Assert.True((bool)r[2]);
+				Assert.True((bool)r[3]);
+				Assert.Equal(0L, Getal("select count(*) from MA01TorroroAVDebiteuren where AVDebSUB_NR = 'CR100'"));
+
+				Assert.Contains(AVStandIn.LicentieNaam, await Klik(frm, "knAVLicentieNaam", "Licentienaam"));
+			});
+		}
+
+		[Fact]
+		public void Uitwisselen_zet_debiteur_en_individuele_concepten_stap_0_en_7_in_AccountView()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				AccountView();
+				Debiteur("D400", "Klant Vier", false, 200);
+				Registrant(5090, "Nieuwkomer", "D400", ", MaakConcept = 1, CompetentieNiveau = 'B', DatumRegistratie = '" + Datum(-10) + "'");
+				Registrant(5091, "Verlenger", "D400", ", MaakConcept = 1, Certificaat = 'C-5091', DatumRegistratie = '" + Datum(-400) + "'");
+				FrmTorroroAVUitwissel frm = await Uitwissel();
+				await Klik(frm, "knAVConcepten", "naar AccountView klaar");
+
+				Assert.Single(AV(AVStandIn.Contacten, "SUB_NR = 'D400' and LEDGER = 'AR1'").Rows);
+				Assert.Equal(100L, Getal("select AVDebStatus from MA01TorroroAVDebiteuren where AVDebSUB_NR = 'D400'"));
+				DataTable koppen = AV(AVStandIn.OrderKoppen, "RPL_DEL = 'D400'");
+				Assert.Equal(2, koppen.Rows.Count);
+				foreach (int id in new[] { 5090, 5091 })
+				{
+					DataRow factuur = Sessie.Query("select ORD_NR, VerzamelFactuur from MA01TorroroFacturen where RegistratieID = @p0", id).Rows[0];
+					Assert.False((bool)factuur[1]);
+					Assert.Single(koppen.Select("ORD_NR = '" + factuur[0] + "'"));
+					Assert.Equal(0L, Getal("select MaakConcept from MA01TorroroRegistranten where ID = @p0", id));
+				}
+				string order0 = Sessie.Query("select ORD_NR from MA01TorroroFacturen where RegistratieID = 5090").Rows[0][0].ToString();
+				Assert.Equal("5090, Ordernr: " + order0, koppen.Select("ORD_NR = '" + order0 + "'")[0]["COMMENT1"]);
+				DataTable regels = AV(AVStandIn.OrderRegels, "ORD_NR = '" + order0 + "'");
+				Assert.Contains(regels.Rows.Cast<DataRow>(), r => r["ART_DESC1"].ToString() == "5090, Jan Nieuwkomer" && Convert.ToDouble(r["TINV_QTY"]) == 1);
+				Assert.Equal(regels.Rows.Count, (int)Getal("select count(*) from MA01TorroroConceptFactuurRegels where ConceptFactuurRegelRegistrant = 5090"));
+				Assert.Equal(DateTime.Today.AddDays(-10).AddYears(1), Sessie.Query("select DatumConcept from MA01TorroroRegistranten where ID = 5090").Rows[0][0]);
+				Assert.Contains("RegistratieNummer: C-5091", AV(AVStandIn.OrderRegels, "ORD_NR <> '" + order0 + "'").Rows.Cast<DataRow>().Select(r => r["ART_DESC1"].ToString()));
+			});
+		}
+
+		[Fact]
+		public void Uitwisselen_verzamelfacturen_stap_7_en_0_met_pdf_bijlage_gekoppeld_aan_order()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				AccountView();
+				Debiteur("D401", "Verzamel Nieuw", true, 200);
+				Debiteur("D402", "Verzamel Verleng", true, 200);
+				foreach (int id in new[] { 5094, 5095 }) { Registrant(id, "Nieuw" + id, "D401", ", MaakConcept = 1, DatumRegistratie = '" + Datum(-10) + "'"); }
+				foreach (int id in new[] { 5096, 5097 }) { Registrant(id, "Verleng" + id, "D402", ", MaakConcept = 1, DatumRegistratie = '" + Datum(-400) + "'"); }
+				FrmTorroroAVUitwissel frm = await Uitwissel();
+				await Klik(frm, "knAVConcepten", "naar AccountView klaar");
+
+				foreach (string deb in new[] { "D401", "D402" })
+				{
+					DataRow kop = AV(AVStandIn.OrderKoppen, "RPL_DEL = '" + deb + "'").Rows.Cast<DataRow>().Single();
+					DataTable facturen = Sessie.Query("select ORD_NR, RegistratieID, VerzamelFactuur from MA01TorroroFacturen where SUB_NR = @p0", deb);
+					Assert.Equal(2, facturen.Rows.Count);
+					Assert.All(facturen.Rows.Cast<DataRow>(), f => Assert.Equal(kop["ORD_NR"].ToString(), f[0].ToString()));
+					Assert.Contains(AV(AVStandIn.OrderRegels, "ORD_NR = '" + kop["ORD_NR"] + "'").Rows.Cast<DataRow>(), r => r["ART_DESC1"].ToString() == "Totaal 2 personen volgens bijlage");
+					DataRow link = AV(AVStandIn.DocumentKoppelingen, "PKEY_VAL = '" + kop["ORD_NR"] + "'").Rows.Cast<DataRow>().Single();
+					Assert.Equal("SOI_HDR", link["TBL_NAME"]);
+					Assert.EndsWith(".pdf", link["LINK_FILE"].ToString());
+					Assert.True(System.IO.File.Exists(link["LINK_FILE"].ToString().Replace('\\', '/')), "PDF " + link["LINK_FILE"]);
+				}
+				Assert.Equal(0L, Getal("select count(*) from MA01TorroroRegistranten where ID between 5094 and 5097 and MaakConcept = 1"));
+				Assert.Equal("D401_" + AV(AVStandIn.OrderKoppen, "RPL_DEL = 'D401'").Rows[0]["ORD_NR"].ToString().PadLeft(5, '0'), AV(AVStandIn.OrderKoppen, "RPL_DEL = 'D401'").Rows[0]["COMMENT1"]);
+			});
+		}
+
+		[Fact]
+		public void Uitwisselen_leest_open_posten_en_verwerkt_factuurnummer_naar_order_en_logboek()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				AccountView();
+				Registrant(5098, "Betaler", "D400");
+				Sessie.Uitvoeren("replace into MA01TorroroFacturen (ORD_NR, RegistratieID, SUB_NR, VerzamelFactuur) values (96098, 5098, 'D400', 0)");
+				AVStandIn.VoegRijToe(AVStandIn.OpenPosten, new System.Collections.Generic.Dictionary<string, object> { { "ADM_CODE", "TOR2024" }, { "SUB_NR", "D400" }, { "INV_NR", "F24098" }, { "DJ_CODE", "SI1" },
+					{ "ITEM_BAL", 121.5 }, { "REM_CNT", 0 }, { "TRN_DATE", new DateTime(2024, 5, 1) }, { "TRN_DESC", "5098, Ordernr: 96098" } });
+				FrmTorroroAVUitwissel frm = await Uitwissel();
+				await Klik(frm, "knOpenPosten", "Open_Item ingelezen");
+				Assert.Equal(1L, Getal("select count(*) from MA01TorroroOpenItemsImport where INV_NR = 'F24098'"));
+
+				Veld<Button>(frm, "knOpenItemImportVerwerken").PerformClick();
+				await Ui.Wacht(() => Getal("select count(*) from MA01TorroroOpenItems where INV_NR = 'F24098'") == 1);
+				DataRow item = Sessie.Query("select ADM_CODE, ITEM_BAL from MA01TorroroOpenItems where INV_NR = 'F24098'").Rows[0];
+				Assert.Equal("TOR2024", item[0]);
+				Assert.Equal(121.5m, item[1]);
+				DataRow factuur = Sessie.Query("select INV_NR, INV_DATE, INV_AMT from MA01TorroroFacturen where ORD_NR = 96098").Rows[0];
+				Assert.Equal("F24098", factuur[0]);
+				Assert.Equal(new DateTime(2024, 5, 1), factuur[1]);
+				Assert.Equal(121.5m, factuur[2]);
+				Assert.Equal("F24098", Sessie.Query("select TorroroLogFactuur from MA01TorroroRegistrantenLogboek where TorroroLogRegistrant = 5098 and TorroroLogEvent like '%Verkoopfactuur'").Rows[0][0]);
+
+				// Processing the same import again finds the item known and adds nothing.
+				Veld<Button>(frm, "knOpenItemImportVerwerken").PerformClick();
+				await Task.Delay(500);
+				Assert.Equal(1L, Getal("select count(*) from MA01TorroroOpenItems where INV_NR = 'F24098'"));
+			});
+		}
+
+		[Fact]
+		public void Uitwisselen_breekt_af_als_een_debiteur_niet_in_AccountView_komt()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				AccountView();
+				Debiteur("D499", "", false, 200);
+				Registrant(5099, "Wachter", "D499", ", MaakConcept = 1, DatumRegistratie = '" + Datum(-10) + "'");
+				FrmTorroroAVUitwissel frm = await Uitwissel();
+				Task<string> afgebroken = Ui.Beantwoord("bewerking afgebroken", DialogResult.OK);
+				string geweigerd = await Klik(frm, "knAVConcepten", "konden niet naar AccountView");
+				Assert.Contains("D499", geweigerd);
+				await afgebroken;
+				Assert.Equal(200L, Getal("select AVDebStatus from MA01TorroroAVDebiteuren where AVDebSUB_NR = 'D499'"));
+				Assert.Equal(0, AV(AVStandIn.OrderKoppen, "").Rows.Count);
+				Assert.Equal(1L, Getal("select MaakConcept from MA01TorroroRegistranten where ID = 5099"));
 			});
 		}
 	}
