@@ -915,7 +915,7 @@ namespace BelvoBex.Torroro20
         private async void frmTorroro20DebiteurMaint_Shown(object sender, EventArgs e)
         {
             ScriptaUtil.Formulieren.ScriptaVelden(this, ScriptaUtil.Program.ScriptaColor);
-            if (pubKeyValueInt > -1)
+            if (pubKeyValueIntString != "")
             {
                 await TorroroAVDebiteurenDossier.LaadDataToForm(this, pubKeyValueIntString);
                 this.tbAVDebPOST_CODE.Text = tbAVDebPOST_CODE.Text.ToUpper();

@@ -112,6 +112,44 @@ namespace BelvoBex.Tests
 		}
 
 		[Fact]
+		public void Registrant_zonder_debiteur_maakt_debiteur_uit_eigen_gegevens()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				Registrant(5100, "Hendriks", "", ", BedrijfsNaam = '', PostAdres = 'Kerkstraat', PostHuisnummer = '7', PostPlaats = 'Ede', PostPostcode = '6711AA'");
+				frmTorroro20_RegistrantenMaint maint = new frmTorroro20_RegistrantenMaint();
+				maint.pubKeyValueInt = 5100;
+				clMisaUtil.FormulierOpTabblad(maint, "Torroro REG");
+				await Ui.Wacht(() => Veld<TextBox>(maint, "tbRegAchter").Text == "Hendriks");
+
+				Task nieuw = Task.Run(() => { }).ContinueWith(async _ =>
+				{
+					frmTorroro20DebiteurMaint debiteur = await Open<frmTorroro20DebiteurMaint>();
+					await Ui.Wacht(() => debiteur.Modal && debiteur.Visible);
+					await Task.Delay(300);
+					try
+					{
+						Assert.Equal("5100", Veld<TextBox>(debiteur, "tbAVDebSUB_NR").Text);
+						Assert.Equal("J Hendriks", Veld<TextBox>(debiteur, "tbAVDebACCT_NAME").Text);
+						Assert.Equal("Kerkstraat 7", Veld<TextBox>(debiteur, "tbAVDebADDRESS1").Text);
+					}
+					catch { debiteur.Close(); throw; }
+					Veld<Button>(debiteur, "knBewaar").PerformClick();
+				}, TaskScheduler.FromCurrentSynchronizationContext()).Unwrap();
+				Veld<Button>(maint, "knWijzigDebiteur").PerformClick();
+				await nieuw;
+				await Ui.Wacht(() => Getal("select count(*) from MA01TorroroRegistranten where ID = 5100 and DebiteurAV = '5100'") == 1);
+				await Ui.Wacht(() => Getal("select count(*) from MA01TorroroAVDebiteuren where AVDebSUB_NR = '5100'") == 1);
+				DataRow d = Sessie.Query("select AVDebACCT_NAME, AVDebCITY, AVDebStatus from MA01TorroroAVDebiteuren where AVDebSUB_NR = '5100'").Rows[0];
+				Assert.Equal("J Hendriks", d[0]);
+				Assert.Equal("Ede", d[1]);
+				Assert.Equal(200, Convert.ToInt32(d[2]));
+				Assert.Equal("5100", Veld<TextBox>(maint, "tbRegCode").Text);
+			});
+		}
+
+		[Fact]
 		public void Registranten_lijst_bewerken_toont_logboek_en_bewaart()
 		{
 			Ui.Run(async () =>
