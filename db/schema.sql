@@ -1519,3 +1519,74 @@ CREATE TABLE `MAccScriptaExportQueries` (
   `ExportQuerySQL` text NULL DEFAULT NULL,
   PRIMARY KEY (`ExportQueryID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Step 16: Relations (MRB): persons, the Dordavan master data (Fen = Dordavan), subgroups; Dordavan membership of an organisation
+ALTER TABLE `MA01MRBOrganisaties` ADD COLUMN `OrgFenSoortLidID` int(11) NULL DEFAULT 0, ADD COLUMN `OrgFenSectorID` int(11) NULL DEFAULT 0, ADD COLUMN `OrgFenLaboratoriumID` int(11) NULL DEFAULT 0;
+
+CREATE TABLE `MA01MRBPersonen` (
+  `PersID` int(11) NOT NULL AUTO_INCREMENT,
+  `PersOrgID` int(11) NULL DEFAULT 0,
+  `PersVoornaam` varchar(50) NULL DEFAULT '',
+  `PersVoorvoegsel` varchar(20) NULL DEFAULT '',
+  `PersAchternaam` varchar(100) NULL DEFAULT '',
+  `PersFunctie` varchar(100) NULL DEFAULT '',
+  `PersEmail` varchar(100) NULL DEFAULT '',
+  `PersTelefoon` varchar(30) NULL DEFAULT '',
+  `PersActief` tinyint(1) NULL DEFAULT 1,
+  `PersAantekening` text NULL DEFAULT NULL,
+  `PersLogDatum` datetime NULL DEFAULT NULL,
+  `PersLogGebruiker` varchar(50) NULL DEFAULT '',
+  `PersLogComputer` varchar(50) NULL DEFAULT '',
+  PRIMARY KEY (`PersID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `MA01MRBFenSoortLid` (
+  `FenSoortLidID` int(11) NOT NULL AUTO_INCREMENT,
+  `FenSoortLidCode` varchar(20) NULL DEFAULT '',
+  `FenSoortLidOmschrijving` varchar(100) NULL DEFAULT '',
+  `FenSoortLidActief` tinyint(1) NULL DEFAULT 1,
+  `FenSoortLidLogDatum` datetime NULL DEFAULT NULL,
+  `FenSoortLidLogGebruiker` varchar(50) NULL DEFAULT '',
+  PRIMARY KEY (`FenSoortLidID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `MA01MRBFenSector` (
+  `FenSectorID` int(11) NOT NULL AUTO_INCREMENT,
+  `FenSectorCode` varchar(20) NULL DEFAULT '',
+  `FenSectorOmschrijving` varchar(100) NULL DEFAULT '',
+  `FenSectorActief` tinyint(1) NULL DEFAULT 1,
+  `FenSectorLogDatum` datetime NULL DEFAULT NULL,
+  `FenSectorLogGebruiker` varchar(50) NULL DEFAULT '',
+  PRIMARY KEY (`FenSectorID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `MA01MRBFenLaboratorium` (
+  `FenLaboratoriumID` int(11) NOT NULL AUTO_INCREMENT,
+  `FenLaboratoriumCode` varchar(20) NULL DEFAULT '',
+  `FenLaboratoriumOmschrijving` varchar(100) NULL DEFAULT '',
+  `FenLaboratoriumActief` tinyint(1) NULL DEFAULT 1,
+  `FenLaboratoriumLogDatum` datetime NULL DEFAULT NULL,
+  `FenLaboratoriumLogGebruiker` varchar(50) NULL DEFAULT '',
+  PRIMARY KEY (`FenLaboratoriumID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `MA01MRBSubGroepType` (
+  `SubGroepTypeID` int(11) NOT NULL AUTO_INCREMENT,
+  `SubGroepTypeCode` varchar(20) NULL DEFAULT '',
+  `SubGroepTypeOmschrijving` varchar(100) NULL DEFAULT '',
+  `SubGroepTypeActief` tinyint(1) NULL DEFAULT 1,
+  `SubGroepTypeLogDatum` datetime NULL DEFAULT NULL,
+  `SubGroepTypeLogGebruiker` varchar(50) NULL DEFAULT '',
+  PRIMARY KEY (`SubGroepTypeID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `MA01MRBSubGroep` (
+  `SubGroepID` int(11) NOT NULL AUTO_INCREMENT,
+  `SubGroepTypeID` int(11) NULL DEFAULT 0,
+  `SubGroepCode` varchar(20) NULL DEFAULT '',
+  `SubGroepOmschrijving` varchar(100) NULL DEFAULT '',
+  `SubGroepActief` tinyint(1) NULL DEFAULT 1,
+  `SubGroepLogDatum` datetime NULL DEFAULT NULL,
+  `SubGroepLogGebruiker` varchar(50) NULL DEFAULT '',
+  PRIMARY KEY (`SubGroepID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -446,7 +446,7 @@ namespace BelvoBex.DataLayer.LIContacten
 
         public async Task<DataTable> DataLayerDataTable()
         {
-            return await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "TabelNaamSelected + ");
+            return await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "LIContacten");
         }
 
         private async Task<bool> SaveDataFromFormGenerated(ScriptaForm frmFormulier)

@@ -1,0 +1,12 @@
+namespace MisaRelatieBeheer
+{
+    /// <summary>
+    /// Stamgegevens: Lidsoorten Dordavan (MA01MRBFenSoortLid).
+    /// </summary>
+    public class FrmMRBFenSoortLidSelect : FrmMRBStamSelect
+    {
+        public FrmMRBFenSoortLidSelect() : base("FenSoortLid", "Lidsoorten Dordavan")
+        {
+        }
+    }
+}
