@@ -20,10 +20,32 @@ namespace BelvoBex.Tests
 			clMisaUtil.SetProgramVariablesSync(-1);
 		}
 
-		/// <summary>Opens the main window and logs in through its login screen; returns once the session is set.</summary>
-		public static async Task<FrmBelvoBexContainer> Start(string gebruiker = "admin", string wachtwoord = "belvobex")
+		/// <summary>
+		/// Every test starts from the same data: the database is made anew from db/schema.sql and db/seed.sql,
+		/// and the program's cached master tables are emptied.
+		/// </summary>
+		public static void NieuweDatabase()
 		{
 			Verbinding();
+			string db = new MySqlConnectionStringBuilder(Program.ConnectStringMySQL).Database;
+			string map = AppDomain.CurrentDomain.BaseDirectory;
+			while (!System.IO.File.Exists(System.IO.Path.Combine(map, "db", "schema.sql"))) { map = System.IO.Path.GetDirectoryName(map.TrimEnd('/')); }
+			using (var conn = new MySqlConnection(Program.ConnectStringMySQL))
+			{
+				conn.Open();
+				new MySqlCommand("drop database `" + db + "`; create database `" + db + "` character set utf8mb4; use `" + db + "`;", conn).ExecuteNonQuery();
+				foreach (string bestand in new[] { "schema.sql", "seed.sql" })
+				{
+					new MySqlScript(conn, System.IO.File.ReadAllText(System.IO.Path.Combine(map, "db", bestand))).Execute();
+				}
+			}
+			ScriptaUtil.Datatables.VerversStamtabellen();
+		}
+
+		/// <summary>Opens the main window on a new database and logs in through its login screen; returns once the session is set.</summary>
+		public static async Task<FrmBelvoBexContainer> Start(string gebruiker = "admin", string wachtwoord = "belvobex")
+		{
+			NieuweDatabase();
 			Program.Gebruiker = "";
 			Program.Emp_Nr = "TED";
 			FrmBelvoBexContainer container = new FrmBelvoBexContainer();
