@@ -313,3 +313,22 @@ INSERT INTO `MAccFormulierVelden` (`FormVeldFormulier`, `FormVeldTabel`, `FormVe
   ('FrmTorroro20AdmMaint', 'TorroroAVAdministraties', 'AVAdmLogDatum', 'tbLogDatum', 'datetime', 0),
   ('FrmTorroro20AdmMaint', 'TorroroAVAdministraties', 'AVAdmLogAantekening', 'tbLogAantekening', 'text', 0),
   ('FrmTorroro20AdmMaint', 'TorroroAVAdministraties', 'AVAdmLogProgramVersion', 'tbLogProgramVersion', 'varchar', 0);
+
+-- Step 8: form fields of the hour line FrmBelvoBexUrenInvoerMaint (MA01Uren, UurNummer auto increment)
+INSERT INTO `MAccFormulierVelden` (`FormVeldFormulier`, `FormVeldTabel`, `FormVeldTabelVeld`, `FormVeldControl`, `FormVeldType`, `FormVeldKey`) VALUES
+  ('FrmBelvoBexUrenInvoerMaint', 'Uren', 'UurNummer', 'tbKeyValue', 'int', 1),
+  ('FrmBelvoBexUrenInvoerMaint', 'Uren', 'UurDatum', 'tbUurDatum', 'date', 0),
+  ('FrmBelvoBexUrenInvoerMaint', 'Uren', 'UurJaar', 'tbUurJaar', 'int', 0),
+  ('FrmBelvoBexUrenInvoerMaint', 'Uren', 'UurPeriode', 'tbUurPeriode', 'int', 0),
+  ('FrmBelvoBexUrenInvoerMaint', 'Uren', 'UurProject', 'tbUurProject', 'varchar', 0),
+  ('FrmBelvoBexUrenInvoerMaint', 'Uren', 'UurMedewerker', 'tbUurMedewerker', 'varchar', 0),
+  ('FrmBelvoBexUrenInvoerMaint', 'Uren', 'UurSoort', 'tbUurSoort', 'int', 0),
+  ('FrmBelvoBexUrenInvoerMaint', 'Uren', 'UurSoortCode', 'tbUurSoortCode', 'varchar', 0),
+  ('FrmBelvoBexUrenInvoerMaint', 'Uren', 'UurAantal', 'tbUurAantal', 'double', 0),
+  ('FrmBelvoBexUrenInvoerMaint', 'Uren', 'UurTarief', 'tbUurTarief', 'decimal', 0),
+  ('FrmBelvoBexUrenInvoerMaint', 'Uren', 'UurKilometer', 'tbUurKilometer', 'double', 0),
+  ('FrmBelvoBexUrenInvoerMaint', 'Uren', 'UurKMOmschrijving', 'tbUurKMOmschrijving', 'varchar', 0),
+  ('FrmBelvoBexUrenInvoerMaint', 'Uren', 'UurOmschrijving', 'tbUurOmschrijving', 'varchar', 0),
+  ('FrmBelvoBexUrenInvoerMaint', 'Uren', 'UurDatumInvoer', 'tbScriptaDatum', 'datetime', 0),
+  ('FrmBelvoBexUrenInvoerMaint', 'Uren', 'UurGebruiker', 'tbScriptaGebruiker', 'varchar', 0),
+  ('FrmBelvoBexUrenInvoerMaint', 'Uren', 'UurComputer', 'tbScriptaComputer', 'varchar', 0);
