@@ -121,7 +121,9 @@ namespace BelvoBex
             Formulieren.AddTekstKolom(dgvSelect, "UurOmschrijving", "Omschrijving", "UurOmschrijving", 40, 0, "");
             Formulieren.AddButtonKolom(dgvSelect, "knBewerk", "Bewerk", 10, "Bewerk deze uurregel");
             Formulieren.AddButtonKolom(dgvSelect, "knVerwijder", "Verwijder", 10, "Verwijder deze uurregel");
-            Formulieren.AddTekstKolom(dgvSelect, "UurTarief", "Tarief", "UurTarief", Program.ScriptaBreedte, 2, "");
+            // Het tarief alleen voor wie dat in zijn instellingen (ToonUurtarief) heeft gekozen.
+            bool ToonUurtarief = Program.dtGebruiker.Rows.Count > 0 && Equals(Program.dtGebruiker.Rows[0]["ToonUurtarief"], true);
+            Formulieren.AddTekstKolom(dgvSelect, "UurTarief", "Tarief", "UurTarief", ToonUurtarief ? 8 : Program.ScriptaBreedte, 2, "Uurtarief", "R");
             Formulieren.AddTekstKolom(dgvSelect, "UurNummer", "Nummer", "UurNummer", Program.ScriptaBreedte, 0, "");
 
             prvUrenWeek = 0;
