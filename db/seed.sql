@@ -313,3 +313,20 @@ INSERT INTO `MAccFormulierVelden` (`FormVeldFormulier`, `FormVeldTabel`, `FormVe
   ('FrmTorroro20AdmMaint', 'TorroroAVAdministraties', 'AVAdmLogDatum', 'tbLogDatum', 'datetime', 0),
   ('FrmTorroro20AdmMaint', 'TorroroAVAdministraties', 'AVAdmLogAantekening', 'tbLogAantekening', 'text', 0),
   ('FrmTorroro20AdmMaint', 'TorroroAVAdministraties', 'AVAdmLogProgramVersion', 'tbLogProgramVersion', 'varchar', 0);
+
+-- Step 11: form fields of the project and project-status maintenance forms
+INSERT INTO `MAccFormulierVelden` (`FormVeldFormulier`, `FormVeldTabel`, `FormVeldTabelVeld`, `FormVeldControl`, `FormVeldType`, `FormVeldKey`) VALUES
+  ('FrmBelvoBexProjectMaint', 'Projects', 'Proj_Nummer', 'tbProjectNummer', 'int', 1),
+  ('FrmBelvoBexProjectMaint', 'Projects', 'Proj_Code', 'tbProjCode', 'varchar', 0),
+  ('FrmBelvoBexProjectMaint', 'Projects', 'Proj_Desc', 'tbProjDesc', 'varchar', 0),
+  ('FrmBelvoBexProjectMaint', 'Projects', 'Adm_Code', 'tbAdmCode', 'varchar', 0),
+  ('FrmBelvoBexProjectMaint', 'Projects', 'Sub_Nr', 'tbSubNr', 'varchar', 0),
+  ('FrmBelvoBexProjectMaint', 'Projects', 'Emp_Nr', 'tbEmpNr', 'varchar', 0),
+  ('FrmBelvoBexProjectMaint', 'Projects', 'ProjectTypeNummer', 'tbProjectTypeNummer', 'int', 0),
+  ('FrmBelvoBexProjectMaint', 'Projects', 'ProductGroepNummer', 'tbProductGroepNummer', 'int', 0),
+  ('FrmBelvoBexProjectMaint', 'Projects', 'ProjectNonActief', 'cbProjectNonActief', 'bool', 0),
+  ('FrmBelvoBexProjectMaint', 'Projects', 'NietInVerzamel', 'cbNietInVerzamel', 'bool', 0),
+  ('FrmBelvoBexProjectMaint', 'Projects', 'KMsNietFactureren', 'cbKMsNietFactureren', 'bool', 0),
+  ('FrmBelvoBexProjectMaint', 'Projects', 'FactuurTekst', 'tbFactuurTekst', 'text', 0),
+  ('FrmBelvoBexProjectMaint', 'Projects', 'ProjectAantekening', 'tbProjectAantekening', 'text', 0),
+  ('FrmBelvoBexProjectMaint', 'Projects', 'HandmatigFacturerenOpmerking', 'tbHandmatigFacturerenOpmerking', 'text', 0);
