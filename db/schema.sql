@@ -1510,3 +1510,9 @@ CREATE OR REPLACE VIEW `MA01V_Registranten` AS
   SELECT * FROM `MA01TorroroRegistranten`;
 
 SET FOREIGN_KEY_CHECKS = 1;
+
+-- Step 12: ANY_VALUE for the given SQL of the concept invoices ("Oude manier berekenen"); MariaDB has no ANY_VALUE().
+-- Grouping without ONLY_FULL_GROUP_BY already takes any value of the group, so the function only hands its argument
+-- back unchanged; as one stored function takes one type, it takes and returns text (numbers come back as their text).
+DROP FUNCTION IF EXISTS `Any_Value`;
+CREATE FUNCTION `Any_Value`(Waarde TEXT) RETURNS TEXT CHARSET utf8mb4 DETERMINISTIC RETURN Waarde;

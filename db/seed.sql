@@ -330,3 +330,28 @@ INSERT INTO `MAccFormulierVelden` (`FormVeldFormulier`, `FormVeldTabel`, `FormVe
   ('FrmBelvoBexProjectMaint', 'Projects', 'FactuurTekst', 'tbFactuurTekst', 'text', 0),
   ('FrmBelvoBexProjectMaint', 'Projects', 'ProjectAantekening', 'tbProjectAantekening', 'text', 0),
   ('FrmBelvoBexProjectMaint', 'Projects', 'HandmatigFacturerenOpmerking', 'tbHandmatigFacturerenOpmerking', 'text', 0);
+
+-- Step 12: form fields of the invoicing maintenance forms (the note forms load and save through their DataLayer, keyless)
+INSERT INTO `MAccFormulierVelden` (`FormVeldFormulier`, `FormVeldTabel`, `FormVeldTabelVeld`, `FormVeldControl`, `FormVeldType`, `FormVeldKey`) VALUES
+  ('FrmBelvoBexProjectAantekeningMaint', 'ProjectAantekeningHistorie', 'HistorieProjectNummer', 'tbHistorieProjectNummer', 'varchar', 0),
+  ('FrmBelvoBexProjectAantekeningMaint', 'ProjectAantekeningHistorie', 'HistorieAantekening', 'tbHistorieAantekening', 'text', 0),
+  ('FrmBelvoBexProjectAantekeningMaint', 'ProjectAantekeningHistorie', 'HistorieActief', 'cbHistorieActief', 'bool', 0),
+  ('frmBelvoBexFactuurAantekeningMaint', 'FactuurAantekeningHistorie', 'FactuurAantekeningProjectNummer', 'tbFactuurAantekeningProjectNummer', 'varchar', 0),
+  ('frmBelvoBexFactuurAantekeningMaint', 'FactuurAantekeningHistorie', 'FactuurAantekeningProjectLeider', 'tbFactuurAantekeningProjectLeider', 'varchar', 0),
+  ('frmBelvoBexFactuurAantekeningMaint', 'FactuurAantekeningHistorie', 'FactuurAantekeningPeriode', 'tbFactuurAantekeningPeriode', 'int', 0),
+  ('frmBelvoBexFactuurAantekeningMaint', 'FactuurAantekeningHistorie', 'FactuurAantekeningAantekening', 'tbFactuurAantekeningAantekening', 'text', 0),
+  ('frmBelvoBexFactuurAantekeningMaint', 'FactuurAantekeningHistorie', 'FactuurAantekeningGezien', 'cbFactuurAantekeningGezien', 'bool', 0),
+  ('frmBelvoBexFactuurAantekeningMaint', 'FactuurAantekeningHistorie', 'FactuurAantekeningActief', 'cbFactuurAantekeningActief', 'bool', 0),
+  ('FrmBelvoBexConceptFacturenUrenMaint', 'Uren', 'UurNummer', 'tbUurNummer', 'int', 1),
+  ('FrmBelvoBexConceptFacturenUrenMaint', 'Uren', 'UurMedewerker', 'tbUurMedewerker', 'varchar', 0),
+  ('FrmBelvoBexConceptFacturenUrenMaint', 'Uren', 'UurProject', 'tbUurProject', 'varchar', 0),
+  ('FrmBelvoBexConceptFacturenUrenMaint', 'Uren', 'UurDatum', 'tbUurDatum', 'date', 0),
+  ('FrmBelvoBexConceptFacturenUrenMaint', 'Uren', 'UurPeriode', 'tbUurPeriode', 'int', 0),
+  ('FrmBelvoBexConceptFacturenUrenMaint', 'Uren', 'UurAantal', 'tbUurAantal', 'double', 0),
+  ('FrmBelvoBexConceptFacturenUrenMaint', 'Uren', 'UurTarief', 'tbUurTarief', 'decimal', 0),
+  ('FrmBelvoBexConceptFacturenUrenMaint', 'Uren', 'UurKilometer', 'tbUurKilometer', 'double', 0),
+  ('FrmBelvoBexConceptFacturenUrenMaint', 'Uren', 'UurTariefKM', 'tbUurTariefKM', 'decimal', 0),
+  ('FrmBelvoBexConceptFacturenUrenMaint', 'Uren', 'UurOmschrijving', 'tbUurOmschrijving', 'varchar', 0),
+  ('FrmBelvoBexConceptFacturenUrenMaint', 'Uren', 'UurNietFactureren', 'cbUurNietFactureren', 'bool', 0),
+  ('FrmBelvoBexConceptFacturenUrenMaint', 'Uren', 'UurRegelVerborgen', 'cbUurRegelVerborgen', 'bool', 0),
+  ('FrmBelvoBexConceptFacturenUrenMaint', 'Uren', 'FixeerTarief', 'cbFixeerTarief', 'bool', 0);

@@ -64,6 +64,7 @@ namespace BelvoBex.Factureren
                 NIB_Project.pubProjectNaam = dgvSelect.Rows[e.RowIndex].Cells["Proj_Desc"].Value.ToString();
                 NIB_Project.pubProjectKMsNietBerekenen = Convert.ToBoolean(dgvSelect.Rows[e.RowIndex].Cells["KMsNietFactureren"].Value);
                 NIB_Project.pubSubNr = dgvSelect.Rows[e.RowIndex].Cells["Sub_Nr"].Value.ToString();
+                NIB_Project.pubProjectLeider = dgvSelect.Rows[e.RowIndex].Cells["Emp_Nr"].Value.ToString();
                 NIB_Project.pubProductGroepNummer = dgvSelect.Rows[e.RowIndex].Cells["ProductGroepNummer"].Value.ToString();
                 NIB_Project.pubPeriode = Convert.ToInt32(dgvSelect.Rows[e.RowIndex].Cells["UurPeriode"].Value);
                 NIB_Project.pubJaar = Convert.ToInt32(dgvSelect.Rows[e.RowIndex].Cells["UurJaar"].Value);
@@ -925,7 +926,7 @@ namespace BelvoBex.Factureren
 
             Cursor = Cursors.WaitCursor;
             clMisaUtil.VerzamelFactuur(
-                tbProjectSelect.Text, "", CurrentPeriode, CurrentPeriode, dgvSelect.Rows[0].Cells["UurProject"].Value.ToString(), mcbAdministraties.GetSelectedColumn("Jaar"),
+                tbProjectSelect.Text, "", CurrentPeriode, CurrentPeriode, dgvSelect.Rows[0].Cells["UurProject"].Value.ToString(), mcbAdministraties.GetSelectedColumn("Jaar").ToString(),
                 mcbAdministraties.SelectedValue.ToString(), Convert.ToInt32(mcbAdministraties.GetSelectedColumn("Jaar")),dgvSelect);
            await VulDGVAsync();
             Cursor = Cursors.Default;

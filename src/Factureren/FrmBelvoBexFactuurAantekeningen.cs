@@ -98,5 +98,21 @@ namespace BelvoBex.Factureren
             pubVerversDGVonActivated = false;
             pubRefreshDGVDataTable = false;
         }
+
+        protected override async void dgvSelect_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex == -1 || e.ColumnIndex == -1)
+            {
+                return;
+            }
+            base.dgvSelect_CellClick(sender, e);
+            if (dgvSelect.Columns[e.ColumnIndex].Name == "knBewerk")
+            {
+                frmBelvoBexFactuurAantekeningMaint frmAantekening = new frmBelvoBexFactuurAantekeningMaint();
+                frmAantekening.pubKeyValueInt = Convert.ToInt32(dgvSelect.Rows[e.RowIndex].Cells["FactuurAantekeningID"].Value);
+                frmAantekening.ShowDialog();
+                await VulDGVAsync();
+            }
+        }
     }
 }

@@ -201,8 +201,8 @@ namespace BelvoBex.DataLayer.TermijnBedrag
         private async Task<bool> SaveDataGenerated()
         {
             ScriptaMySql.MaakMySqlDatumTijd(DateTime.Now, true);
-            await ScriptaMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + Program.VestigingString + "TermijnBedrag(Bedrag, ConceptComputer, ConceptDatum, ConceptGebruiker, Periode, Proj_Nummer, TermijnActief)" +
-                                                               " values (" + pubBedrag.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
+            await ScriptaMySql.RunSQLAsync("Insert into " + Program.ApplicatiePrefix + Program.VestigingString + "TermijnBedrag(TermijnNummer, Bedrag, ConceptComputer, ConceptDatum, ConceptGebruiker, Periode, Proj_Nummer, TermijnActief)" +
+                                                               " values (" + pubTermijnNummer.ToString() + ", " + pubBedrag.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
                                                                       "\"" + pubConceptComputer.Replace("\\", "\\\\").Replace("\"", "'") + "\", " +
                                                                       ScriptaMySql.MaakMySqlDatumTijd(pubConceptDatum, true) + ", " +
                                                                       "\"" + pubConceptGebruiker.Replace("\\", "\\\\").Replace("\"", "'") + "\", " +
