@@ -204,7 +204,7 @@ namespace BelvoBex
 
             for (int _i = 0; _i < dtAdministratieCopy.Rows.Count; _i++)
             {
-                if (dtAdministratieCopy.Rows[_i]["DefaultAdministratie"].ToString() == "1")
+                if (Equals(dtAdministratieCopy.Rows[_i]["DefaultAdministratie"], true))
                 {
                     // A default found here also becomes the program-wide Adm_Code that the project
                     // and debtor lists use afterwards.

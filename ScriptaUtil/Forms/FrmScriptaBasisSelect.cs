@@ -159,8 +159,13 @@ namespace ScriptaUtil
             }
         }
 
-        private async void FrmScriptaBasisSelect_Load(object sender, EventArgs e)
+        /// <summary>
+        /// De lijst wordt pas gevuld als de Load-handlers van het formulier zelf gelopen hebben (keuzelijsten en
+        /// filters staan dan klaar).
+        /// </summary>
+        protected override async void OnLoad(EventArgs e)
         {
+            base.OnLoad(e);
             if (DesignMode)
             {
                 return;
@@ -386,7 +391,6 @@ namespace ScriptaUtil
             Controls.Add(knScriptaSluiten);
             Name = "FrmScriptaBasisSelect";
             Text = "FrmScriptaBasisSelect";
-            Load += FrmScriptaBasisSelect_Load;
             Activated += FrmScriptaBasisSelect_Activated;
 
             ((ISupportInitialize)dgvSelect).EndInit();

@@ -25,7 +25,8 @@ namespace BelvoBex.Factureren
 
         private void dgvConceptFactuur_CellLeave(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex == -1 || e.ColumnIndex == -1)
+            // Under Mono clearing the columns still reports leaving the cell of a removed column.
+            if (e.RowIndex == -1 || e.ColumnIndex == -1 || e.ColumnIndex >= dgvConceptFactuur.Columns.Count)
             {
                 return;
             }
