@@ -6,8 +6,8 @@ namespace BelvoBex.Factureren
 {
     /// <summary>
     /// Wijzigt één uurregel (pubUurNummer) vanuit de conceptfactuur. Na bewaren wordt het project over de maand
-    /// van de regel opnieuw samengevat in administratie pubAdm_Code, zodat de wijziging in de conceptfactuur komt;
-    /// een gewijzigd tarief wordt vastgezet, anders zou het samenvatten het opnieuw berekenen.
+    /// van de regel opnieuw samengevat in administratie pubAdm_Code, zodat de wijziging in de conceptfactuur komt.
+    /// Een zelf ingevuld tarief blijft alleen staan met "Tarief vast"; anders berekent het samenvatten het opnieuw.
     /// </summary>
     public class FrmBelvoBexConceptFacturenUrenMaint : FrmBelvoBexBasisMaint
     {
@@ -19,11 +19,6 @@ namespace BelvoBex.Factureren
         private readonly ScriptaTextBox tbUurNummer;
         private readonly ScriptaTextBox tbUurDatum;
         private readonly ScriptaTextBox tbUurProject;
-        private readonly ScriptaTextBox tbUurAantal;
-        private readonly ScriptaTextBox tbUurTarief;
-        private readonly ScriptaTextBox tbUurKilometer;
-        private readonly ScriptaTextBox tbUurTariefKM;
-        private readonly ScriptaCheckBox cbFixeerTarief;
         private readonly ScriptaTextBox tbLaatsteSamenvatting;
         private DateTime DatumOrigineel = DateTime.MinValue;
 
@@ -40,14 +35,15 @@ namespace BelvoBex.Factureren
             tbUurDatum = clFactuurVelden.Tekst(this, "tbUurDatum", "Datum", 150, 100);
             tbUurDatum.ScriptaDatumVeld = true;
             clFactuurVelden.Tekst(this, "tbUurPeriode", "Periode", 180, 40);
-            tbUurAantal = clFactuurVelden.Tekst(this, "tbUurAantal", "Uren", 210, 80);
-            tbUurTarief = clFactuurVelden.Tekst(this, "tbUurTarief", "Tarief", 240, 80);
-            tbUurKilometer = clFactuurVelden.Tekst(this, "tbUurKilometer", "Kilometers", 270, 80);
-            tbUurTariefKM = clFactuurVelden.Tekst(this, "tbUurTariefKM", "Tarief KM", 300, 80);
+            clFactuurVelden.Tekst(this, "tbUurAantal", "Uren", 210, 80);
+            clFactuurVelden.Tekst(this, "tbUurTarief", "Tarief", 240, 80);
+            clFactuurVelden.Tekst(this, "tbUurKilometer", "Kilometers", 270, 80);
+            clFactuurVelden.Tekst(this, "tbUurTariefKM", "Tarief KM", 300, 80);
             clFactuurVelden.Tekst(this, "tbUurOmschrijving", "Omschrijving", 330, 400, 80);
             clFactuurVelden.Vink(this, "cbUurNietFactureren", "Niet factureren", 420);
             clFactuurVelden.Vink(this, "cbUurRegelVerborgen", "Verborgen", 445);
-            cbFixeerTarief = clFactuurVelden.Vink(this, "cbFixeerTarief", "Tarief vast", 470);
+            ScriptaCheckBox cbFixeerTarief = clFactuurVelden.Vink(this, "cbFixeerTarief", "Tarief vast", 470);
+            ttScripta.SetToolTip(cbFixeerTarief, "Het tarief van deze regel niet opnieuw berekenen bij samenvatten");
             tbLaatsteSamenvatting = clFactuurVelden.Tekst(this, "tbLaatsteSamenvatting", "Laatste samenvatting", 500, 140);
             tbLaatsteSamenvatting.ReadOnly = true;
             Load += FrmBelvoBexConceptFacturenUrenMaint_Load;
@@ -72,10 +68,6 @@ namespace BelvoBex.Factureren
             {
                 ScriptaMessageBoxNew.Show("Geef een geldige datum in, bewaren afgebroken");
                 return;
-            }
-            if (tbUurTarief.Text != tbUurTarief.TextOld || tbUurTariefKM.Text != tbUurTariefKM.TextOld)
-            {
-                cbFixeerTarief.Checked = true;
             }
             // Bewaren zet pubWijzigingenBewaren alleen terug als het gelukt is.
             pubWijzigingenBewaren = true;

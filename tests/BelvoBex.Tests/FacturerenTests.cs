@@ -21,7 +21,7 @@ namespace BelvoBex.Tests
             Sessie.Uitvoeren("replace into MA01Projects (Proj_Nummer, Proj_Code, Adm_Code, Proj_Desc, Sub_Nr, Emp_Nr, ProductGroepNummer, ProjectTypeNummer, ProjectNonActief, NietInVerzamel, KMsNietFactureren) values (@p0, @p1, 'MISA_2016', @p2, @p3, 'ADM', 91, 1, 0, 0, 0)", nummer, code, "Project " + code, subNr);
             clMisaUurtarief.pubdtUurTarieven = new DataTable();
             clMisaUurtarief.pubdtUurSoorten = new DataTable();
-            Program.pubDtProductGroep = new DataTable();
+            Program.pubDtProductGroep = Sessie.Query("select * from MA01ProductGroep");
         }
 
         static int Uur(string project, string datum, double aantal, object invoer = null)
@@ -57,11 +57,20 @@ namespace BelvoBex.Tests
             ((DataGridView)C(f, grid)).Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[kolom].Value) == waarde).Select(r => r.Index).DefaultIfEmpty(-1).First();
 
         /// <summary>Waits for the (modal) form T, then acts in it as the user does.</summary>
-        static async Task In<T>(Action<T> actie) where T : Form
+        static async Task In<T>(Action<T> actie, Func<T, bool> geladen = null) where T : Form
         {
             T f = null;
-            await Ui.Wacht(() => (f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible)) != null);
+            await Ui.Wacht(() => (f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (geladen == null || geladen(x)))) != null);
             actie(f);
+        }
+
+        /// <summary>Answers every dialog showing tekst with antwoord until the timer is disposed.</summary>
+        static Timer Steeds(string tekst, DialogResult antwoord)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (a, b) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Text.Contains(tekst)).ToList()) { f.DialogResult = antwoord; } };
+            t.Start();
+            return t;
         }
 
         /// <summary>Answers the next input box whose question contains vraag with tekst.</summary>
@@ -95,7 +104,7 @@ namespace BelvoBex.Tests
                 Klik(samenvatten, "knSamenvatten");
                 await Ui.Wacht(() => Equals(Waarde("select sum(UurAantal * UurTarief) from MA01UurSamenvatting where UurProject = 'P12K' and UurJaar = 2016 and UurPeriode = 11"), 480d));
                 await Ui.Wacht(() => Rij(samenvatten, "dgvSelect", "UrenSamenvattingPeriode", "11") > -1);
-                Samengevat(DateTime.Now);
+                Samengevat(DateTime.Now.AddMinutes(2));
 
                 var select = await OpTabblad(new FrmBelvoBexConceptFacturenSelect(), "Concepten");
                 await Ui.Wacht(() => Rij(select, "dgvSelect", "UurProject", "P12K") > -1);
@@ -116,6 +125,188 @@ namespace BelvoBex.Tests
                 await Ui.Wacht(() => Equals(Waarde("select sum(UurAantal - UurAantalGefactureerd) from MA01UurSamenvatting where UurProject = 'P12K'"), 0d));
                 await Ui.Wacht(() => Rij(select, "dgvSelect", "UurProject", "P12K") == -1);
             }, 120);
+        }
+
+        [Fact]
+        public void Uurregel_wijzigen_vat_het_project_opnieuw_samen()
+        {
+            Ui.Run(async () =>
+            {
+                Project("P12U", 91202);
+                int uur = Uur("P12U", "2016-11-05", 5);
+                await Sessie.Start();
+                // A summary of one project in a period without a general summary asks first; the user goes on.
+                Timer ja = Steeds("Samenvatten periode", DialogResult.Yes);
+                await clMisaUtil.SamenvattenUren("MISA_2016", 2016, 11, "P12U", true, false);
+                Assert.Equal(5d, Waarde("select sum(UurAantal) from MA01UurSamenvatting where UurProject = 'P12U'"));
+                var frm = new FrmBelvoBexConceptFacturenUrenMaint { pubAdm_Code = "MISA_2016", pubJaar = 2016, pubUurNummer = uur, pubDatumLaatsteAlgemeneSamenvatting = DateTime.Now };
+                Task wijzig = In<FrmBelvoBexConceptFacturenUrenMaint>(f => { C(f, "tbUurAantal").Text = "7"; C(f, "tbUurOmschrijving").Text = "overleg"; Klik(f, "knScriptaBewaar"); });
+                frm.ShowDialog();
+                await wijzig;
+                Assert.Equal(new object[] { 7d, 80m, "overleg", false }, Sessie.Query("select UurAantal, UurTarief, UurOmschrijving, FixeerTarief from MA01Uren where UurNummer = @p0", uur).Rows[0].ItemArray);
+                Assert.Equal(560d, Waarde("select sum(UurAantal * UurTarief) from MA01UurSamenvatting where UurProject = 'P12U' and UurPeriode = 11"));
+                ja.Dispose();
+            });
+        }
+
+        [Fact]
+        public void Factuuraantekening_nieuw_vanuit_conceptfactuur_en_bewerken_vanuit_de_lijst()
+        {
+            Ui.Run(async () =>
+            {
+                await Sessie.Start();
+                var nieuw = new frmBelvoBexFactuurAantekeningMaint { pubPeriode = 11, pubProjectCode = "P12N", pubProjectLeider = "ADM", pubKeyValueInt = -1 };
+                Task invullen = In<frmBelvoBexFactuurAantekeningMaint>(f => { C(f, "tbFactuurAantekeningAantekening").Text = "Uren eerst met klant bespreken"; Klik(f, "knScriptaBewaar"); });
+                nieuw.ShowDialog();
+                await invullen;
+                DataTable dt = Sessie.Query("select FactuurAantekeningID, FactuurAantekeningProjectLeider, FactuurAantekeningPeriode, FactuurAantekeningActief, FactuurAantekeningLogGebruiker from MA01FactuurAantekeningHistorie where FactuurAantekeningProjectNummer = 'P12N'");
+                Assert.Single(dt.Rows);
+                Assert.Equal(new object[] { "ADM", 11, true, "admin" }, dt.Rows[0].ItemArray.Skip(1).ToArray());
+
+                var lijst = await OpTabblad(new FrmBelvoBexFactuurAantekeningen(), "Fact. Aant");
+                string id = dt.Rows[0][0].ToString();
+                await Ui.Wacht(() => Rij(lijst, "dgvSelect", "FactuurAantekeningID", id) > -1);
+                Task bewerk = In<frmBelvoBexFactuurAantekeningMaint>(f => { C(f, "tbFactuurAantekeningAantekening").Text = "Besproken"; ((CheckBox)C(f, "cbFactuurAantekeningGezien")).Checked = true; Klik(f, "knScriptaBewaar"); }, f => C(f, "tbFactuurAantekeningProjectNummer").Text == "P12N");
+                KlikCel(lijst, "dgvSelect", "knBewerk", Rij(lijst, "dgvSelect", "FactuurAantekeningID", id));
+                await bewerk;
+                Assert.Equal(new object[] { "Besproken", true, 1L }, Sessie.Query("select FactuurAantekeningAantekening, FactuurAantekeningGezien, (select count(*) from MA01FactuurAantekeningHistorie where FactuurAantekeningProjectNummer = 'P12N') from MA01FactuurAantekeningHistorie where FactuurAantekeningID = @p0", id).Rows[0].ItemArray);
+                await Ui.Wacht(() => Convert.ToString(((DataGridView)C(lijst, "dgvSelect")).Rows[Rij(lijst, "dgvSelect", "FactuurAantekeningID", id)].Cells["FactuurAantekeningAantekening"].Value) == "Besproken");
+            });
+        }
+
+        [Fact]
+        public void Projectaantekening_vanuit_conceptfactuur_komt_in_historie_en_bij_het_project()
+        {
+            Ui.Run(async () =>
+            {
+                Project("P12A", 91203);
+                Sessie.Uitvoeren("update MA01Projects set ProjectAantekening = '01-01-2016 admin | oud' where Proj_Nummer = 91203");
+                await Sessie.Start();
+                var concept = await OpTabblad(new FrmBelvoBexConceptFacturenMaint { pubProjectCode = "P12A", pubProjectNummer = 91203, pubSubNr = "D100", pubProductGroepNummer = "91", pubPeriode = 11, pubJaar = 2016, pubAdm_Code = "MISA_2016" }, "C P12A");
+                await Ui.Wacht(() => C(concept, "tbProjectAantekening").Text.EndsWith("oud"));
+                FrmBelvoBexProjectAantekeningMaint aantekening = null;
+                Task invullen = In<FrmBelvoBexProjectAantekeningMaint>(f => { aantekening = f; Assert.Equal("oud", C(f, "tbHistorieAantekening").Text); C(f, "tbHistorieAantekening").Text = "nieuw"; Klik(f, "knScriptaBewaar"); });
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(C(concept, "tbProjectAantekening"), new object[] { EventArgs.Empty });
+                await invullen;
+                Assert.True(aantekening.pubBewaarKnopGebruikt);
+                string verwacht = DateTime.Today.ToShortDateString() + " admin | nieuw";
+                await Ui.Wacht(() => Equals(Waarde("select ProjectAantekening from MA01Projects where Proj_Nummer = 91203"), verwacht));
+                Assert.Equal(new object[] { "nieuw", true, "admin" }, Sessie.Query("select HistorieAantekening, HistorieActief, HistorieLogGebruiker from MA01ProjectAantekeningHistorie where HistorieProjectNummer = 'P12A'").Rows[0].ItemArray);
+                await Ui.Wacht(() => Rij(concept, "dgvProjectAantekeningHistorie", "HistorieAantekening", "nieuw") > -1);
+            });
+        }
+
+        [Fact]
+        public void Concepten_AV_toont_wat_nog_niet_geboekt_of_geannuleerd_is()
+        {
+            Ui.Run(async () =>
+            {
+                Sessie.Verbinding();
+                foreach (var (nr, geboekt, geannuleerd) in new[] { (91301, 0, 0), (91302, 1, 0), (91303, 0, 1) })
+                {
+                    Sessie.Uitvoeren("replace into MA01ConceptFactuur (ConceptFactuurVolgnummer, ConceptFactuurOrd_Nr, ConceptFactuurAdministratie, ConceptFactuurProj_Code, ConceptFactuurBedrag, ConceptFactuurGeboekt, ConceptFactuurGeannuleerd) values (@p0, @p0, 'MISA_2016', 'P12AV', 100, @p1, @p2)", nr, geboekt, geannuleerd);
+                }
+                await Sessie.Start();
+                var av = await OpTabblad(new FrmBelvoBexConceptFacturenGemaaktSelect(), "Concept AV");
+                await Ui.Wacht(() => Rij(av, "dgvSelect", "ConceptFactuurVolgnummer", "91301") > -1);
+                Assert.Equal(-1, Rij(av, "dgvSelect", "ConceptFactuurVolgnummer", "91302"));
+                Assert.Equal(-1, Rij(av, "dgvSelect", "ConceptFactuurVolgnummer", "91303"));
+                ((RadioButton)C(av, "rbAlles")).Checked = true;
+                await Ui.Wacht(() => Rij(av, "dgvSelect", "ConceptFactuurVolgnummer", "91302") > -1 && Rij(av, "dgvSelect", "ConceptFactuurVolgnummer", "91303") > -1);
+            });
+        }
+
+        [Fact]
+        public void Termijn_vastleggen_en_factureren_maakt_een_conceptfactuurregel()
+        {
+            Ui.Run(async () =>
+            {
+                Project("P12T", 91204);
+                await Sessie.Start();
+                var termijn = await OpTabblad(new FrmBelvoBexTermijnFacturatieSelect(), "Termijn");
+                Task vragen = Task.WhenAll(Invoer("project", "P12T"), Invoer("periode", "3"), Invoer("bedrag", "1250,50"), Invoer("omschrijving", "Termijn advies"));
+                Klik(termijn, "knScriptaNieuw");
+                await vragen;
+                await Ui.Wacht(() => Rij(termijn, "dgvSelect", "Proj_Code", "P12T") > -1);
+                KlikCel(termijn, "dgvSelect", "knFactureer", Rij(termijn, "dgvSelect", "Proj_Code", "P12T"));
+                await Ui.Wacht(() => Rij(termijn, "dgvSelect", "Proj_Code", "P12T") == -1);
+                Assert.Equal(new object[] { 1250.50m, 3, "D100", "MISA_2016" }, Sessie.Query("select ConceptFactuurBedrag, ConceptFactuurPeriode, ConceptFactuurSub_Nr, ConceptFactuurAdministratie from MA01ConceptFactuur where ConceptFactuurProj_Code = 'P12T'").Rows[0].ItemArray);
+                Assert.Equal(new object[] { "ADV", "Termijn advies", 1d, 1250.50m }, Sessie.Query("select ConceptFactuurRegelArt_Code, ConceptFactuurRegelArt_Desc1, ConceptFactuurRegelArt_Qty, ConceptFactuurRegelArt_Amt from MA01ConceptFactuurRegels where ConceptFactuurRegelProject = 'P12T'").Rows[0].ItemArray);
+                // The amount is kept, now inactive, under its own number (not saved a second time).
+                Assert.Equal(new object[] { 1L, 0L }, Sessie.Query("select count(*), count(nullif(TermijnActief, 0)) from MA01TermijnBedrag where Proj_Nummer = 91204").Rows[0].ItemArray);
+            });
+        }
+
+        [Fact]
+        public void Termijn_van_project_zonder_debiteur_wordt_niet_gefactureerd()
+        {
+            Ui.Run(async () =>
+            {
+                Project("P12TD", 91205, "");
+                Sessie.Uitvoeren("replace into MA01TermijnProject (Proj_Nummer, TermijnProjectActief) values (91205, 1)");
+                Sessie.Uitvoeren("insert into MA01TermijnBedrag (Proj_Nummer, Periode, Bedrag, TermijnActief) values (91205, 4, 300, 1)");
+                await Sessie.Start();
+                var termijn = await OpTabblad(new FrmBelvoBexTermijnFacturatieSelect(), "Termijn");
+                await Ui.Wacht(() => Rij(termijn, "dgvSelect", "Proj_Code", "P12TD") > -1);
+                Task<string> melding = Ui.Beantwoord("geen debiteurnummer", DialogResult.OK);
+                KlikCel(termijn, "dgvSelect", "knFactureer", Rij(termijn, "dgvSelect", "Proj_Code", "P12TD"));
+                await melding;
+                Assert.Equal(0L, Waarde("select count(*) from MA01ConceptFactuur where ConceptFactuurProj_Code = 'P12TD'"));
+                Assert.Equal(1L, Waarde("select count(*) from MA01TermijnBedrag where Proj_Nummer = 91205 and TermijnActief = 1"));
+            });
+        }
+
+        [Fact]
+        public void Inkoopfactuur_doorbelasten_op_conceptfactuur_of_niet()
+        {
+            Ui.Run(async () =>
+            {
+                Project("P12I", 91206);
+                Sessie.Uitvoeren("insert into MA01Transact (Adm_Code, Proj_Code, Sub_Nr, Trn_Date, Trn_Desc, Amount, InAV, Doorbelast) values ('MISA_2016', 'P12I', 'C1', '2016-11-02', 'Drukwerk', 150, 1, 0), ('MISA_2016', 'P12I', 'C2', '2016-11-03', 'Zaalhuur', 80, 1, 0)");
+                await Sessie.Start();
+                var concept = await OpTabblad(new FrmBelvoBexConceptFacturenMaint { pubProjectCode = "P12I", pubProjectNummer = 91206, pubSubNr = "D100", pubProductGroepNummer = "91", pubPeriode = 11, pubJaar = 2016, pubAdm_Code = "MISA_2016" }, "C P12I");
+                await Ui.Wacht(() => Rij(concept, "dgvInkoopFacturen", "Trn_Desc", "Zaalhuur") > -1);
+                Task<string> melding = Ui.Beantwoord("als doorbelast gemarkeerd", DialogResult.OK);
+                KlikCel(concept, "dgvInkoopFacturen", "knConceptFactuur", Rij(concept, "dgvInkoopFacturen", "Trn_Desc", "Drukwerk"));
+                await melding;
+                Assert.True(Rij(concept, "dgvConceptFactuur", "Omschrijving", "Drukwerk") > -1);
+                await Ui.Wacht(() => Equals(Waarde("select concat(Doorbelast, DoorbelastOpmerking) from MA01Transact where Trn_Desc = 'Drukwerk'"), "1Doorbelasting op conceptfactuur geplaatst"));
+                await Ui.Wacht(() => Rij(concept, "dgvInkoopFacturen", "Trn_Desc", "Zaalhuur") > -1);
+                KlikCel(concept, "dgvInkoopFacturen", "knNietDoorbelasten", Rij(concept, "dgvInkoopFacturen", "Trn_Desc", "Zaalhuur"));
+                await Ui.Wacht(() => Equals(Waarde("select concat(Doorbelast, DoorbelastOpmerking) from MA01Transact where Trn_Desc = 'Zaalhuur'"), "1"));
+                Assert.Equal(-1, Rij(concept, "dgvConceptFactuur", "Omschrijving", "Zaalhuur"));
+            });
+        }
+
+        [Fact]
+        public void Doorbelasten_inkoop_zet_een_uur_klaar_voor_projecten_met_een_8_eenmalig()
+        {
+            Ui.Run(async () =>
+            {
+                Project("8P12", 91207);
+                Sessie.Uitvoeren("insert into MA01Transact (Adm_Code, Proj_Code, Trn_Desc, Amount, InAV, Doorbelast) values ('MISA_2016', '8P12', 'Licentie', 40, 1, 0), ('MISA_2016', '8P12', 'Al gedaan', 10, 1, 1)");
+                await Sessie.Start();
+                await clMisaUtil.DoorTeBelastenFacturen(2, 2018);
+                await clMisaUtil.DoorTeBelastenFacturen(2, 2018);
+                Assert.Equal(new object[] { 1L, 1d, 2018, 2 }, Sessie.Query("select count(*), sum(UurAantal), max(UurJaar), max(UurPeriode) from MA01UurSamenvatting where UurProject = '8P12'").Rows[0].ItemArray);
+            });
+        }
+
+        [Fact]
+        public void Uren_ingeboekt_na_de_laatste_samenvatting_worden_gemeld_en_getoond()
+        {
+            Ui.Run(async () =>
+            {
+                Project("P12L", 91208);
+                Samengevat(DateTime.Now.AddHours(-1));
+                Uur("P12L", new DateTime(2016, DateTime.Today.AddMonths(-1).Month, 3).ToString("yyyy-MM-dd"), 2, DateTime.Now);
+                await Sessie.Start();
+                Task<string> vraag = Ui.Beantwoord("ingeboekt na de laatste samenvatting", DialogResult.Yes);
+                await OpTabblad(new FrmBelvoBexConceptFacturenSelect(), "Concepten");
+                Assert.Contains("Deze uurregels weergeven?", await vraag);
+                FrmBelvoBexUurregelsIngeboekt regels = null;
+                await Ui.Wacht(() => (regels = Application.OpenForms.OfType<FrmBelvoBexUurregelsIngeboekt>().FirstOrDefault()) != null && Rij(regels, "dgvSelect", "UurProject", "P12L") > -1);
+            });
         }
     }
 }
