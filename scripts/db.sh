@@ -27,8 +27,8 @@ DROP DATABASE IF EXISTS $DB;
 CREATE DATABASE $DB CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
 CREATE USER IF NOT EXISTS 'belvobex'@'127.0.0.1' IDENTIFIED BY 'belvobex';
 CREATE USER IF NOT EXISTS 'belvobex'@'localhost' IDENTIFIED BY 'belvobex';
-GRANT ALL PRIVILEGES ON $DB.* TO 'belvobex'@'127.0.0.1';
-GRANT ALL PRIVILEGES ON $DB.* TO 'belvobex'@'localhost';
+GRANT ALL PRIVILEGES ON \`${DB}%\`.* TO 'belvobex'@'127.0.0.1';
+GRANT ALL PRIVILEGES ON \`${DB}%\`.* TO 'belvobex'@'localhost';
 FLUSH PRIVILEGES;
 SQL
 for f in "$ROOT/db/schema.sql" "$ROOT/db/seed.sql"; do

@@ -13,39 +13,50 @@ namespace BelvoBex.Tests
 	/// </summary>
 	public static class Sessie
 	{
+		static string basis;
+		static int teller;
+
 		public static void Verbinding()
 		{
-			string cs = Environment.GetEnvironmentVariable("BELVOBEX_CONNECTSTRING");
-			if (!string.IsNullOrEmpty(cs)) { Program.ConnectStringMySQL = cs; }
+			if (basis == null)
+			{
+				string cs = Environment.GetEnvironmentVariable("BELVOBEX_CONNECTSTRING");
+				basis = string.IsNullOrEmpty(cs) ? Program.ConnectStringMySQL : cs;
+				Program.ConnectStringMySQL = basis;
+			}
 			clMisaUtil.SetProgramVariablesSync(-1);
 		}
 
 		/// <summary>
-		/// Every test starts from the same data: the database is made anew from db/schema.sql and db/seed.sql,
-		/// and the program's cached master tables are emptied.
+		/// Every test starts from the same data: a new database made from db/schema.sql and db/seed.sql. The program
+		/// is pointed at it only once it is complete, so work a previous test left running never meets half a database.
 		/// </summary>
 		public static void NieuweDatabase()
 		{
 			Verbinding();
-			string db = new MySqlConnectionStringBuilder(Program.ConnectStringMySQL).Database;
+			var builder = new MySqlConnectionStringBuilder(basis);
+			string db = builder.Database + "_t" + (++teller);
 			string map = AppDomain.CurrentDomain.BaseDirectory;
 			while (!System.IO.File.Exists(System.IO.Path.Combine(map, "db", "schema.sql"))) { map = System.IO.Path.GetDirectoryName(map.TrimEnd('/')); }
-			using (var conn = new MySqlConnection(Program.ConnectStringMySQL))
+			using (var conn = new MySqlConnection(basis))
 			{
 				conn.Open();
-				new MySqlCommand("drop database `" + db + "`; create database `" + db + "` character set utf8mb4; use `" + db + "`;", conn).ExecuteNonQuery();
+				new MySqlCommand("drop database if exists `" + builder.Database + "_t" + (teller - 2) + "`; drop database if exists `" + db + "`; create database `" + db + "` character set utf8mb4; use `" + db + "`;", conn).ExecuteNonQuery();
 				foreach (string bestand in new[] { "schema.sql", "seed.sql" })
 				{
 					new MySqlScript(conn, System.IO.File.ReadAllText(System.IO.Path.Combine(map, "db", bestand))).Execute();
 				}
 			}
+			builder.Database = db;
+			Program.ConnectStringMySQL = builder.ConnectionString;
+			clMisaUtil.SetProgramVariablesSync(-1);
 			ScriptaUtil.Datatables.VerversStamtabellen();
 		}
 
-		/// <summary>Opens the main window on a new database and logs in through its login screen; returns once the session is set.</summary>
+		/// <summary>Opens the main window and logs in through its login screen; returns once the session is set.</summary>
 		public static async Task<FrmBelvoBexContainer> Start(string gebruiker = "admin", string wachtwoord = "belvobex")
 		{
-			NieuweDatabase();
+			Verbinding();
 			Program.Gebruiker = "";
 			Program.Emp_Nr = "TED";
 			FrmBelvoBexContainer container = new FrmBelvoBexContainer();

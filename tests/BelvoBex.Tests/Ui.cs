@@ -35,6 +35,7 @@ namespace BelvoBex.Tests
 		{
 			Exception fout = null;
 			var klaar = new ManualResetEventSlim();
+			Sessie.NieuweDatabase();
 			Form s = Starter();
 			s.BeginInvoke(new Action(async () =>
 			{
