@@ -313,3 +313,11 @@ INSERT INTO `MAccFormulierVelden` (`FormVeldFormulier`, `FormVeldTabel`, `FormVe
   ('FrmTorroro20AdmMaint', 'TorroroAVAdministraties', 'AVAdmLogDatum', 'tbLogDatum', 'datetime', 0),
   ('FrmTorroro20AdmMaint', 'TorroroAVAdministraties', 'AVAdmLogAantekening', 'tbLogAantekening', 'text', 0),
   ('FrmTorroro20AdmMaint', 'TorroroAVAdministraties', 'AVAdmLogProgramVersion', 'tbLogProgramVersion', 'varchar', 0);
+
+-- Step 9: employees and users: form fields of the user maintenance (MAccGebruikers, saved with branch -1)
+INSERT INTO `MAccFormulierVelden` (`FormVeldFormulier`, `FormVeldTabel`, `FormVeldTabelVeld`, `FormVeldControl`, `FormVeldType`, `FormVeldKey`) VALUES
+  ('FrmBelvoBexGebruikersMaint', 'MAccGebruikers', 'Gebruikersnaam', 'tbGebruikersnaam', 'varchar', 1),
+  ('FrmBelvoBexGebruikersMaint', 'MAccGebruikers', 'VolledigeNaam', 'tbVolledigeNaam', 'varchar', 0),
+  ('FrmBelvoBexGebruikersMaint', 'MAccGebruikers', 'Initialen', 'tbInitialen', 'varchar', 0),
+  ('FrmBelvoBexGebruikersMaint', 'MAccGebruikers', 'Actief', 'cbActief', 'bool', 0),
+  ('FrmBelvoBexGebruikersMaint', 'MAccGebruikers', 'Vestiging', 'tbVestiging', 'int', 0);

@@ -1,7 +1,10 @@
 using ScriptaUtil;
 using System;
+using System.Data;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+using BelvoBex.DataLayer.EmployeeCompensation;
 
 
 namespace BelvoBex
@@ -83,6 +86,53 @@ namespace BelvoBex
             pubRefreshDGVDataTable = false;
 
 
+        }
+
+        /// <summary>
+        /// Bewerk: de regel wordt via de datalaag geladen en in het meeruren-venster getoond met de ingevoerde uren
+        /// (Uurweken) en de contracturen (EmployeeTime geldig bij de start van die week); na Bewaar worden aantal en
+        /// omschrijving in dezelfde regel bewaard.
+        /// </summary>
+        protected override async void dgvSelect_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            base.dgvSelect_CellClick(sender, e);
+            if (e.RowIndex == -1 || e.ColumnIndex == -1 || dgvSelect.Columns[e.ColumnIndex].Name != "knBewerk")
+            {
+                return;
+            }
+            EmployeeCompensation Compensatie = new EmployeeCompensation() { pubCompensationID = Convert.ToInt32(dgvSelect.Rows[e.RowIndex].Cells["CompensationID"].Value) };
+            if (!await Compensatie.LaadData())
+            {
+                return;
+            }
+            string v = Program.VestigingString;
+            DataTable dtUren = await ScriptaMySql.dtParameterAsync(
+                "Select (Select UurweekUrenIngevoerd from MA" + v + "Uurweken where UurweekEmployee = @Emp and UurweekJaar = @Jaar and UurweekWeek = @Week limit 1) as Gewerkt, " +
+                " (Select Con_Time from MA" + v + "EmployeeTime where Emp_Nr = @Emp and Date_Start <= ifnull((Select UurweekDefinitieStartDatum from MA" + v + "UurwekenDefinitie " +
+                "   where UurweekDefinitieJaar = @Jaar and UurweekDefinitieWeek = @Week limit 1), curdate()) order by Date_Start desc limit 1) as Contract", true,
+                new MySqlParameter("@Emp", Compensatie.pubCompensationEmployee), new MySqlParameter("@Jaar", Compensatie.pubCompensationYear), new MySqlParameter("@Week", Compensatie.pubCompensationWeek));
+
+            FrmBelvoBexEmployeeCompensationMaint frmCompensatie = new FrmBelvoBexEmployeeCompensationMaint()
+            {
+                pubMedewerker = Compensatie.pubCompensationEmployee,
+                pubWeek = Compensatie.pubCompensationWeek,
+                pubJaar = Compensatie.pubCompensationYear,
+                pubUrenGewerkt = dtUren.Rows.Count > 0 && dtUren.Rows[0]["Gewerkt"] != DBNull.Value ? Convert.ToDouble(dtUren.Rows[0]["Gewerkt"]) : 0,
+                pubUrenContract = dtUren.Rows.Count > 0 && dtUren.Rows[0]["Contract"] != DBNull.Value ? Convert.ToDouble(dtUren.Rows[0]["Contract"]) : 0
+            };
+            frmCompensatie.ShowDialog();
+            // Sluiten zonder bewaren laat pubUrenOmschrijving leeg.
+            if (frmCompensatie.pubUrenOmschrijving == null)
+            {
+                return;
+            }
+            Compensatie.pubCompensationAantal = frmCompensatie.pubUrenCompensatie;
+            Compensatie.pubCompensationOmschrijving = frmCompensatie.pubUrenOmschrijving;
+            Compensatie.pubCompensationLogUser = Program.Gebruiker;
+            Compensatie.pubCompensationLogComputer = Environment.MachineName;
+            Compensatie.pubCompensationLogDate = DateTime.Now;
+            await Compensatie.SaveData();
+            await VulDGVAsync();
         }
     }
 }

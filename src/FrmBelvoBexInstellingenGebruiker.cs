@@ -29,10 +29,10 @@ namespace BelvoBex
         #region Bewaarknop
         protected override async Task Bewaar()
         {
-            // Ververs Program.ToonUurtarief
-            await clMisaUtil.SetProgramVariables(Program.Vestiging);
             Vestiging = -1;
             await base.Bewaar();
+            // Ververs Program.ToonUurtarief
+            await clMisaUtil.SetProgramVariables(Program.Vestiging);
         }
 
         #endregion

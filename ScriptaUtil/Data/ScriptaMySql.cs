@@ -100,6 +100,11 @@ namespace ScriptaUtil
             {
                 return Resultaat;
             }
+            // Een datum die een formulier zelf met ToShortDateString schreef (cultuur van de computer).
+            if (DateTime.TryParse(Tekst, CultureInfo.CurrentCulture, DateTimeStyles.None, out Resultaat))
+            {
+                return Resultaat;
+            }
             if (DateTime.TryParse(Tekst, Nederlands, DateTimeStyles.None, out Resultaat))
             {
                 return Resultaat;

@@ -369,6 +369,7 @@ namespace BelvoBex.DataLayer.EmployeeCompensation
 
             ScriptaMySql.MaakMySqlDatumTijd(DateTime.Now);
             string sqlInsert = "Insert into " + ScriptaUtil.Program.ApplicatiePrefix + ScriptaUtil.Program.VestigingString + "EmployeeCompensation(" +
+                "CompensationID, " +
                 "CompensationAantal, " +
                 "CompensationBlocked, " +
                 "CompensationEmployee, " +
@@ -380,7 +381,7 @@ namespace BelvoBex.DataLayer.EmployeeCompensation
                 "CompensationWeek, " +
                 "CompensationYear" +
                 ") " +
-                "values (" + pubCompensationAantal.ToString(CultureInfo.InvariantCulture) + ", " +
+                "values (" + (pubCompensationID > 0 ? pubCompensationID.ToString() : "null") + ", " + pubCompensationAantal.ToString(CultureInfo.InvariantCulture) + ", " +
                 pubCompensationBlocked.ToString() + ", " +
                 "\"" + SqlTekst(this.pubCompensationEmployee) + "\", " +
                 "\"" + SqlTekst(this.pubCompensationLogComputer) + "\", " +
