@@ -27,12 +27,14 @@ namespace BelvoBex
 
         }
 
-        private void FrmBelvoBexEmployeeLeaveSelect_Load(object sender, EventArgs e)
+        private async void FrmBelvoBexEmployeeLeaveSelect_Load(object sender, EventArgs e)
         {
             knScriptaNieuw.Height = 50;
             knScriptaNieuw.Text = "Nieuw\r\nVerlofjaar";
             ttScripta.SetToolTip(knScriptaNieuw, "Maak een nieuw verlofjaar aan");
             tbJaar.Text = Program.dtVestiging.Rows[0]["LaatstAangemaaktVerlofJaar"].ToString();
+            // The base fills the list on its own Load, before the year is known.
+            await VulDGVAsync();
         }
 
 

@@ -120,13 +120,14 @@ namespace BelvoBex
                 // Het bewaren zelf heeft de fout al gemeld; het formulier blijft open.
                 return;
             }
+            bool NieuweGebruiker = !GebruikerBestaat;
             GebruikerBestaat = true;
             string Initialen = tbInitialen.Text;
             string VolledigeNaam = tbVolledigeNaam.Text;
             Close();
 
             // Een nieuwe gebruiker zonder medewerker krijgt die aangeboden (niet als de medewerker dit formulier opende).
-            if (!pubGebruikerVanafMedewerker)
+            if (NieuweGebruiker && !pubGebruikerVanafMedewerker)
             {
                 DataTable dtEmployee = await ScriptaMySql.dtParameterAsync("Select Emp_Nr from MA" + Program.VestigingString + "Employee where Emp_Nr = @Emp_Nr", true,
                     new MySqlParameter("@Emp_Nr", Initialen));

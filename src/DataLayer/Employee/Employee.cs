@@ -109,7 +109,7 @@ namespace BelvoBex.DataLayer.Employee
 
         public static async Task<DataTable> pubdtEmployee(bool RefreshDataTable = false)
         {
-            if (_dtEmployee.Columns.Count == 0)
+            if (_dtEmployee.Columns.Count == 0 || RefreshDataTable)
             {
                 _dtEmployee = await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "Employee order by Emp_Nr", "", "Terug");
                 CheckdtEmployee(_dtEmployee);
