@@ -19,9 +19,9 @@ namespace ScriptaUtil
         protected ToolTip ttScripta;
 
         /// <summary>
-        /// Sleutel van het record dat het formulier bewerkt; 0 of minder is een nieuw record.
+        /// Sleutel van het record dat het formulier bewerkt; -1 (standaard) of 0 is een nieuw record.
         /// </summary>
-        public int pubKeyValueInt;
+        public int pubKeyValueInt = -1;
 
         /// <summary>
         /// Naam van het tabblad waarop het formulier staat, "" als het niet op een tabblad staat.

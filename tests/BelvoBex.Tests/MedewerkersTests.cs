@@ -152,6 +152,15 @@ namespace BelvoBex.Tests
 			});
 		}
 
+		/// <summary>Fills the leave line dialog the employee opens (10 hours) and saves it.</summary>
+		static async Task VulVerlofregel(string medewerker)
+		{
+			FrmBelvoBexEmployeeLeaveMaint d = await Open<FrmBelvoBexEmployeeLeaveMaint>();
+			await Ui.Wacht(() => d.Modal && Veld<TextBox>(d, "tbMedewerker").Text == medewerker && Veld<TextBox>(d, "tbVerlofJaar").Text == (Jaar - 1).ToString());
+			Veld<TextBox>(d, "tbOpbouw").Text = "10";
+			Klik(d, "knScriptaBewaar");
+		}
+
 		/// <summary>Fills the user dialog the employee opens and saves it.</summary>
 		static async Task VulGebruiker(string wachtwoord)
 		{
@@ -378,14 +387,34 @@ namespace BelvoBex.Tests
 				await Ui.Wacht(() => maint.IsDisposed);
 				Assert.Equal(60.0, Convert.ToDouble(Waarde("select EmployeeLeaveHoursAccrued from MA01EmployeeLeave where EmployeeLeaveID = 9002")));
 
-				FrmBelvoBexEmployeeLeaveMaint nieuw = new FrmBelvoBexEmployeeLeaveMaint { pubEmployee = "ADM", pubKeyValueInt = -1 };
+			});
+		}
+
+		[Fact]
+		public void Nieuwe_verlofregel_vanuit_de_medewerker()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				// A new leave line from the employee, then the same employee and year once more.
+				Sessie.Uitvoeren("replace into MA01Employee (Emp_Nr, Ad_Name, EmpEmail, Actief, Emp_Sex) values ('T9F', 'Nieuw Verlof', 'f@example.org', 1, 1)");
+				await BelvoBex.DataLayer.Employee.Employee.pubdtEmployee(true);
+				FrmBelvoBexEmployeeMaint emp = new FrmBelvoBexEmployeeMaint { pubEmp_Nr = "T9F" };
+				clMisaUtil.FormulierOpTabblad(emp, "Medewerkers");
+				await Ui.Wacht(() => Veld<TextBox>(emp, "tbAd_Name").Text == "Nieuw Verlof");
+				Task regel = VulVerlofregel("T9F");
+				Klik(emp, "knNieuwVerlofregel");
+				await regel;
+				await Ui.Wacht(() => Veld<DataGridView>(emp, "dgvEmployeeLeave").Rows.Count == 1);
+				Assert.Equal(10.0, Convert.ToDouble(Waarde("select EmployeeLeaveHoursAccrued from MA01EmployeeLeave where EmployeeLeaveEmployee = 'T9F' and EmployeeLeaveYear = @p0", Jaar - 1)));
+				FrmBelvoBexEmployeeLeaveMaint nieuw = new FrmBelvoBexEmployeeLeaveMaint { pubEmployee = "T9F" };
 				clMisaUtil.FormulierOpTabblad(nieuw, "Verlof_M");
-				await Ui.Wacht(() => Veld<TextBox>(nieuw, "tbMedewerker").Text == "ADM");
+				await Ui.Wacht(() => Veld<TextBox>(nieuw, "tbMedewerker").Text == "T9F");
 				Veld<TextBox>(nieuw, "tbOpbouw").Text = "10";
-				melding = Beantwoord("bestaat al", DialogResult.OK);
+				Task<string> melding = Beantwoord("bestaat al", DialogResult.OK);
 				Klik(nieuw, "knScriptaBewaar");
 				await melding;
-				Assert.Equal(1L, Convert.ToInt64(Waarde("select count(*) from MA01EmployeeLeave where EmployeeLeaveEmployee = 'ADM' and EmployeeLeaveYear = @p0", Jaar - 1)));
+				Assert.Equal(1L, Convert.ToInt64(Waarde("select count(*) from MA01EmployeeLeave where EmployeeLeaveEmployee = 'T9F'")));
 			});
 		}
 
