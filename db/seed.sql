@@ -532,3 +532,10 @@ INSERT INTO `MAccFormulierVelden` (`FormVeldFormulier`, `FormVeldTabel`, `FormVe
   ('FrmBelvoBexConceptFacturenUrenMaint', 'Uren', 'UurNietFactureren', 'cbUurNietFactureren', 'bool', 0),
   ('FrmBelvoBexConceptFacturenUrenMaint', 'Uren', 'UurRegelVerborgen', 'cbUurRegelVerborgen', 'bool', 0),
   ('FrmBelvoBexConceptFacturenUrenMaint', 'Uren', 'FixeerTarief', 'cbFixeerTarief', 'bool', 0);
+-- Step 9: employees and users: form fields of the user maintenance (MAccGebruikers, saved with branch -1)
+INSERT INTO `MAccFormulierVelden` (`FormVeldFormulier`, `FormVeldTabel`, `FormVeldTabelVeld`, `FormVeldControl`, `FormVeldType`, `FormVeldKey`) VALUES
+  ('FrmBelvoBexGebruikersMaint', 'MAccGebruikers', 'Gebruikersnaam', 'tbGebruikersnaam', 'varchar', 1),
+  ('FrmBelvoBexGebruikersMaint', 'MAccGebruikers', 'VolledigeNaam', 'tbVolledigeNaam', 'varchar', 0),
+  ('FrmBelvoBexGebruikersMaint', 'MAccGebruikers', 'Initialen', 'tbInitialen', 'varchar', 0),
+  ('FrmBelvoBexGebruikersMaint', 'MAccGebruikers', 'Actief', 'cbActief', 'bool', 0),
+  ('FrmBelvoBexGebruikersMaint', 'MAccGebruikers', 'Vestiging', 'tbVestiging', 'int', 0);
