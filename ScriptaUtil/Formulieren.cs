@@ -648,7 +648,7 @@ namespace ScriptaUtil
         /// een naam die met "cc" begint is een gedeelde tabel ("ccVestigingen" wordt "MAccVestigingen"),
         /// een naam die al met prefix plus vestiging begint blijft zoals hij is.
         /// </summary>
-        private static string VolledigeTabelnaam(string prefix, string vestigingString, string tabelBasis)
+        internal static string VolledigeTabelnaam(string prefix, string vestigingString, string tabelBasis)
         {
             if (tabelBasis.StartsWith("cc", StringComparison.Ordinal))
             {

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 
 namespace ScriptaUtil
 {
@@ -18,6 +20,10 @@ namespace ScriptaUtil
         public static DialogResult Show(string tekst, string titel = "", MessageBoxButtons knoppen = MessageBoxButtons.OK,
             MessageBoxIcon icoon = MessageBoxIcon.None, bool vlag = true, string extraTekst = "", string bron = "")
         {
+            if (Program.pubBewarenMessages)
+            {
+                BewaarMelding(tekst, titel, bron);
+            }
             // Meldingen uit een achtergrondtaak worden op de thread van de gebruikersinterface getoond.
             Form uiFormulier = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
             if (uiFormulier != null && !uiFormulier.IsDisposed && uiFormulier.InvokeRequired)
@@ -30,6 +36,23 @@ namespace ScriptaUtil
         public static DialogResult Show(string tekst, bool vlag)
         {
             return Show(tekst, "", MessageBoxButtons.OK, MessageBoxIcon.None, vlag);
+        }
+
+        /// <summary>
+        /// Legt de melding vast in MAccUserMessages (FrmScriptaUserMessages toont ze); in een eigen taak, zodat de melding
+        /// er niet op wacht. Een fout bij het vastleggen wordt niet getoond.
+        /// </summary>
+        private static void BewaarMelding(string tekst, string titel, string bron)
+        {
+            Task.Run(() => ScriptaMySql.RunSQLParameterAsync("Insert into MAccUserMessages (UserName, UserMessageVestiging, UserMessageDatum, UserMessageTitel, UserMessageTekst, UserMessageFormulier, UserMessageComputer)" +
+                " values (@Gebruiker, @Vestiging, @Datum, @Titel, @Tekst, @Formulier, @Computer)", false,
+                new MySqlParameter("@Gebruiker", Program.Gebruiker ?? ""),
+                new MySqlParameter("@Vestiging", Program.Vestiging),
+                new MySqlParameter("@Datum", DateTime.Now),
+                new MySqlParameter("@Titel", titel ?? ""),
+                new MySqlParameter("@Tekst", tekst ?? ""),
+                new MySqlParameter("@Formulier", bron ?? ""),
+                new MySqlParameter("@Computer", Environment.MachineName)));
         }
 
         private static DialogResult Toon(string tekst, string titel, MessageBoxButtons knoppen, MessageBoxIcon icoon)

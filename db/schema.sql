@@ -1546,3 +1546,23 @@ CREATE TABLE `MA01BIFAdministraties` (
   `BIFActief` tinyint(1) NULL DEFAULT 1,
   PRIMARY KEY (`BIFAdministratieID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Step 17: Framework tools
+-- queries whose result Applicatie > TabelOnderhoud > Mail Query result mails to Scripta (FrmScriptaMailDataTableToScripta)
+CREATE TABLE `MAccScriptaMailQueries` (
+  `MailQueryID` int(11) NOT NULL AUTO_INCREMENT,
+  `MailQueryNaam` varchar(100) NULL DEFAULT '',
+  `MailQuerySQL` text NULL DEFAULT NULL,
+  PRIMARY KEY (`MailQueryID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- one row per run of clScriptaTablesMaint.pubMaintenanceAllTables (FrmScrrptaLogTableMaintenance)
+CREATE TABLE `MAccScriptaTabelOnderhoudLog` (
+  `TabelOnderhoudLogID` int(11) NOT NULL AUTO_INCREMENT,
+  `TabelOnderhoudLogDatum` datetime NULL DEFAULT NULL,
+  `TabelOnderhoudLogGebruiker` varchar(50) NULL DEFAULT '',
+  `TabelOnderhoudLogComputer` varchar(50) NULL DEFAULT '',
+  `TabelOnderhoudLogVersie` varchar(30) NULL DEFAULT '',
+  `TabelOnderhoudLogResultaat` text NULL DEFAULT NULL,
+  PRIMARY KEY (`TabelOnderhoudLogID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

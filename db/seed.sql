@@ -410,3 +410,15 @@ INSERT INTO `MAccFormulierVelden` (`FormVeldFormulier`, `FormVeldTabel`, `FormVe
   ('FrmTeamTypesMaint', 'SPTypes', 'TypeDefault', 'cbTypeDefault', 'bool', 0),
   ('FrmTeamTypesMaint', 'SPTypes', 'TypeActief', 'cbTypeActief', 'bool', 0),
   ('FrmTeamTypesMaint', 'SPTypes', 'TypeLogAantekening', 'tbTypeLogAantekening', 'text', 0);
+-- Step 17: Framework tools: the CSV import mapping of Torroro > CSV (website registrants into TorroroImportAlleRegistranten)
+INSERT INTO `MAccScriptaCSVImportMappings` (`ImportMappingID`, `ImportMappingNaam`, `ImportMappingTabel`, `ImportMappingUser`, `ImportMappingDatum`) VALUES
+  (1, 'Torroro registranten website', 'TorroroImportAlleRegistranten', 'admin', NOW());
+INSERT INTO `MAccScriptaCSVImportMappingFields` (`ImportMappingID`, `ImportMappingFieldCSV`, `ImportMappingFieldVeld`, `ImportMappingFieldLogUser`, `ImportMappingFieldLogDatum`) VALUES
+  (1, 'ID', 'ImportRegistrantID', 'admin', NOW()),
+  (1, 'Voornaam', 'ImportVoornaam', 'admin', NOW()),
+  (1, 'Tussenvoegsel', 'ImportTussenvoegsel', 'admin', NOW()),
+  (1, 'Achternaam', 'ImportAchternaam', 'admin', NOW()),
+  (1, 'Email', 'ImportEmail', 'admin', NOW()),
+  (1, 'Telefoonnummer', 'ImportTelefoonnummer', 'admin', NOW()),
+  (1, 'BedrijfsNaam', 'ImportBedrijfsNaam', 'admin', NOW()),
+  (1, 'Certificaat', 'ImportCertificaat', 'admin', NOW());

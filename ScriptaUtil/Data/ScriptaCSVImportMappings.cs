@@ -1,3 +1,7 @@
+using System.Data;
+using System.Threading.Tasks;
+using MySql.Data.MySqlClient;
+
 namespace ScriptaUtil.DataLayer.ScriptaCSVImportMappings
 {
     /// <summary>
@@ -6,6 +10,13 @@ namespace ScriptaUtil.DataLayer.ScriptaCSVImportMappings
     /// </summary>
     public class ScriptaCSVImportMappings
     {
+        /// <summary>
+        /// Alle koppelingen: ImportMappingID, ImportMappingNaam en de doeltabel ImportMappingTabel.
+        /// </summary>
+        public Task<DataTable> LaadMappings()
+        {
+            return ScriptaMySql.dtParameterAsync("Select ImportMappingID, ImportMappingNaam, ImportMappingTabel from MAccScriptaCSVImportMappings order by ImportMappingNaam", true);
+        }
     }
 }
 
@@ -16,5 +27,13 @@ namespace ScriptaUtil.DataLayer.ScriptaCSVImportMappingFields
     /// </summary>
     public class ScriptaCSVImportMappingFields
     {
+        /// <summary>
+        /// De velden van een koppeling: kolom in het CSV-bestand (ImportMappingFieldCSV) en veld in de doeltabel (ImportMappingFieldVeld).
+        /// </summary>
+        public Task<DataTable> LaadVelden(int ImportMappingID)
+        {
+            return ScriptaMySql.dtParameterAsync("Select ImportMappingFieldCSV, ImportMappingFieldVeld from MAccScriptaCSVImportMappingFields where ImportMappingID = @ID", true,
+                new MySqlParameter("@ID", ImportMappingID));
+        }
     }
 }

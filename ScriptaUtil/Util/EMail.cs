@@ -131,13 +131,14 @@ namespace ScriptaUtil
         /// <summary>
         /// Mailt de DataTable als HTML-tabel naar Scripta support (EmailUtil.pubAdresScripta), met de bron
         /// en de gegevens van gebruiker en computer erboven. Zonder ingesteld adres gebeurt er niets.
+        /// True als de mail verstuurd is.
         /// </summary>
-        public static async Task MailDataTableToScripta(string Onderwerp, string Bron, DataTable dt)
+        public static async Task<bool> MailDataTableToScripta(string Onderwerp, string Bron, DataTable dt)
         {
             if (string.IsNullOrEmpty(EmailUtil.pubAdresScripta))
             {
                 Trace.TraceWarning("ScriptaUtil.EMail: geen adres van Scripta ingesteld, \"" + Onderwerp + "\" niet gemaild");
-                return;
+                return false;
             }
 
             StringBuilder Inhoud = new StringBuilder();
@@ -174,7 +175,7 @@ namespace ScriptaUtil
                 Bericht.IsBodyHtml = true;
                 Bericht.BodyEncoding = Encoding.UTF8;
                 Bericht.SubjectEncoding = Encoding.UTF8;
-                await EmailUtil.Verstuur(Bericht).ConfigureAwait(false);
+                return await EmailUtil.Verstuur(Bericht).ConfigureAwait(false);
             }
         }
     }
