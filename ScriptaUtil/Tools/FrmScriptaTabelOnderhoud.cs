@@ -30,10 +30,6 @@ namespace ScriptaUtil
         public string pubNaamTabcontrolOpContainerForm = "";
         public string pubNaamTabblad = "";
 
-        public FrmScriptaTabelOnderhoud()
-        {
-        }
-
         /// <summary>
         /// TabelNaam, Filter (where-deel, "" = alles) en Volgorde (order by-deel) komen uit de code van de aanroeper.
         /// </summary>
