@@ -6,6 +6,8 @@ cd "$ROOT"
 dotnet build src/BelvoBex.csproj -c Debug
 bash scripts/db.sh
 export MONO_IOMAP=all
+# The program is written for Dutch machines (dates typed as dd-mm-jjjj).
+export LANG=nl_NL.UTF-8
 EXE="$ROOT/src/bin/Debug/net48/BelvoBex.exe"
 if [ -n "${DISPLAY:-}" ]; then
 	exec mono "$EXE"

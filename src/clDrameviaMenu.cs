@@ -1288,6 +1288,8 @@ namespace BelvoBex
         /// </summary>
         private static void tsmSluitFormulier_Click(object sender, EventArgs e)
         {
+            TabControl tc = (TabControl)Application.OpenForms["FrmBelvoBexContainer"].Controls["tcBelvoBex"];
+            tc.SelectedTab?.Controls.OfType<Form>().FirstOrDefault()?.Close();
         }
 
         /// <summary>

@@ -65,6 +65,8 @@ namespace BelvoBex.Tests
 			container.Show();
 			await inloggen;
 			await Ui.Wacht(() => container.Text.StartsWith("BelvoBex ("));
+			// The start is complete once the menu is built.
+			await Ui.Wacht(() => container.MainMenuStrip != null);
 			return container;
 		}
 
