@@ -46,7 +46,7 @@ namespace BelvoBex.Tests
 				string[][] paden =
 				{
 					new[] { "Uren", "Uren invoeren" }, new[] { "LinkedIn", "Organisaties" }, new[] { "Factureren", "Aantekeningen" },
-					new[] { "Torroro", "Stam", "Debiteuren" }, new[] { "SharePoint", "Team" }, new[] { "Word", "Lijst" },
+					new[] { "Torroro", "Stam", "Debiteuren" }, new[] { "SharePoint", "Stam", "Kolommen" }, new[] { "Word", "Lijst" },
 					new[] { "Beheer", "Projecten" }, new[] { "Instellingen", "Persoonlijk" }, new[] { "AccountView", "AccountView synchroniseren 2015" },
 					new[] { "Rapporten", "Dashboard" }, new[] { "Help", "Uursoorten" },
 				};

@@ -48,6 +48,8 @@ namespace BelvoBex.Tests
 				}
 			}
 			builder.Database = db;
+			// Each database has its own pool; the old pools' idle connections are closed so the server's limit isn't reached.
+			MySqlConnection.ClearAllPools();
 			Program.ConnectStringMySQL = builder.ConnectionString;
 			clMisaUtil.SetProgramVariablesSync(-1);
 			ScriptaUtil.Datatables.VerversStamtabellen();

@@ -46,7 +46,7 @@ namespace BelvoBex.Tests
 					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != s).ToList())
 					{
 						// A dialog still open means the test left something unanswered: end it and report what it said.
-						if (f.Modal) { fout = fout ?? new InvalidOperationException("Dialog left open: " + AlleTekst(f)); f.DialogResult = DialogResult.Cancel; }
+						if (f.Modal) { fout = fout ?? new InvalidOperationException("Dialog left open: " + AlleTekst(f)); f.DialogResult = DialogResult.No; }
 						else { f.Dispose(); }
 					}
 					klaar.Set();
@@ -54,7 +54,18 @@ namespace BelvoBex.Tests
 			}));
 			if (!klaar.Wait(TimeSpan.FromSeconds(timeoutSeconds)))
 			{
-				throw new TimeoutException("UI test did not finish");
+				// Close what the test left open, so a dialog it hangs in doesn't hold the UI thread for the next tests.
+				string open = "";
+				s.BeginInvoke(new Action(() =>
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != s).ToList())
+					{
+						open += " [" + AlleTekst(f) + "]";
+						if (f.Modal) { f.DialogResult = DialogResult.No; } else { f.Dispose(); }
+					}
+				}));
+				klaar.Wait(TimeSpan.FromSeconds(10));
+				throw new TimeoutException("UI test did not finish; open:" + open);
 			}
 			if (fout != null)
 			{
