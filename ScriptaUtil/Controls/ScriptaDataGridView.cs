@@ -43,5 +43,39 @@ namespace ScriptaUtil
         {
             Formulieren.DGVMarkeerRegel(this, regel, markeer);
         }
+
+        protected override DataGridViewColumnCollection CreateColumnsInstance()
+        {
+            return new ScriptaKolommen(this);
+        }
+
+        /// <summary>
+        /// De formulieren bouwen hun kolommen opnieuw op (Columns.Clear()), ook midden in een klik op de lijst.
+        /// Mono's DataGridView houdt dan de huidige cel en de horizontale scrollpositie van de weggehaalde kolommen
+        /// vast en tekent of klikt daarmee verder; daarom eerst terug naar de eerste cel en dan geen huidige cel.
+        /// </summary>
+        private class ScriptaKolommen : DataGridViewColumnCollection
+        {
+            private readonly DataGridView dgv;
+
+            public ScriptaKolommen(DataGridView dgv) : base(dgv)
+            {
+                this.dgv = dgv;
+            }
+
+            public override void Clear()
+            {
+                foreach (DataGridViewColumn kolom in this)
+                {
+                    if (kolom.Visible && dgv.Rows.Count > 0)
+                    {
+                        dgv.CurrentCell = dgv.Rows[0].Cells[kolom.Index];
+                        break;
+                    }
+                }
+                dgv.CurrentCell = null;
+                base.Clear();
+            }
+        }
     }
 }

@@ -94,6 +94,17 @@ namespace BelvoBex.Tests
 			return klaar.Task;
 		}
 
+		/// <summary>Clicks a grid's cell the way the mouse does: down, up and click at the cell, through the grid's own handling.</summary>
+		public static void Muisklik(DataGridView dgv, string kolom, int regel)
+		{
+			System.Drawing.Rectangle cel = dgv.GetCellDisplayRectangle(dgv.Columns[kolom].Index, regel, false);
+			var muis = new MouseEventArgs(MouseButtons.Left, 1, cel.X + cel.Width / 2, cel.Y + cel.Height / 2, 0);
+			foreach (string stap in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+			{
+				typeof(DataGridView).GetMethod(stap, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dgv, new object[] { muis });
+			}
+		}
+
 		static string AlleTekst(Control c) => c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(AlleTekst));
 
 		/// <summary>Waits until the condition holds, pumping messages meanwhile.</summary>

@@ -292,6 +292,40 @@ namespace BelvoBex.Tests
             });
         }
 
+        [Fact]
+        public void Hergenereer_in_de_lijst_bouwt_de_lijst_opnieuw_op_die_blijft_tekenen()
+        {
+            Ui.Run(async () =>
+            {
+                await Sessie.Start();
+                Sessie.Uitvoeren("insert into MA01UurwekenDefinitie (UurweekDefinitieNummer, UurweekDefinitieJaar, UurweekDefinitieWeek, UurweekDefinitieStartDatum) values (9101, 2099, 3, '2099-01-19')");
+                Sessie.Uitvoeren("insert into MA01Uurweken (UurweekNummer, UurweekEmployee, UurweekJaar, UurweekWeek) values (9101, 'ADM', 2099, 3)");
+                FrmBelvoBexUurwekenGenereren frm = await OpenGenereren();
+                DataGridView dgv = Grid(frm);
+                await Ui.Wacht(() => dgv.Rows.Count == 1 && dgv.Columns.Contains("knHergenereer"));
+                Exception fout = null;
+                System.Threading.ThreadExceptionEventHandler opvang = (s, e) => fout = fout ?? e.Exception;
+                Application.ThreadException += opvang;
+                try
+                {
+                    DataGridViewColumn oud = dgv.Columns["knHergenereer"];
+                    Task<string> gereed = Ui.Beantwoord("gereed", DialogResult.OK);
+                    Ui.Muisklik(dgv, "knHergenereer", 0);
+                    Assert.Contains("Genereren week 3 tot 3 van 2099 gereed", await gereed);
+                    await Ui.Wacht(() => dgv.Columns.Contains("knHergenereer") && dgv.Columns["knHergenereer"] != oud && dgv.Rows.Count == 1);
+                    dgv.Refresh();
+                    await Task.Delay(200);
+                }
+                finally
+                {
+                    Application.ThreadException -= opvang;
+                }
+                Assert.Null(fout);
+                Assert.True(frm.Visible);
+                Assert.Equal(1L, Sessie.Query("select count(*) from MA01UurwekenDefinitie where UurweekDefinitieJaar = 2099").Rows[0][0]);
+            });
+        }
+
         static async Task<FrmBelvoBexUurwekenGenereren> OpenGenereren()
         {
             FrmBelvoBexUurwekenGenereren frm = new FrmBelvoBexUurwekenGenereren();
