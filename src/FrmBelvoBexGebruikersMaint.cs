@@ -11,7 +11,8 @@ namespace BelvoBex
     /// <summary>
     /// Onderhoud van een gebruiker (MAccGebruikers): naam, initialen (de medewerkercode), actief en wachtwoord.
     /// Het wachtwoord wordt bewaard zoals het inloggen het controleert (clMisaUtil.EncryptWachtwoord); leeg laten
-    /// bij een bestaande gebruiker houdt het oude wachtwoord.
+    /// bij een bestaande gebruiker houdt het oude wachtwoord. De lijst toont elke bevoegdheid (MAccBevoegdheden) met een
+    /// vinkje voor die de gebruiker heeft; bewaren zet de gewijzigde vinkjes in MAccGebruikersBevoegdheden.
     /// </summary>
     public class FrmBelvoBexGebruikersMaint : FrmBelvoBexBasisMaint
     {
@@ -34,6 +35,7 @@ namespace BelvoBex
         private ScriptaTextBox tbWachtwoord;
         private ScriptaCheckBox cbActief;
         private ScriptaTextBox tbVestiging;
+        private ScriptaDataGridView dgvBevoegdheden;
 
         public FrmBelvoBexGebruikersMaint()
         {
@@ -62,6 +64,23 @@ namespace BelvoBex
                 tbVestiging.Text = Program.Vestiging.ToString();
                 tbGebruikersnaam.Select();
             }
+
+            // GebruikersBevoegdheidID is leeg voor een bevoegdheid die de gebruiker (nog) niet heeft.
+            DataTable dtBevoegdheden = await ScriptaMySql.dtParameterAsync("Select B.BevoegdheidCode, B.BevoegdheidCategorie, B.BevoegdheidOmschrijving, GB.GebruikersBevoegdheidID" +
+                " from MAccBevoegdheden as B left outer join MAccGebruikersBevoegdheden as GB on GB.BevoegdheidCode = B.BevoegdheidCode and GB.Gebruikersnaam = @Gebruiker" +
+                " order by B.BevoegdheidCategorie, B.BevoegdheidCode", true,
+                new MySqlParameter("@Gebruiker", pubGebruikersnaam));
+            dtBevoegdheden.Columns.Add("Toegekend", typeof(bool));
+            foreach (DataRow dr in dtBevoegdheden.Rows)
+            {
+                dr["Toegekend"] = dr["GebruikersBevoegdheidID"] != DBNull.Value;
+            }
+            dgvBevoegdheden.DataSource = dtBevoegdheden;
+            dgvBevoegdheden.pubColumnsReadOnly = false;
+            Formulieren.AddCheckBoxKolom(dgvBevoegdheden, "Toegekend", "Toegekend", "Toegekend", 8, "De gebruiker heeft deze bevoegdheid");
+            Formulieren.AddTekstKolom(dgvBevoegdheden, "BevoegdheidCode", "Code", "BevoegdheidCode", 12, 0, "", "L", true);
+            Formulieren.AddTekstKolom(dgvBevoegdheden, "BevoegdheidCategorie", "Categorie", "BevoegdheidCategorie", 10, 0, "", "L", true);
+            Formulieren.AddTekstKolom(dgvBevoegdheden, "BevoegdheidOmschrijving", "Omschrijving", "BevoegdheidOmschrijving", 30, 0, "", "L", true);
         }
 
         protected override async Task Bewaar()
@@ -120,6 +139,22 @@ namespace BelvoBex
                 // Het bewaren zelf heeft de fout al gemeld; het formulier blijft open.
                 return;
             }
+
+            // Alleen gewijzigde vinkjes: een nieuw vinkje voegt de bevoegdheid toe, een weggehaald vinkje verwijdert hem.
+            dgvBevoegdheden.EndEdit();
+            foreach (DataRow dr in ((DataTable)dgvBevoegdheden.DataSource).Rows)
+            {
+                bool Toegekend = Convert.ToBoolean(dr["Toegekend"]);
+                if (Toegekend != (dr["GebruikersBevoegdheidID"] != DBNull.Value))
+                {
+                    await ScriptaMySql.RunSQLParameterAsync(Toegekend
+                        ? "Insert into MAccGebruikersBevoegdheden (Gebruikersnaam, BevoegdheidCode, LogGebruiker, LogDatum) values (@Gebruiker, @Code, @Log, now())"
+                        : "Delete from MAccGebruikersBevoegdheden where Gebruikersnaam = @Gebruiker and BevoegdheidCode = @Code", true,
+                        new MySqlParameter("@Gebruiker", Gebruiker),
+                        new MySqlParameter("@Code", dr["BevoegdheidCode"]),
+                        new MySqlParameter("@Log", Program.Gebruiker));
+                }
+            }
             bool NieuweGebruiker = !GebruikerBestaat;
             GebruikerBestaat = true;
             string Initialen = tbInitialen.Text;
@@ -157,6 +192,7 @@ namespace BelvoBex
             tbWachtwoord = new ScriptaTextBox();
             cbActief = new ScriptaCheckBox();
             tbVestiging = new ScriptaTextBox();
+            dgvBevoegdheden = new ScriptaDataGridView();
             SuspendLayout();
 
             lblGebruikersnaam.AutoSize = true;
@@ -211,9 +247,16 @@ namespace BelvoBex
             tbVestiging.Size = new Size(40, 20);
             tbVestiging.TabIndex = 7;
 
-            ClientSize = new Size(420, 200);
+            dgvBevoegdheden.AllowUserToAddRows = false;
+            dgvBevoegdheden.AllowUserToDeleteRows = false;
+            dgvBevoegdheden.Location = new Point(16, 194);
+            dgvBevoegdheden.Name = "dgvBevoegdheden";
+            dgvBevoegdheden.Size = new Size(560, 300);
+            dgvBevoegdheden.TabIndex = 8;
+
+            ClientSize = new Size(600, 510);
             Controls.AddRange(new Control[] { lblGebruikersnaam, tbGebruikersnaam, lblVolledigeNaam, tbVolledigeNaam, lblInitialen, tbInitialen,
-                lblWachtwoord, tbWachtwoord, cbActief, tbVestiging });
+                lblWachtwoord, tbWachtwoord, cbActief, tbVestiging, dgvBevoegdheden });
             Name = "FrmBelvoBexGebruikersMaint";
             Text = "Gebruiker";
             Load += new EventHandler(FrmBelvoBexGebruikersMaint_Load);
