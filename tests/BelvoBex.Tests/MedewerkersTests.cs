@@ -227,6 +227,49 @@ namespace BelvoBex.Tests
 		}
 
 		[Fact]
+		public void Gebruiker_bevoegdheden_aanvinken_bewaren_en_weer_tonen()
+		{
+			Ui.Run(async () =>
+			{
+				FrmBelvoBexContainer container = await Sessie.Start();
+				Sessie.Uitvoeren("replace into MAccGebruikers (Gebruikersnaam, VolledigeNaam, Initialen, Wachtwoord, Actief, Vestiging) values ('jan9', 'Jan', 'JAN9', '', 1, 1)");
+				Sessie.Uitvoeren("insert into MAccGebruikersBevoegdheden (Gebruikersnaam, BevoegdheidCode) values ('jan9', 'BEHMED')");
+				ToolStripMenuItem beheer = container.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == "Beheer");
+				beheer.DropDownItems.OfType<ToolStripItem>().First(i => i.Text == "Gebruikers").PerformClick();
+				FrmBelvoBexGebruikersSelect select = await Open<FrmBelvoBexGebruikersSelect>();
+				DataGridView dgv = Veld<DataGridView>(select, "dgvSelect");
+				async Task<DataGridView> Bewerk()
+				{
+					await Ui.Wacht(() => dgv.Columns.Contains("knBewerk") && Rij(dgv, "Gebruikersnaam", "jan9") >= 0);
+					KlikCel(dgv, "knBewerk", Rij(dgv, "Gebruikersnaam", "jan9"));
+					FrmBelvoBexGebruikersMaint m = await Open<FrmBelvoBexGebruikersMaint>();
+					DataGridView b = Veld<DataGridView>(m, "dgvBevoegdheden");
+					await Ui.Wacht(() => b.Columns.Contains("Toegekend") && b.Rows.Count == Convert.ToInt32(Waarde("select count(*) from MAccBevoegdheden")));
+					return b;
+				}
+				bool Vinkje(DataGridView b, string code) => Convert.ToBoolean(b.Rows[Rij(b, "BevoegdheidCode", code)].Cells["Toegekend"].Value);
+
+				DataGridView rechten = await Bewerk();
+				Assert.True(Vinkje(rechten, "BEHMED"));
+				Assert.False(Vinkje(rechten, "WORDLIST"));
+				Assert.Equal("WORD", rechten.Rows[Rij(rechten, "BevoegdheidCode", "WORDLIST")].Cells["BevoegdheidCategorie"].Value);
+				rechten.Rows[Rij(rechten, "BevoegdheidCode", "WORDLIST")].Cells["Toegekend"].Value = true;
+				rechten.Rows[Rij(rechten, "BevoegdheidCode", "RAPUREN")].Cells["Toegekend"].Value = true;
+				rechten.Rows[Rij(rechten, "BevoegdheidCode", "BEHMED")].Cells["Toegekend"].Value = false;
+				Form maint = rechten.FindForm();
+				Klik(maint, "knScriptaBewaar");
+				await Ui.Wacht(() => maint.IsDisposed);
+				DataTable rijen = Sessie.Query("select BevoegdheidCode, LogGebruiker from MAccGebruikersBevoegdheden where Gebruikersnaam = 'jan9' order by BevoegdheidCode");
+				Assert.Equal(new[] { "RAPUREN", "WORDLIST" }, rijen.Rows.Cast<DataRow>().Select(r => r["BevoegdheidCode"].ToString()).ToArray());
+				Assert.All(rijen.Rows.Cast<DataRow>(), r => Assert.Equal("admin", r["LogGebruiker"]));
+
+				rechten = await Bewerk();
+				Assert.Equal(new[] { "RAPUREN", "WORDLIST" }, rechten.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToBoolean(r.Cells["Toegekend"].Value))
+					.Select(r => r.Cells["BevoegdheidCode"].Value.ToString()).OrderBy(c => c).ToArray());
+			});
+		}
+
+		[Fact]
 		public void Nieuwe_gebruiker_regels_en_medewerker_aanbieden()
 		{
 			Ui.Run(async () =>
