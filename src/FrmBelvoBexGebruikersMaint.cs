@@ -77,7 +77,7 @@ namespace BelvoBex
             }
             dgvBevoegdheden.DataSource = dtBevoegdheden;
             dgvBevoegdheden.pubColumnsReadOnly = false;
-            Formulieren.AddCheckBoxKolom(dgvBevoegdheden, "Toegekend", "Toegekend", "Toegekend", 8, "De gebruiker heeft deze bevoegdheid");
+            Formulieren.AddCheckBoxKolom(dgvBevoegdheden, "Toegekend", "Toegekend", "Toegekend", 11, "De gebruiker heeft deze bevoegdheid");
             Formulieren.AddTekstKolom(dgvBevoegdheden, "BevoegdheidCode", "Code", "BevoegdheidCode", 12, 0, "", "L", true);
             Formulieren.AddTekstKolom(dgvBevoegdheden, "BevoegdheidCategorie", "Categorie", "BevoegdheidCategorie", 10, 0, "", "L", true);
             Formulieren.AddTekstKolom(dgvBevoegdheden, "BevoegdheidOmschrijving", "Omschrijving", "BevoegdheidOmschrijving", 30, 0, "", "L", true);
