@@ -1671,9 +1671,9 @@ namespace BelvoBex
         private static void TsmEnvironmentVariables_Click(object sender, EventArgs e)
         {
             ScriptaMessageBoxNew.Show(
-                           "Formuliernaam = " + Environment.GetEnvironmentVariable("ZendatixFormName") + "\r\n" +
-                           "FormulierNameSpace = " + Environment.GetEnvironmentVariable("ZendatixFormNamespace") + "\r\n" +
-                           "Buttonname = " + Environment.GetEnvironmentVariable("ZendatixButtonName"), "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                           "Formuliernaam = " + Environment.GetEnvironmentVariable("ScriptaFormName") + "\r\n" +
+                           "FormulierNameSpace = " + Environment.GetEnvironmentVariable("ScriptaFormNamespace") + "\r\n" +
+                           "Buttonname = " + Environment.GetEnvironmentVariable("ScriptaButtonName"), "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
         }
 
         private static void TsmInstellingenStam_Click(object sender, EventArgs e)

@@ -67,5 +67,23 @@ namespace BelvoBex.Tests
 				await Ui.Wacht(() => container.MainMenuStrip != menu && container.MainMenuStrip != null);
 			});
 		}
+
+		[Fact]
+		public void Environment_toont_knop_formulier_en_namespace_van_de_laatste_klik()
+		{
+			Ui.Run(async () =>
+			{
+				Sessie.Uitvoeren("update MAccGebruikers set ScriptaMedewerker = 1 where Gebruikersnaam = 'admin'");
+				FrmBelvoBexContainer container = await Sessie.Start();
+				MenuStrip menu = await Menu(container);
+				TabControl tc = (TabControl)container.Controls["tcBelvoBex"];
+				Item(Item(Item(menu, "Applicatie").DropDown, "TabelOnderhoud").DropDown, "Mail Query result").PerformClick();
+				await Ui.Wacht(() => tc.SelectedTab?.Controls.OfType<Form>().FirstOrDefault()?.Visible == true);
+				((Button)tc.SelectedTab.Controls.OfType<Form>().First().Controls["knScriptaVervers"]).PerformClick();
+				Task<string> getoond = Ui.Beantwoord("Buttonname", DialogResult.OK);
+				Item(Item(menu, "Applicatie").DropDown, "Environment").PerformClick();
+				Assert.Contains("Formuliernaam = FrmScriptaMailDataTableToScripta\r\nFormulierNameSpace = ScriptaUtil\r\nButtonname = knScriptaVervers", await getoond);
+			});
+		}
 	}
 }
