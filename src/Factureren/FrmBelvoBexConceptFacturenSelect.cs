@@ -299,7 +299,7 @@ namespace BelvoBex.Factureren
                     dtUurSamenvattingOud.Columns.Add("UurSamenvattingNummer", typeof(int));
                     dtUurSamenvattingOud.Columns.Add("ProductGroepNummer", typeof(int));
                     dtUurSamenvattingOud.Columns.Add("UurProject", typeof(string));
-                    dtUurSamenvattingOud.Columns.Add("ProjectNummer", typeof(string));
+                    dtUurSamenvattingOud.Columns.Add("ProjectsProj_Nummer", typeof(int));
                     dtUurSamenvattingOud.Columns.Add("Sub_Nr", typeof(string));
                     dtUurSamenvattingOud.Columns.Add("Emp_Nr", typeof(string));
                     dtUurSamenvattingOud.Columns.Add("Proj_Desc", typeof(string));
@@ -373,7 +373,7 @@ namespace BelvoBex.Factureren
                                 {
                                     DataRow drUrenSamenvattignNew = dtUurSamenvattingOud.NewRow();
                                     drUrenSamenvattignNew["UurProject"] = lastUurProject;
-                                    drUrenSamenvattignNew["ProjectNummer"] = lastUurProject;
+                                    drUrenSamenvattignNew["ProjectsProj_Nummer"] = dtUurSamenvattingStapel.Rows[R - 1]["Proj_Nummer"];
                                     drUrenSamenvattignNew["TeFactureren"] = TeUrenFacturen;
                                     drUrenSamenvattignNew["KMAantal"] = TeKmFacturen;
                                     drUrenSamenvattignNew["KMsNietFactureren"] = UurKMsNietFactureren;
@@ -457,7 +457,7 @@ namespace BelvoBex.Factureren
                         // Save last line
                         DataRow drUrenSamenvattingNew = dtUurSamenvattingOud.NewRow();
                         drUrenSamenvattingNew["UurProject"] = lastUurProject;
-                        drUrenSamenvattingNew["ProjectNummer"] = lastUurProject;
+                        drUrenSamenvattingNew["ProjectsProj_Nummer"] = dtUurSamenvattingStapel.Rows[dtUurSamenvattingStapel.Rows.Count - 1]["Proj_Nummer"];
                         drUrenSamenvattingNew["TeFactureren"] = TeUrenFacturen;
                         drUrenSamenvattingNew["KMAantal"] = TeKmFacturen;
                         drUrenSamenvattingNew["KMsNietFactureren"] = UurKMsNietFactureren;

@@ -196,6 +196,30 @@ namespace BelvoBex.Tests
             });
         }
 
+        static void Samenvatting(int nummer, string project, double uren, double tarief) =>
+            Sessie.Uitvoeren("insert into MA01UurSamenvatting (UurSamenvattingNummer, UurJaar, UurPeriode, UurProject, UurSoort, UurMedewerker, UurAantal, UurTarief) values (@p0, 2016, 11, @p1, 91, 'ADM', @p2, @p3)", nummer, project, uren, tarief);
+
+        [Fact]
+        public void Concepten_Bewerk_opent_de_conceptfactuur_met_het_nummer_en_de_aantekening_van_het_project()
+        {
+            Ui.Run(async () =>
+            {
+                Project("P23N", 92301);
+                Sessie.Uitvoeren("update MA01Projects set ProjectAantekening = '01-01-2016 admin | oud' where Proj_Nummer = 92301");
+                Samenvatting(92301, "P23N", 4, 80);
+                Samengevat(DateTime.Now.AddMinutes(2));
+                await Sessie.Start();
+                var select = await OpTabblad(new FrmBelvoBexConceptFacturenSelect(), "Concepten");
+                await Ui.Wacht(() => Rij(select, "dgvSelect", "UurProject", "P23N") > -1);
+                KlikCel(select, "dgvSelect", "knBewerk", Rij(select, "dgvSelect", "UurProject", "P23N"));
+                FrmBelvoBexConceptFacturenMaint concept = null;
+                await Ui.Wacht(() => (concept = Application.OpenForms.OfType<FrmBelvoBexConceptFacturenMaint>().FirstOrDefault()) != null && concept.Visible);
+                await Ui.Wacht(() => C(concept, "tbProjectNummer").Text != "");
+                Assert.Equal("92301", C(concept, "tbProjectNummer").Text);
+                await Ui.Wacht(() => C(concept, "tbProjectAantekening").Text.EndsWith("oud"));
+            });
+        }
+
         [Fact]
         public void Concepten_AV_toont_wat_nog_niet_geboekt_of_geannuleerd_is()
         {
