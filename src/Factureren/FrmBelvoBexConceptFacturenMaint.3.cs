@@ -69,7 +69,7 @@ namespace BelvoBex.Factureren
             double Bedrag = 0;
             for (int i = 0; i < dgvConceptFactuur.Rows.Count; i++)
             {
-                Bedrag = Bedrag + Convert.ToDouble(dgvConceptFactuur.Rows[i].Cells["Prijs"].Value) * Convert.ToDouble(dgvConceptFactuur.Rows[i].Cells["Aantal"].Value);
+                Bedrag = Bedrag + Convert.ToDouble(dgvConceptFactuur.Rows[i].Cells["Bedrag"].Value);
                 int RegelNummer = SysteemTabelWaardes[i + 1];
                 clAsync.FireAndForget(clMisaData.RunSQL("Insert into MA"
                 + Program.VestigingString + "ConceptFactuurRegels ( " +

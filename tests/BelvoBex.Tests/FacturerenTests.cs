@@ -221,6 +221,24 @@ namespace BelvoBex.Tests
         }
 
         [Fact]
+        public void Conceptfactuur_met_twee_tarieven_van_een_medewerker_heeft_een_kop_gelijk_aan_de_regels()
+        {
+            Ui.Run(async () =>
+            {
+                Project("P23T", 92302);
+                Samenvatting(92302, "P23T", 5, 80);
+                Samenvatting(92303, "P23T", 2, 70);
+                await Sessie.Start();
+                var concept = await OpTabblad(new FrmBelvoBexConceptFacturenMaint { pubProjectCode = "P23T", pubProjectNummer = 92302, pubSubNr = "D100", pubProductGroepNummer = "91", pubPeriode = 11, pubJaar = 2016, pubAdm_Code = "MISA_2016" }, "C P23T");
+                await Ui.Wacht(() => ((DataGridView)C(concept, "dgvConceptFactuur")).Rows.Count == 1 && Convert.ToDouble(((DataGridView)C(concept, "dgvConceptFactuur")).Rows[0].Cells["Bedrag"].Value) == 540d);
+                Klik(concept, "knZetKlaar");
+                await Ui.Wacht(() => Waarde("select ConceptFactuurBedrag from MA01ConceptFactuur where ConceptFactuurProj_Code = 'P23T'") != null);
+                await Ui.Wacht(() => Equals(Waarde("select count(*) from MA01ConceptFactuurRegels r join MA01ConceptFactuur c using (ConceptFactuurVolgnummer) where c.ConceptFactuurProj_Code = 'P23T'"), 1L));
+                Assert.Equal(new object[] { 540m, 540m }, Sessie.Query("select c.ConceptFactuurBedrag, sum(r.ConceptFactuurRegelArt_Amt) from MA01ConceptFactuur c join MA01ConceptFactuurRegels r using (ConceptFactuurVolgnummer) where c.ConceptFactuurProj_Code = 'P23T' group by c.ConceptFactuurVolgnummer").Rows[0].ItemArray);
+            });
+        }
+
+        [Fact]
         public void Concepten_AV_toont_wat_nog_niet_geboekt_of_geannuleerd_is()
         {
             Ui.Run(async () =>
