@@ -16,6 +16,7 @@ namespace ScriptaUtil
             : base("", "MAccScriptaMailQueries", "", "MailQueryNaam", false, "Mail query resultaat")
         {
             knScriptaToon.Visible = true;
+            knScriptaToon.Location = new Point(804, 12);
             knScriptaToon.Click += new EventHandler(knScriptaToon_Click);
             ScriptaButton knMail = new ScriptaButton() { Name = "knMail", Text = "Mail", Location = new Point(396, 12), Size = new Size(90, 28) };
             knMail.Click += new EventHandler(knMail_Click);

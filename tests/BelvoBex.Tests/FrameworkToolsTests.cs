@@ -289,6 +289,29 @@ namespace BelvoBex.Tests
 		}
 
 		[Fact]
+		public void Mail_query_nieuwe_query_bewaren_met_Bewaar_naast_Toon()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				FrmScriptaMailDataTableToScripta f = new FrmScriptaMailDataTableToScripta();
+				clMisaUtil.FormulierOpTabblad(f, "Query Results");
+				await Ui.Wacht(() => Lijst(f).Columns.Contains("MailQuerySQL"));
+				Klik(f, "knScriptaNieuw");
+				await Ui.Wacht(() => Lijst(f).Rows.Count == 1);
+				Regel(Lijst(f), 0).Row["MailQueryNaam"] = "Vervoer";
+				Regel(Lijst(f), 0).Row["MailQuerySQL"] = "select * from MA01Vervoer";
+				// The user clicks where each button shows: there that button, and no other, takes the click.
+				Button Geraakt(string knop) { Button k = Zoek<Button>(f, knop); return (Button)f.GetChildAtPoint(new System.Drawing.Point(k.Left + k.Width / 2, k.Top + k.Height / 2), GetChildAtPointSkip.Invisible); }
+				Assert.Equal("knScriptaToon", Geraakt("knScriptaToon").Name);
+				Button bewaar = Geraakt("knScriptaBewaar");
+				Assert.Equal("knScriptaBewaar", bewaar.Name);
+				bewaar.PerformClick();
+				await Ui.Wacht(() => Sessie.Query("select * from MAccScriptaMailQueries where MailQueryNaam = 'Vervoer' and MailQuerySQL = 'select * from MA01Vervoer'").Rows.Count == 1, 10);
+			});
+		}
+
+		[Fact]
 		public void CSV_import_Torroro_met_koppeling_en_CSV_2020_op_veldnamen()
 		{
 			Ui.Run(async () =>
