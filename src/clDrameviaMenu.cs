@@ -2409,6 +2409,12 @@ namespace BelvoBex
 
         private static void tsmFormuliernaam_Click(object sender, EventArgs e)
         {
+            TabControl tc = (TabControl)Application.OpenForms["FrmBelvoBexContainer"].Controls["tcBelvoBex"];
+            Form formulier = tc.SelectedTab?.Controls.OfType<Form>().FirstOrDefault();
+            if (formulier != null)
+            {
+                ScriptaMessageBoxNew.Show(formulier.Name, "Formuliernaam", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+            }
         }
 
         private static void tsmBevoegdheidDefinitie_Click(object sender, EventArgs e)

@@ -85,5 +85,22 @@ namespace BelvoBex.Tests
 				Assert.Contains("Formuliernaam = FrmScriptaMailDataTableToScripta\r\nFormulierNameSpace = ScriptaUtil\r\nButtonname = knScriptaVervers", await getoond);
 			});
 		}
+
+		[Fact]
+		public void Formuliernaam_toont_de_naam_van_het_formulier_op_het_gekozen_tabblad()
+		{
+			Ui.Run(async () =>
+			{
+				FrmBelvoBexContainer container = await Sessie.Start();
+				MenuStrip menu = await Menu(container);
+				TabControl tc = (TabControl)container.Controls["tcBelvoBex"];
+				Item(Item(menu, "Help").DropDown, "Uursoorten").PerformClick();
+				await Ui.Wacht(() => tc.TabPages.Count == 1);
+				Task<string> getoond = Ui.Beantwoord("FrmBelvoBexUursoortenSelect", DialogResult.OK);
+				Item(Item(menu, "Help").DropDown, "Formuliernaam").PerformClick();
+				// The name is shown in a modal box: it has been answered once the click returns.
+				Assert.True(getoond.IsCompleted);
+			});
+		}
 	}
 }
