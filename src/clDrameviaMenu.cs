@@ -1671,9 +1671,9 @@ namespace BelvoBex
         private static void TsmEnvironmentVariables_Click(object sender, EventArgs e)
         {
             ScriptaMessageBoxNew.Show(
-                           "Formuliernaam = " + Environment.GetEnvironmentVariable("ZendatixFormName") + "\r\n" +
-                           "FormulierNameSpace = " + Environment.GetEnvironmentVariable("ZendatixFormNamespace") + "\r\n" +
-                           "Buttonname = " + Environment.GetEnvironmentVariable("ZendatixButtonName"), "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+                           "Formuliernaam = " + Environment.GetEnvironmentVariable("ScriptaFormName") + "\r\n" +
+                           "FormulierNameSpace = " + Environment.GetEnvironmentVariable("ScriptaFormNamespace") + "\r\n" +
+                           "Buttonname = " + Environment.GetEnvironmentVariable("ScriptaButtonName"), "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
         }
 
         private static void TsmInstellingenStam_Click(object sender, EventArgs e)
@@ -2409,6 +2409,12 @@ namespace BelvoBex
 
         private static void tsmFormuliernaam_Click(object sender, EventArgs e)
         {
+            TabControl tc = (TabControl)Application.OpenForms["FrmBelvoBexContainer"].Controls["tcBelvoBex"];
+            Form formulier = tc.SelectedTab?.Controls.OfType<Form>().FirstOrDefault();
+            if (formulier != null)
+            {
+                ScriptaMessageBoxNew.Show(formulier.Name, "Formuliernaam", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
+            }
         }
 
         private static void tsmBevoegdheidDefinitie_Click(object sender, EventArgs e)

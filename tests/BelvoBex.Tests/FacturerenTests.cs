@@ -196,6 +196,48 @@ namespace BelvoBex.Tests
             });
         }
 
+        static void Samenvatting(int nummer, string project, double uren, double tarief) =>
+            Sessie.Uitvoeren("insert into MA01UurSamenvatting (UurSamenvattingNummer, UurJaar, UurPeriode, UurProject, UurSoort, UurMedewerker, UurAantal, UurTarief) values (@p0, 2016, 11, @p1, 91, 'ADM', @p2, @p3)", nummer, project, uren, tarief);
+
+        [Fact]
+        public void Concepten_Bewerk_opent_de_conceptfactuur_met_het_nummer_en_de_aantekening_van_het_project()
+        {
+            Ui.Run(async () =>
+            {
+                Project("P23N", 92301);
+                Sessie.Uitvoeren("update MA01Projects set ProjectAantekening = '01-01-2016 admin | oud' where Proj_Nummer = 92301");
+                Samenvatting(92301, "P23N", 4, 80);
+                Samengevat(DateTime.Now.AddMinutes(2));
+                await Sessie.Start();
+                var select = await OpTabblad(new FrmBelvoBexConceptFacturenSelect(), "Concepten");
+                await Ui.Wacht(() => Rij(select, "dgvSelect", "UurProject", "P23N") > -1);
+                KlikCel(select, "dgvSelect", "knBewerk", Rij(select, "dgvSelect", "UurProject", "P23N"));
+                FrmBelvoBexConceptFacturenMaint concept = null;
+                await Ui.Wacht(() => (concept = Application.OpenForms.OfType<FrmBelvoBexConceptFacturenMaint>().FirstOrDefault()) != null && concept.Visible);
+                await Ui.Wacht(() => C(concept, "tbProjectNummer").Text != "");
+                Assert.Equal("92301", C(concept, "tbProjectNummer").Text);
+                await Ui.Wacht(() => C(concept, "tbProjectAantekening").Text.EndsWith("oud"));
+            });
+        }
+
+        [Fact]
+        public void Conceptfactuur_met_twee_tarieven_van_een_medewerker_heeft_een_kop_gelijk_aan_de_regels()
+        {
+            Ui.Run(async () =>
+            {
+                Project("P23T", 92302);
+                Samenvatting(92302, "P23T", 5, 80);
+                Samenvatting(92303, "P23T", 2, 70);
+                await Sessie.Start();
+                var concept = await OpTabblad(new FrmBelvoBexConceptFacturenMaint { pubProjectCode = "P23T", pubProjectNummer = 92302, pubSubNr = "D100", pubProductGroepNummer = "91", pubPeriode = 11, pubJaar = 2016, pubAdm_Code = "MISA_2016" }, "C P23T");
+                await Ui.Wacht(() => ((DataGridView)C(concept, "dgvConceptFactuur")).Rows.Count == 1 && Convert.ToDouble(((DataGridView)C(concept, "dgvConceptFactuur")).Rows[0].Cells["Bedrag"].Value) == 540d);
+                Klik(concept, "knZetKlaar");
+                await Ui.Wacht(() => Waarde("select ConceptFactuurBedrag from MA01ConceptFactuur where ConceptFactuurProj_Code = 'P23T'") != null);
+                await Ui.Wacht(() => Equals(Waarde("select count(*) from MA01ConceptFactuurRegels r join MA01ConceptFactuur c using (ConceptFactuurVolgnummer) where c.ConceptFactuurProj_Code = 'P23T'"), 1L));
+                Assert.Equal(new object[] { 540m, 540m }, Sessie.Query("select c.ConceptFactuurBedrag, sum(r.ConceptFactuurRegelArt_Amt) from MA01ConceptFactuur c join MA01ConceptFactuurRegels r using (ConceptFactuurVolgnummer) where c.ConceptFactuurProj_Code = 'P23T' group by c.ConceptFactuurVolgnummer").Rows[0].ItemArray);
+            });
+        }
+
         [Fact]
         public void Concepten_AV_toont_wat_nog_niet_geboekt_of_geannuleerd_is()
         {
