@@ -1284,7 +1284,7 @@ namespace BelvoBex
         }
 
         /// <summary>
-        /// Registered for Ctrl+Shift+E; the handler body is empty.
+        /// Registered for Ctrl+Shift+E; closes the form on the selected tab.
         /// </summary>
         private static void tsmSluitFormulier_Click(object sender, EventArgs e)
         {
