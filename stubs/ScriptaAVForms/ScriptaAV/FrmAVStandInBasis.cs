@@ -27,7 +27,7 @@ namespace ScriptaAV
 			Size = new Size(900, 560);
 			Font = new Font("Microsoft Sans Serif", 8.25F);
 
-			dgvGegevens = new DataGridView
+			dgvGegevens = new StandInRaster
 			{
 				Name = "dgvGegevens",
 				Dock = DockStyle.Fill,
@@ -165,6 +165,35 @@ namespace ScriptaAV
 		protected void Meld(string Tekst)
 		{
 			lblStatus.Text = Tekst;
+		}
+
+		/// <summary>
+		/// The grid of the screen. Mono's DataGridView ends the program, or adds empty rows, when the user types in the
+		/// new (*) row of a grid bound to a DataTable. So a click on that row first adds a row to the table, and the user
+		/// types in that one; the keyboard doesn't move onto the new row. After Bewaar with a cell still in edit, Mono's
+		/// click no longer gives the grid the focus, so the grid takes it itself.
+		/// </summary>
+		private class StandInRaster : DataGridView
+		{
+			protected override void OnMouseDown(MouseEventArgs e)
+			{
+				Focus();
+				base.OnMouseDown(e);
+			}
+
+			protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+			{
+				DataTable dt = DataSource as DataTable;
+				if (dt != null && rowIndex >= 0 && rowIndex == NewRowIndex)
+				{
+					if (!throughMouseClick)
+					{
+						return false;
+					}
+					dt.Rows.Add(dt.NewRow());
+				}
+				return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+			}
 		}
 
 		private void dgvGegevens_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
