@@ -326,19 +326,19 @@ namespace ScriptaUtil
             knScriptaToon.UseVisualStyleBackColor = true;
             knScriptaToon.Visible = false;
 
-            rbActief.AutoSize = true;
             rbActief.Checked = true;
             rbActief.Location = new Point(8, 16);
             rbActief.Name = "rbActief";
+            rbActief.Size = new Size(60, 20);
             rbActief.TabIndex = 0;
             rbActief.TabStop = true;
             rbActief.Text = "Actief";
             rbActief.UseVisualStyleBackColor = true;
             rbActief.CheckedChanged += rbFilter_CheckedChanged;
 
-            rbAlles.AutoSize = true;
-            rbAlles.Location = new Point(75, 16);
+            rbAlles.Location = new Point(70, 16);
             rbAlles.Name = "rbAlles";
+            rbAlles.Size = new Size(56, 20);
             rbAlles.TabIndex = 1;
             rbAlles.Text = "Alles";
             rbAlles.UseVisualStyleBackColor = true;
@@ -362,12 +362,14 @@ namespace ScriptaUtil
             lblScriptaAantal.Name = "lblScriptaAantal";
             lblScriptaAantal.TabIndex = 6;
             lblScriptaAantal.Text = "Aantal";
+            lblScriptaAantal.Visible = false;
 
             tbScriptaAantal.Location = new Point(910, 15);
             tbScriptaAantal.Name = "tbScriptaAantal";
             tbScriptaAantal.ReadOnly = true;
             tbScriptaAantal.Size = new Size(60, 22);
             tbScriptaAantal.TabIndex = 7;
+            tbScriptaAantal.Visible = false;
 
             dgvSelect.AllowUserToAddRows = false;
             dgvSelect.AllowUserToDeleteRows = false;
