@@ -164,7 +164,7 @@ namespace BelvoBex.DataLayer.Employee
                 dtStamgegeven = rStamgegeveln.CopyToDataTable();
             }
 
-            if ((await pubdtEmployee()).Rows.Count == 0)
+            if (dtStamgegeven.Rows.Count == 0)
             {
                 if (ScriptaUtil.Program.ScriptaMedewerker)
                 {
@@ -354,7 +354,7 @@ namespace BelvoBex.DataLayer.Employee
 
         public async Task<DataTable> DataLayerDataTable()
         {
-            return await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "TabelNaamSelected + ", "", "Terug");
+            return await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "Employee", "", "Terug");
         }
 
         private static string SqlTekst(string waarde)
@@ -462,7 +462,7 @@ namespace BelvoBex.DataLayer.Employee
                         "",
                         "n/a");
                 }
-
+                return false;
             }
 
             // _dtEmployee verversen, niet helemaal correct, beter is om wis in ScriptaMySql en/of direct _dtEmployee aan te passen
@@ -551,7 +551,7 @@ namespace BelvoBex.DataLayer.Employee
             await EmployeeDossier.LaadDataGenerated();
 
 
-            return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+            return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, EmployeeDossier);
         }
     }
 }
