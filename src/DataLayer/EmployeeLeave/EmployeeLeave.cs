@@ -380,7 +380,7 @@ try { pubEmployeeLeaveYear = Formulieren.ScriptaConvertToInt32(pubdtEmployeeLeav
 
         public async Task<System.Data.DataTable> DataLayerDataTable()
         {
-            return await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "TabelNaamSelected + ", "", "Terug");
+            return await ScriptaMySql.dtAlgemeenAsync("Select * from " + Program.ApplicatiePrefix + Program.VestigingString + "EmployeeLeave", "", "Terug");
         }
 
 
@@ -433,7 +433,8 @@ try { pubEmployeeLeaveYear = Formulieren.ScriptaConvertToInt32(pubdtEmployeeLeav
             try   {           await ScriptaMySql.RunSQLAsync(sqlInsert, "", true, true, "Aanroepende functie niet ingesteld"); }
             catch { if (Program.ScriptaMedewerker)
                                   { ScriptaMessageBoxNew.Show("Onjuiste SQL: " + sqlInsert); }
-                    else { ScriptaMessageBoxNew.Show("Waarschuw Voorbeeld Adviesbureau, bewaren niet gelukt (onjuiste sql instructie)"); } }
+                    else { ScriptaMessageBoxNew.Show("Waarschuw Voorbeeld Adviesbureau, bewaren niet gelukt (onjuiste sql instructie)"); }
+                    return false; }
            
                 
             return true;
@@ -530,7 +531,7 @@ if (pubEmployeeLeaveLogDatum == new DateTime()) {pubEmployeeLeaveLogDatum = Date
 
             EmployeeLeaveDossier.LaadDataGeneratedSync();
 
-            return ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm((Form)Formulier, dtFormulierVelden, this);
+            return ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm((Form)Formulier, dtFormulierVelden, EmployeeLeaveDossier);
         }
 
 
