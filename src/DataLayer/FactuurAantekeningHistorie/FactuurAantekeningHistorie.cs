@@ -710,7 +710,7 @@ namespace BelvoBex.DataLayer.FactuurAantekeningHistorie
     /// <remarks></remarks>
     public async Task<DataTable> DataLayerDataTable()
     {
-      return await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "TabelNaamSelected + ", "", "Terug", false);
+      return await ScriptaMySql.dtAlgemeenAsync("Select * from " + Program.ApplicatiePrefix + Program.VestigingString + "FactuurAantekeningHistorie", "", "Terug", false);
     }
 
 
@@ -794,7 +794,7 @@ namespace BelvoBex.DataLayer.FactuurAantekeningHistorie
     private async Task<bool> SaveDataGenerated()
     {
       // Wegschrijven van datum naar SQL
-      string tempvar = ScriptaMySql.MaakMySqlDatumTijd(DateTime.Now, true);
+      pubFactuurAantekeningLastChangeDate = DateTime.Now;
 
       string sqlInsert = "Insert into " + Program.ApplicatiePrefix + Program.VestigingString + "FactuurAantekeningHistorie" +
       "(FactuurAantekeningLogDatum, FactuurAantekeningLogComputer, FactuurAantekeningLogGebruiker, FactuurAantekeningLogAantekening, FactuurAantekeningLogProgramVersion, FactuurAantekeningActief, FactuurAantekeningLastChangeDate, FactuurAantekeningPeriode, FactuurAantekeningProjectNummer, FactuurAantekeningProjectLeider, FactuurAantekeningAantekening, FactuurAantekeningGezien) values (" + ScriptaMySql.MaakMySqlDatumTijd(pubFactuurAantekeningLogDatum, true) + ", \"" + SqlTekst(pubFactuurAantekeningLogComputer) + "\", \"" + SqlTekst(pubFactuurAantekeningLogGebruiker) + "\", \"" + SqlTekst(pubFactuurAantekeningLogAantekening) + "\", \"" + SqlTekst(pubFactuurAantekeningLogProgramVersion) + "\", " + pubFactuurAantekeningActief.ToString() + ", " + ScriptaMySql.MaakMySqlDatumTijd(pubFactuurAantekeningLastChangeDate, true) + ", " + pubFactuurAantekeningPeriode.ToString() + ", \"" + SqlTekst(pubFactuurAantekeningProjectNummer) + "\", \"" + SqlTekst(pubFactuurAantekeningProjectLeider) + "\", \"" + SqlTekst(pubFactuurAantekeningAantekening) + "\", " + pubFactuurAantekeningGezien.ToString() +
@@ -819,6 +819,7 @@ namespace BelvoBex.DataLayer.FactuurAantekeningHistorie
         {
           ScriptaMessageBoxNew.Show("Waarschuw Noordwind Support, bewaren niet gelukt (onjuiste sql instructie)", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
         }
+        return false;
       }
 
       return true;
@@ -924,7 +925,7 @@ namespace BelvoBex.DataLayer.FactuurAantekeningHistorie
       //issue #2126
       await FactuurAantekeningHistorieDossier.LaadDataGenerated();
       //issue #2125
-      return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+      return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, FactuurAantekeningHistorieDossier);
     }
     #endregion
   }
