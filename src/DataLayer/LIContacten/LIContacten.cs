@@ -584,6 +584,7 @@ namespace BelvoBex.DataLayer.LIContacten
                     ScriptaMessageBoxNew.Show("Waarschuw Voorbeeld Advies, bewaren niet gelukt (onjuiste sql instructie)");
                 }
 
+                return false;
             }
 
             return true;
@@ -628,7 +629,7 @@ namespace BelvoBex.DataLayer.LIContacten
 
             await LIContactenDossier.LaadDataGenerated();
             
-            return ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+            return ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, LIContactenDossier);
 
         }
     }
