@@ -158,7 +158,7 @@ namespace BelvoBex.DataLayer.ProductGroep
                 dtStamgegeven = drStamgegeven.CopyToDataTable();
             }
 
-            if ((await pubdtProductGroep()).Rows.Count == 0)
+            if (dtStamgegeven.Rows.Count == 0)
             {
                 if (ScriptaUtil.Program.ScriptaMedewerker)
                 {
@@ -351,7 +351,7 @@ namespace BelvoBex.DataLayer.ProductGroep
         }
         public async System.Threading.Tasks.Task<DataTable> DataLayerDataTable()
         {
-            return await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "TabelNaamSelected + ", "", "Terug", false);
+            return await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "ProductGroep", "", "Terug", false);
         }
         private async System.Threading.Tasks.Task<bool> SaveDataFromFormGenerated(ScriptaForm frmFormulier)
         {
@@ -480,6 +480,8 @@ namespace BelvoBex.DataLayer.ProductGroep
                 {
                     ScriptaMessageBoxNew.Show("Waarschuw Fabrikam Beheer, bewaren niet gelukt (onjuiste sql instructie)");
                 }
+
+                return false;
             }
 
             _dtProductGroep = new DataTable();
@@ -553,7 +555,7 @@ namespace BelvoBex.DataLayer.ProductGroep
             }
 
             await ProductGroepDossier.LaadDataGenerated();
-            return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+            return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, ProductGroepDossier);
         }
     }
 }
