@@ -235,7 +235,7 @@ namespace BelvoBex.DataLayer.ProjectAantekeningHistorie
       }
       public async System.Threading.Tasks.Task<DataTable> DataLayerDataTable()
       {
-         return await dtAlgemeenAsync("Select * from MA" + VestigingString + "TabelNaamSelected + ", "", "Terug", false);
+         return await dtAlgemeenAsync("Select * from " + ApplicatiePrefix + VestigingString + "ProjectAantekeningHistorie", "", "Terug", false);
       }
       async System.Threading.Tasks.Task<bool> SaveDataFromFormGenerated(ScriptaForm frmFormulier)
       {
@@ -271,7 +271,7 @@ namespace BelvoBex.DataLayer.ProjectAantekeningHistorie
       }
       private async System.Threading.Tasks.Task<bool> SaveDataGenerated()
       {
-         MaakMySqlDatumTijd(System.DateTime.Now, true);
+         pubHistorieLastChangeDate = System.DateTime.Now;
          string sqlInsert = "Insert into " + ApplicatiePrefix + VestigingString + "ProjectAantekeningHistorie(HistorieAantekening, HistorieActief, HistorieID, HistorieLastChangeDate, HistorieLogComputer, HistorieLogDatum, HistorieLogGebruiker, HistorieLogProgramVersion, HistorieProjectNummer) values (\"" + pubHistorieAantekening.Replace("\\", "\\\\").Replace("\"", "'") + "\", " + pubHistorieActief + ", " + pubHistorieID + ", " + MaakMySqlDatumTijd(pubHistorieLastChangeDate, true) + ", \"" + pubHistorieLogComputer.Replace("\\", "\\\\").Replace("\"", "'") + "\", " + MaakMySqlDatumTijd(pubHistorieLogDatum, true) + ", \"" + pubHistorieLogGebruiker.Replace("\\", "\\\\").Replace("\"", "'") + "\", \"" + pubHistorieLogProgramVersion.Replace("\\", "\\\\").Replace("\"", "'") + "\", \"" + pubHistorieProjectNummer.Replace("\\", "\\\\").Replace("\"", "'") + "\")  on duplicate key update HistorieAantekening =  \"" + pubHistorieAantekening.Replace("\\", "\\\\").Replace("\"", "'") + "\", HistorieActief =  " + pubHistorieActief + ", HistorieID =  " + pubHistorieID + ", HistorieLastChangeDate =  " + MaakMySqlDatumTijd(pubHistorieLastChangeDate, true) + ", HistorieLogComputer =  \"" + pubHistorieLogComputer.Replace("\\", "\\\\").Replace("\"", "'") + "\", HistorieLogDatum =  " + MaakMySqlDatumTijd(pubHistorieLogDatum, true) + ", HistorieLogGebruiker =  \"" + pubHistorieLogGebruiker.Replace("\\", "\\\\").Replace("\"", "'") + "\", HistorieLogProgramVersion =  \"" + pubHistorieLogProgramVersion.Replace("\\", "\\\\").Replace("\"", "'") + "\", HistorieProjectNummer =  \"" + pubHistorieProjectNummer.Replace("\\", "\\\\").Replace("\"", "'") + "\"";
          try
          {
@@ -287,6 +287,7 @@ namespace BelvoBex.DataLayer.ProjectAantekeningHistorie
             {
                ScriptaMessageBoxNew.Show("Waarschuw Voorbeeldbeheer, bewaren niet gelukt (onjuiste sql instructie)");
             }
+            return false;
          }
          return true;
       }
@@ -340,7 +341,7 @@ namespace BelvoBex.DataLayer.ProjectAantekeningHistorie
             dtFormulierVelden = await FormulierVelden(Formulier);
          }
          await ProjectAantekeningHistorieDossier.LaadDataGenerated();
-         return WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+         return WritePropertiesToForm(Formulier, dtFormulierVelden, ProjectAantekeningHistorieDossier);
       }
    }
 }
