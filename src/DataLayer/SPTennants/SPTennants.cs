@@ -197,7 +197,7 @@ namespace BelvoBex.DataLayer.SPTennants
                 dtStamgegeven = DataRows.CopyToDataTable();
             }
 
-            if ((await pubdtSPTennants()).Rows.Count == 0)
+            if (dtStamgegeven.Rows.Count == 0)
             {
                 if (ScriptaUtil.Program.ScriptaMedewerker)
                 {
@@ -359,7 +359,7 @@ namespace BelvoBex.DataLayer.SPTennants
 
         public async Task<DataTable> DataLayerDataTable()
         {
-            return await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "TabelNaamSelected + ", "", "Terug", false);
+            return await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "SPTennants", "", "Terug", false);
         }
 
         private async Task<bool> SaveDataFromFormGenerated(ScriptaForm frmFormulier)
@@ -385,6 +385,7 @@ namespace BelvoBex.DataLayer.SPTennants
             }
 
             pubLastChangeDate = DateTime.Now;
+            pubTennantLastChangeDate = pubLastChangeDate;
 
             if (pubTennantID == 0)
             {
@@ -482,6 +483,7 @@ namespace BelvoBex.DataLayer.SPTennants
                 {
                     ScriptaMessageBoxNew.Show("Waarschuw Voorbeeld Support, bewaren niet gelukt (onjuiste sql instructie)", "", MessageBoxButtons.OK, MessageBoxIcon.None, true);
                 }
+                return false;
             }
 
             _dtSPTennants = new DataTable();
@@ -560,7 +562,7 @@ namespace BelvoBex.DataLayer.SPTennants
 
             await SPTennantsDossier.LaadDataGenerated();
 
-            return ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+            return ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, SPTennantsDossier);
         }
     }
 }
