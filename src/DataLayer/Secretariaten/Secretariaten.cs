@@ -117,7 +117,7 @@ namespace BelvoBex.DataLayer.Secretariaten
 			if (drSecretariaten.GetUpperBound(0) != -1)
 				dtSecretariaten = drSecretariaten.CopyToDataTable();
 
-			if (pubdtSecretariaten.Rows.Count == 0)
+			if (dtSecretariaten.Rows.Count == 0)
 			{
 				if (Program.ScriptaMedewerker == true)
 				{
@@ -153,7 +153,7 @@ namespace BelvoBex.DataLayer.Secretariaten
 			if (drSecretariaten.GetUpperBound(0) != -1)
 				dtSecretariaten = drSecretariaten.CopyToDataTable();
 
-			if (pubdtSecretariaten.Rows.Count == 0)
+			if (dtSecretariaten.Rows.Count == 0)
 			{
 				if (Program.ScriptaMedewerker == true)
 				{
@@ -227,7 +227,7 @@ namespace BelvoBex.DataLayer.Secretariaten
 
 			DataTable dtFormulierVelden = FormulierVelden(Formulier);
 
-			if (dtFormulierVelden.Rows.Count == 0)
+			if (dtFormulierVelden == null || dtFormulierVelden.Rows.Count == 0)
 			{
 				ScriptaUtil.ScriptaMessageBoxNew.Show("Geen formuliervelden gedefinieerd voor " + Formulier.Name + ", waarschuw Voorbeeld Support");
 				return false;
@@ -252,7 +252,7 @@ namespace BelvoBex.DataLayer.Secretariaten
 
 			DataTable dtFormulierVelden = FormulierVelden(frmFormulier);
 
-			if (dtFormulierVelden.Rows.Count == 0)
+			if (dtFormulierVelden == null || dtFormulierVelden.Rows.Count == 0)
 			{
 				return false;
 			}
@@ -349,6 +349,7 @@ namespace BelvoBex.DataLayer.Secretariaten
 					ScriptaUtil.ScriptaMessageBoxNew.Show("Waarschuw Voorbeeld Support, bewaren niet gelukt (onjuiste sql instructie)");
 				}
 				#endregion // Catch
+				return false;
 			}
 			#endregion // Einde SQL Instructie Uitvoer
 
@@ -467,7 +468,7 @@ namespace BelvoBex.DataLayer.Secretariaten
 			}
 			#endregion // Einde DataTable Velden met Namen geladen
 			SecretariatenDossier.LaadDataGeneratedSync();
-			return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+			return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, SecretariatenDossier);
 		}
 		#endregion // LaadDataToForm Synchroon
 
