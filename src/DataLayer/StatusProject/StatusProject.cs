@@ -846,7 +846,7 @@ namespace BelvoBex.DataLayer.StatusProject
 
         public async Task<DataTable> DataLayerDataTable()
         {
-            return await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "TabelNaamSelected + ", "", "Terug", false);
+            return await ScriptaMySql.dtAlgemeenAsync("Select * from " + ScriptaUtil.Program.ApplicatiePrefix + ScriptaUtil.Program.VestigingString + "StatusProject", "", "Terug", false);
 
         }
         private async Task<bool> SaveDataFromFormGenerated(ScriptaForm frmFormulier)
@@ -884,11 +884,11 @@ namespace BelvoBex.DataLayer.StatusProject
         /// <summary>
         ///   Bewaart records van tabel StatusProject met bestaande ID als UPDATE anders als nieuw record (INSERT)
         /// </summary>
-        /// <returns> False wanneer een ingevulde waarde te lang is, anders True. </returns>
+        /// <returns> False wanneer een ingevulde waarde te lang is of het bewaren niet gelukt is, anders True. </returns>
         private async Task<bool> SaveDataGenerated()
         {
 
-            ScriptaMySql.MaakMySqlDatumTijd(DateTime.Now);
+            pubStatusProjectLastChangeDate = DateTime.Now;
 
             if (DescribeTables.dtDescribeStatusProject.Columns.Count == 0) {
                 DescribeTables.dtDescribeStatusProject = await ScriptaMySql.dtAlgemeenAsync("Describe " + ScriptaUtil.Program.ApplicatiePrefix + ScriptaUtil.Program.VestigingString + "StatusProject", "", "Terug", false);
@@ -938,6 +938,7 @@ namespace BelvoBex.DataLayer.StatusProject
                 } else {
                     ScriptaMessageBoxNew.Show("Waarschuw Noordpunt Software, bewaren niet gelukt (onjuiste sql instructie)");
                 }
+                return false;
             }
 
             return true;
@@ -1008,7 +1009,7 @@ namespace BelvoBex.DataLayer.StatusProject
             }
             // alweer eerst laden want oude dataTable blijft anders in geheugen staan
             await StatusProjectDossier.LaadDataGenerated();
-            return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+            return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, StatusProjectDossier);
         }
         #endregion
 
