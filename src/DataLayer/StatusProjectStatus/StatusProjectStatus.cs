@@ -163,7 +163,7 @@ namespace BelvoBex.DataLayer.StatusProjectStatus
       }
 
 
-      if ((await pubdtStatusProjectStatus()).Rows.Count == 0)
+      if (dtStamgegeven.Rows.Count == 0)
       {
         if (ScriptaUtil.Program.ScriptaMedewerker)
         {
@@ -285,7 +285,7 @@ namespace BelvoBex.DataLayer.StatusProjectStatus
 
     public async Task<DataTable> DataLayerDataTable()
     {
-      return await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "TabelNaamSelected + ", "", "Terug", false);
+      return await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "StatusProjectStatus", "", "Terug", false);
     }
 
     DataTable pubdtFormulierVelden = new DataTable();
@@ -373,7 +373,7 @@ namespace BelvoBex.DataLayer.StatusProjectStatus
       // For MySql
       string strAddValues = "";
 
-      ScriptaMySql.MaakMySqlDatumTijd(DateTime.Now, true);
+      pubStatusLastChangeDate = DateTime.Now;
       if (DescribeTables.dtDescribeStatusProjectStatus.Columns.Count == 0)
       {
         DescribeTables.dtDescribeStatusProjectStatus = await ScriptaMySql.dtAlgemeenAsync("Describe " + ScriptaUtil.Program.ApplicatiePrefix + ScriptaUtil.Program.VestigingString + "StatusProjectStatus", "", "Terug", false);
@@ -462,6 +462,7 @@ namespace BelvoBex.DataLayer.StatusProjectStatus
         {
           ScriptaMessageBoxNew.Show("Waarschuw Voorbeeld Softwarebureau, bewaren niet gelukt (onjuiste sql instructie)", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
         }
+        return false;
       }
 
       _dtStatusProjectStatus = new DataTable();
@@ -483,7 +484,7 @@ namespace BelvoBex.DataLayer.StatusProjectStatus
       }
       await StatusProjectStatusDossier.LaadDataGenerated();
 
-      return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+      return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, StatusProjectStatusDossier);
     }
 
     private static async void CheckdtStatusProjectStatus(DataTable dtStatusProjectStatus)
