@@ -350,7 +350,7 @@ namespace BelvoBex.DataLayer.StatusTijdbesteding
 
         private async Task<bool> SaveDataGenerated()
         {
-            ScriptaMySql.MaakMySqlDatumTijd(DateTime.Now, true);
+            pubStatusTijdbestedingLastChangeDate = DateTime.Now;
             string sqlInsert = "Insert into " + ScriptaUtil.Program.ApplicatiePrefix + ScriptaUtil.Program.VestigingString + "StatusTijdbesteding(StatusTijdbestedingActief, " +
                                                                "StatusTijdbestedingLastChangeDate, " +
                                                                "StatusTijdbestedingProjectID, " +
@@ -396,6 +396,7 @@ namespace BelvoBex.DataLayer.StatusTijdbesteding
                 {
                     ScriptaMessageBoxNew.Show("Waarschuw Voorbeeldbureau, bewaren niet gelukt (onjuiste sql instructie)");
                 }
+                return false;
             }
             return true;
         }
@@ -442,7 +443,7 @@ namespace BelvoBex.DataLayer.StatusTijdbesteding
 
             await StatusTijdbestedingDossier.LaadDataGenerated();
 
-            return ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+            return ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, StatusTijdbestedingDossier);
 
         }
 
