@@ -161,7 +161,7 @@ namespace BelvoBex.DataLayer.TorroroAVAdministraties
                 dtStamgegeven = _dr.CopyToDataTable();
             }
 
-            if ((await pubdtTorroroAVAdministraties()).Rows.Count == 0)
+            if (dtStamgegeven.Rows.Count == 0)
             {
                 if (ScriptaUtil.Program.ScriptaMedewerker)
                 {
@@ -259,7 +259,7 @@ namespace BelvoBex.DataLayer.TorroroAVAdministraties
         }
         public async Task<DataTable> DataLayerDataTable()
         {
-            return await ScriptaUtil.ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "TabelNaamSelected + ", "", "Terug", false);
+            return await ScriptaUtil.ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "TorroroAVAdministraties", "", "Terug", false);
         }
 
         async Task<bool> SaveDataFromFormGenerated(ScriptaUtil.ScriptaForm frmFormulier)
@@ -360,6 +360,7 @@ namespace BelvoBex.DataLayer.TorroroAVAdministraties
                 {
                     ScriptaUtil.ScriptaMessageBoxNew.Show("Waarschuw Voorbeeldbedrijf, bewaren niet gelukt (onjuiste sql instructie)");
                 }
+                return false;
             }
             _dtTorroroAVAdministraties = new DataTable();
             await pubdtTorroroAVAdministraties(true); //opnieuw ophalen van de data
@@ -449,7 +450,7 @@ namespace BelvoBex.DataLayer.TorroroAVAdministraties
             }
             await TorroroAVAdministratiesDossier.LaadDataGenerated();
 
-            return DataLayersUtil.WritePropertiesToForm((Formulier as Form), dtFormulierVelden, this);
+            return DataLayersUtil.WritePropertiesToForm((Formulier as Form), dtFormulierVelden, TorroroAVAdministratiesDossier);
         }
 
         #endregion
