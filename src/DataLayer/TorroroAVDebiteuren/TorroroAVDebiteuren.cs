@@ -175,7 +175,7 @@ namespace BelvoBex.DataLayer.TorroroAVDebiteuren
             {
                 dtStamgegeven = dr.CopyToDataTable();
             }
-            if ((await pubdtTorroroAVDebiteuren()).Rows.Count==0)
+            if (dtStamgegeven.Rows.Count==0)
             {
                 if(ScriptaUtil.Program.ScriptaMedewerker)
                 {
@@ -391,7 +391,7 @@ namespace BelvoBex.DataLayer.TorroroAVDebiteuren
 
         public async Task<System.Data.DataTable> DataLayerDataTable()
         {
-            return await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "TabelNaamSelected + ");
+            return await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "TorroroAVDebiteuren");
         }
 
         private async Task<System.Boolean> SaveDataFromFormGenerated(ScriptaForm frmFormulier)
@@ -491,6 +491,7 @@ namespace BelvoBex.DataLayer.TorroroAVDebiteuren
                 {
                     ScriptaMessageBoxNew.Show("Waarschuw Contoso Support, bewaren niet gelukt (onjuiste sql instructie)");
                 }
+                return false;
             }
             _dtTorroroAVDebiteuren = new DataTable();
             await pubdtTorroroAVDebiteuren(true);
@@ -575,7 +576,7 @@ namespace BelvoBex.DataLayer.TorroroAVDebiteuren
                 dtFormulierVelden = await FormulierVelden(Formulier);
             }
             await TorroroAVDebiteurenDossier.LaadDataGenerated();
-            return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+            return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, TorroroAVDebiteurenDossier);
         }
     }
 }
