@@ -346,7 +346,7 @@ namespace BelvoBex.DataLayer.TorroroRegistranten
             var dtStamgegeven = new DataTable();
             if (i.GetUpperBound(0) != -1) dtStamgegeven = i.CopyToDataTable();
 
-            if ((await pubdtTorroroRegistranten()).Rows.Count == 0)
+            if (dtStamgegeven.Rows.Count == 0)
             {
                 if (ScriptaUtil.Program.ScriptaMedewerker)
                     ScriptaMessageBoxNew.Show("Geen gegevens aangetroffen voor ID " + pubID);
@@ -794,7 +794,7 @@ namespace BelvoBex.DataLayer.TorroroRegistranten
 
         public async Task<DataTable> DataLayerDataTable()
         {
-            var sql = "Select * from MA" + ScriptaUtil.Program.VestigingString + "TabelNaamSelected + ";
+            var sql = "Select * from MA" + ScriptaUtil.Program.VestigingString + "TorroroRegistranten";
 
             return await
                 ScriptaMySql.dtAlgemeenAsync(sql, "", "Terug", false);
@@ -849,7 +849,7 @@ namespace BelvoBex.DataLayer.TorroroRegistranten
         private async Task<bool> SaveDataGenerated()
         {
             var Now = DateTime.Now;
-            ScriptaMySql.MaakMySqlDatumTijd(Now);
+            pubRegLastChangeDate = Now;
             if (DescribeTables.dtDescribeTorroroRegistranten.Columns.Count == 0)
                 DescribeTables.dtDescribeTorroroRegistranten =
                     await ScriptaMySql.dtAlgemeenAsync("Describe " + ScriptaUtil.Program.ApplicatiePrefix + ScriptaUtil.Program.VestigingString + "TorroroRegistranten","","Terug",false);
@@ -969,6 +969,7 @@ namespace BelvoBex.DataLayer.TorroroRegistranten
                 else
                     ScriptaMessageBoxNew.Show(
                         "Waarschuw Voorbeeld Software, bewaren niet gelukt (onjuiste sql instructie)");
+                return false;
             }
 
             _dtTorroroRegistranten = new DataTable();
@@ -980,7 +981,7 @@ namespace BelvoBex.DataLayer.TorroroRegistranten
         {
             if (_dtTorroroRegistrantenActief.Columns.Count == 0 || RefreshDataTable)
             {
-                var i = (await pubdtTorroroRegistranten()).Select("Actief = true");
+                var i = (await pubdtTorroroRegistranten()).Select("RegActief = true");
                 if (i.GetUpperBound(0) > -1) _dtTorroroRegistrantenActief = i.CopyToDataTable();
                 else _dtTorroroRegistrantenActief = await pubdtTorroroRegistranten();
             }
@@ -1029,7 +1030,7 @@ namespace BelvoBex.DataLayer.TorroroRegistranten
         {
             if (dtFormulierVelden.Rows.Count == 0) dtFormulierVelden = await FormulierVelden(Formulier);
             await TorroroRegistrantenDossier.LaadDataGenerated();
-            return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+            return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, TorroroRegistrantenDossier);
         }
 
         #endregion
