@@ -78,7 +78,10 @@ namespace BelvoBex.DataLayer
 		private async Task<bool> LaadDataToFormGenerated(Form Formulier, int RegelNummer)
 		{
 			pubUrenSamenvattingenNummer = RegelNummer;
-			await LaadData();
+			if (await LaadData() == false)
+			{
+				return false;
+			}
 
 			DataTable dt;
 			
@@ -97,7 +100,7 @@ namespace BelvoBex.DataLayer
 		public async Task<DataTable> DataLayerDataTable()
 		{
 			DataTable dt;
-			dt = await ScriptaMySql.dtAlgemeenAsync("Select * from MA01UrenSamenvattingen");
+			dt = await ScriptaMySql.dtAlgemeenAsync("Select * from " + Program.ApplicatiePrefix + Program.VestigingString + "UrenSamenvattingen");
 			return dt;
 			
 		}
