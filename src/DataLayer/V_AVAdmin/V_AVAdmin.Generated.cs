@@ -304,7 +304,7 @@ namespace BelvoBex.DataLayer.V_AVAdmin
 			if (pubAVAdminID > 0)
 			{
 				// Check of het record niet inmiddels door iemand anders is gewijzigd
-				if (! await ScriptaUtil.DataLayer.DataLayersUtil.CheckLastChangeDate(pubAVAdminID, "AVAdminID", pubAVAdminLastChangeDate, ScriptaUtil.Program.ApplicatiePrefix + ScriptaUtil.Program.VestigingString + "V_AVAdmin", "AVAdm"))
+				if (! await ScriptaUtil.DataLayer.DataLayersUtil.CheckLastChangeDate(pubAVAdminID, "AVAdminID", pubAVAdminLastChangeDate, ScriptaUtil.Program.ApplicatiePrefix + ScriptaUtil.Program.VestigingString + "V_AVAdmin", "AVAdmin"))
 				{
 					ScriptaMessageBoxNew.Show("De door u gewijzigde gegevens kunnen niet bewaard worden omdat vanuit een andere instantie van " + ScriptaUtil.Program.Applicatie + " gegevens bewaard zijn nadat u ze heeft ingelezen" + "\r\nLaad de gegevens opnieuw en voer de wijzigingen opnieuw door", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
 					return false;
@@ -337,7 +337,7 @@ namespace BelvoBex.DataLayer.V_AVAdmin
 		// Bewaart V_AVAdmin in de mySQL-tabel
 		private async Task<bool> SaveDataGenerated()
 		{
-			string StrInsert = ScriptaMySql.MaakMySqlDatumTijd(DateTime.Now);
+			pubAVAdminLastChangeDate = DateTime.Now;
 
 			string sqlInsert = "Insert into " + ScriptaUtil.Program.ApplicatiePrefix + ScriptaUtil.Program.VestigingString + "V_AVAdmin(AVAdminCode, AVAdminActief, AVAdminLastChangeDate, AVAdminHuidig, AVAdminJaar, AVAdminNaam)" +
 			                     " values (\"" + MaakSqlTekst(pubAVAdminCode) + "\", " + pubAVAdminActief.ToString() + ", " + ScriptaMySql.MaakMySqlDatumTijd(pubAVAdminLastChangeDate) + ", " + pubAVAdminHuidig.ToString() + ", " + pubAVAdminJaar.ToString() + ", \"" + MaakSqlTekst(pubAVAdminNaam) + "\") " + 
@@ -362,6 +362,7 @@ namespace BelvoBex.DataLayer.V_AVAdmin
 				{
 					ScriptaMessageBoxNew.Show("Waarschuw Voorbeeld Adviesbureau, bewaren niet gelukt (onjuiste sql instructie)", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
 				}
+				return false;
 			}
 
 			// Update stamgegeven V_AVAdmin
@@ -449,7 +450,7 @@ namespace BelvoBex.DataLayer.V_AVAdmin
 
 			if (dtFormulierVelden.Rows.Count == 0)
 			{
-				dtFormulierVelden = await FormulierVelden(Formulier);
+				dtFormulierVelden = await FormulierVelden(Formulier) ?? new DataTable();
 			}
 
 
@@ -458,7 +459,7 @@ namespace BelvoBex.DataLayer.V_AVAdmin
 			//
 			// Schrijf de globale data vanuit properties uit de mySQL-datatabel (V_AVAdmin-dataset) naar formuliervelden
 			//
-			return ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+			return ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, V_AVAdminDossier);
 
 		}
 	}
