@@ -230,7 +230,7 @@ namespace BelvoBex.Factureren
         {
             // Unlike the other summaries, this query has no year filter, so the totals cover every
             // year of the project.
-            string sqlMedewerker = "SELECT  Distinct UurMedewerker ,sum(UurAantal) as Uren, sum(UurAantal * UurTarief) as Bedrag FROM `MA" + Program.VestigingString + "Uren` where UurProject = '" + SqlWaarde(pubProjectCode) + "'  order by UurMedewerker ";
+            string sqlMedewerker = "SELECT  Distinct UurMedewerker ,sum(UurAantal) as Uren, sum(UurAantal * UurTarief) as Bedrag FROM `MA" + Program.VestigingString + "Uren` where UurProject = '" + SqlWaarde(pubProjectCode) + "'  group by UurMedewerker  order by UurMedewerker ";
 
             DataTable dtFacturen = await clMisaData.dtAlgemeenAsync(sqlMedewerker);
 
