@@ -184,10 +184,18 @@ namespace BelvoBex
             {
                 tbLocatieKopieDocumenten.Text = Encryptie.Encrypt(tbLocatieKopieDocumentenPlain.Text, true, Program.EncryptionString);
             }
+            else
+            {
+                tbLocatieKopieDocumenten.Text = "";
+            }
 
             if (tbLocatieInkoopFacturenPlain.Text != "")
             {
                 tbLocatieInkoopFacturen.Text = tbLocatieInkoopFacturenPlain.Text.Replace("\\", "/");
+            }
+            else
+            {
+                tbLocatieInkoopFacturen.Text = "";
             }
 
             await base.Bewaar();
