@@ -72,7 +72,7 @@ namespace BelvoBex
                 // Key 0 or less means a new record, so there is nothing to load.
                 if (pubKeyValueInt > 0)
                 {
-                    await Formulieren.LaadStamgegevens(this, pubKeyValueInt, "", Program.Vestiging, "", -1, "", "", "", "", false);
+                    await Formulieren.LaadStamgegevens(this, pubKeyValueInt, "", Vestiging, "", -1, "", "", "", "", false);
                 }
             }
         }
