@@ -10,6 +10,7 @@ namespace BelvoBex
     {
         DataTable dtTabellen = new DataTable();
         bool TestGedraaid;
+        string GetesteCode;
 
         /// <summary>
         /// The base form's refresh and new buttons are reused. Here "Test" counts the occurrences
@@ -193,6 +194,7 @@ namespace BelvoBex
                 // here means Nieuw will skip that pair.
                 dtTabellen.Rows[i]["Aantal"] = Aantal;
             }
+            GetesteCode = tbBestaand.Text;
             // The grid is rebuilt so the new counts show up.
             await VulDGVAsync();
         }
@@ -213,8 +215,9 @@ namespace BelvoBex
 
         protected async override void Nieuw()
         {
-            // Nieuw refuses to run until a test has found the old code at least once.
-            if (!TestGedraaid)
+            // Nieuw refuses to run until a test has found the old code at least once, and the old
+            // code must be the one used in the last test.
+            if (!TestGedraaid || tbBestaand.Text != GetesteCode)
             {
                 ScriptaUtil.ScriptaMessageBoxNew.Show("Draai eerst test (met een bestaande gebruikerscode), bewerking afgebroken");
                 return;
