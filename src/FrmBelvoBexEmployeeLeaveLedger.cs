@@ -71,8 +71,9 @@ namespace BelvoBex
             double Opgenomen = 0;
             for (int i = 0; i < dgvOpgenomen.Rows.Count; i++)
             {
-                // An empty cell converts to 0, so it adds nothing to the total.
-                Opgenomen += Convert.ToDouble(dgvOpgenomen.Rows[i].Cells["UurAantal"].Value);
+                // An empty or database-null cell counts as 0, so it adds nothing to the total.
+                object uurAantal = dgvOpgenomen.Rows[i].Cells["UurAantal"].Value;
+                if (!(uurAantal is DBNull)) Opgenomen += Convert.ToDouble(uurAantal);
             }
             tbOpgenomen.Text = (Opgenomen * -1).ToString("n2");
             // Corrections and compensation are always shown as zero here. They still take part in
