@@ -56,6 +56,11 @@ namespace BelvoBex
                     MessageBox.Show("Laatst aangemaakt verlofjaar is " + LaatstTotEnMetVerlofJaar.ToString() + "\r\nBewerking afgebroken");
                     return;
                 }
+                if (tbJaar.Text != LaatstTotEnMetVerlofJaar.ToString())
+                {
+                    tbJaar.Text = LaatstTotEnMetVerlofJaar.ToString();
+                    await VulDGVAsync();
+                }
                 Formulieren.AddButtonKolom(dgvSelect, "knGeenVerlofJaar", "NonActief", 10, "Maak voor deze medewerker geen nieuw verlofjaar aan");
                 Formulieren.AddTekstKolom(dgvSelect, "Begin", "Begin", "Begin", 10, 2, "Beginsaldo nieuwe jaar", "R", false, true, false, false, "");
                 Formulieren.AddTekstKolom(dgvSelect, "Recht", "Opbouw", "Recht", 10, 2, "Verlofrecht nieuwe jaar", "R", false, true, false, false, "");
@@ -73,6 +78,11 @@ namespace BelvoBex
 
                 knScriptaNieuw.Text = "Verwerk";
                 await Formulieren.VulKleurtjesAlgemeen(dgvSelect);
+                return;
+            }
+            if (!dgvSelect.Columns.Contains("cbGeen") || !dgvSelect.Columns.Contains("Begin") || !dgvSelect.Columns.Contains("Recht"))
+            {
+                knScriptaNieuw.Text = "Nieuw\r\nVerlofjaar";
                 return;
             }
             // Moving focus off the grid commits any pending cell edit, so typed Begin and Recht
