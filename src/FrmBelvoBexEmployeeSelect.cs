@@ -160,9 +160,10 @@ namespace BelvoBex
                 if (jaar < 2015 || jaar > DateTime.Today.Year)
                 {
                     ScriptaMessageBoxNew.Show("Geen geldig jaar ingegeven, het huidige jaar wordt gebruikt", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
-                    // Zero is passed on to mcbUurWekenCreate as the year for an out-of-range
-                    // entry, e.g. 2014 or next year; the text in tbJaar itself is left unchanged.
-                    jaar = 0;
+                    // An out-of-range entry, e.g. 2014 or next year, is replaced by Program.Jaar,
+                    // both in tbJaar and as the year passed on to mcbUurWekenCreate.
+                    jaar = Program.Jaar;
+                    tbJaar.Text = jaar.ToString();
                 }
             }
             catch
