@@ -22,7 +22,7 @@ namespace BelvoBex
             this.WindowState = FormWindowState.Maximized;
             // The viewer is sized from the form after maximizing; with its left edge at 400 it
             // stays clear of the 400-wide column of buttons.
-            axAcroPDF2.Width = this.Width - 120;
+            axAcroPDF2.Width = this.Width - 400 - 20;
             axAcroPDF2.Height = this.Height - 20;
             axAcroPDF2.Left = 400;
             axAcroPDF2.Top = 10;
@@ -49,10 +49,9 @@ namespace BelvoBex
             // Only the folder of the chosen file is used; every file in that folder becomes
             // browsable, not only PDFs.
             openFileDialog1.Multiselect = false; // we doen geen mutliple select
-            openFileDialog1.ShowDialog();
-            // FileName starts as "*.pdf", so this check alone does not tell whether the dialog was
+            // FileName starts as "*.pdf", so the dialog result tells whether the dialog was
             // cancelled.
-            if (openFileDialog1.FileName != "")
+            if (openFileDialog1.ShowDialog() == DialogResult.OK && openFileDialog1.FileName != "")
             {
                 tbDirectory.Text = Formulieren.ExtractDirnaam(openFileDialog1.FileName);
                 bestanden = Directory.GetFiles(tbDirectory.Text);
@@ -68,7 +67,7 @@ namespace BelvoBex
         /// </summary>
         private void BladerBestanden(int Richting)
         {
-            // An out-of-range step has already changed bestandnummer before the message, so the
+            // A step before the first file has already changed bestandnummer before the message, so the
             // index is left outside the array.
             bestandnummer = bestandnummer + Richting;
             if (bestandnummer<0)
@@ -76,8 +75,9 @@ namespace BelvoBex
                 ScriptaMessageBoxNew.Show("Eerste document wordt al weergegeven, bewerking afgebroken");
                 return;
             }
-            if (bestandnummer == bestanden.GetUpperBound(0))
+            if (bestandnummer > bestanden.GetUpperBound(0))
             {
+                bestandnummer = bestanden.GetUpperBound(0);
                 ScriptaMessageBoxNew.Show("Laatste document wordt al weergegeven, bewerking afgebroken");
                 return;
             }
