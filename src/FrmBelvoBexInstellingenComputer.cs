@@ -132,9 +132,8 @@ namespace BelvoBex
             od.FileName = "*.pdf";
             od.Multiselect = false;
             // A cancelled dialog leaves FileName at "*.pdf", which is not empty, so the check
-            // below does not catch cancelling.
-            od.ShowDialog();
-            if (od.FileName != "")
+            // below also looks at the dialog result.
+            if (od.ShowDialog() == DialogResult.OK && od.FileName != "")
             {   // Gebruiker heeft een directory gekozen
                 tbKopieFacturen.Text = Formulieren.ExtractDirnaam(od.FileName);
                 // Yellow marks the save button as having unsaved changes.
