@@ -226,6 +226,11 @@ namespace BelvoBex
 
             if (sSenderNaam == "knKies")
             {
+                object oActief = dgvSelect.Rows[e.RowIndex].Cells["KilometerActief"].Value;
+                if (oActief == null || oActief == DBNull.Value || !System.Convert.ToBoolean(oActief))
+                {
+                    return;
+                }
                 pubGekozenKM = true;
                 // The values are copied from the grid before the form closes. A null or
                 // non-numeric cell makes Convert throw here.
