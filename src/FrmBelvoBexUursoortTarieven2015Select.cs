@@ -193,6 +193,8 @@ namespace BelvoBex
         private async void optieDeleteTariefRecord(object sender, System.EventArgs e)
         {
             string Reden = InputBox.Show("Wat is de reden dat deze tariefregel verwijderd wordt? ", "", "", false, false).Text;
+            if (string.IsNullOrWhiteSpace(Reden))
+                return;
 
             // The row is taken from RegelNummer, set on the click that opened the menu. The reason
             // entered above is not used in this statement.
@@ -232,12 +234,11 @@ namespace BelvoBex
         {
             clKalender f = new clKalender();
 
-            f.pubDatumInitieel = Convert.ToDateTime( this.tbFormulierNaam.Text);
+            DateTime Peildatum;
+            f.pubDatumInitieel = DateTime.TryParse(this.tbFormulierNaam.Text, out Peildatum) ? Peildatum : DateTime.Today;
             f.pubTextboxReferentie = this.tbFormulierNaam;
 
-            // The calendar is shown non-modally, so the reload below runs at once with the date
-            // still in the text box, not with the date chosen in the calendar.
-            f.Show();
+            f.ShowDialog();
             await this.VulDGVAsync();
         }
 
