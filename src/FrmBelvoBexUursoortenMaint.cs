@@ -146,6 +146,15 @@ namespace BelvoBex
                 return;
             }
 
+            double dTarief;
+            DateTime dtIngangsdatum;
+            if (!double.TryParse(tbTarief.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out dTarief) ||
+                !DateTime.TryParse(tbIngangsdatum.Text, CultureInfo.CurrentCulture, DateTimeStyles.None, out dtIngangsdatum))
+            {
+                ScriptaMessageBoxNew.Show("Geef een geldig tarief en een geldige ingangsdatum, bewaren afgebroken");
+                return;
+            }
+
             if (!await BewaarFormulier())
             {
                 return;
@@ -155,12 +164,12 @@ namespace BelvoBex
             // row refers to it. If validation fails, no rate is inserted.
             int iTariefNummer = await clMisaUtil.HaalSysteemTabelIntOpNaam("UursoortTariefNummer");
             // Number, date and rate are read in the current culture and written in invariant form,
-            // so a rate typed as "12,50" reaches the SQL as 12.5. Text that does not parse throws
-            // here, after the hour type has already been saved.
+            // so a rate typed as "12,50" reaches the SQL as 12.5. Date and rate were checked before
+            // the hour type was saved.
             await clMisaData.RunSQL("Insert into MA" + Program.VestigingString + "UursoortTarieven (UursoortTariefNummer, UursoortNummer, " +
                  "UursoortTariefStartDatum, UursoortTarief, UursoortTariefComputer, UursoortTariefDatum, UursoortTariefGebruiker) " +
                  "values (" + iTariefNummer.ToString() + ", " + Convert.ToInt32(tbUursoortNummer.Text, CultureInfo.CurrentCulture).ToString(CultureInfo.InvariantCulture) + ", " +
-                 MaakMySqlDatum(Convert.ToDateTime(tbIngangsdatum.Text, CultureInfo.CurrentCulture)) + ", " + Convert.ToDouble(tbTarief.Text, CultureInfo.CurrentCulture).ToString(CultureInfo.InvariantCulture) +
+                 MaakMySqlDatum(dtIngangsdatum) + ", " + dTarief.ToString(CultureInfo.InvariantCulture) +
                  ", '" + Environment.MachineName + "', " + MaakMySqlDatum(DateTime.Today) + ", " +
                  "'" + (Program.Gebruiker ?? "").Replace("'", "''") + "')");
 
