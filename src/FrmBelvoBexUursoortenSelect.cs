@@ -168,7 +168,7 @@ namespace BelvoBex
             {
                 clKalender.pubDatumInitieel = DateTime.Today;
             }
-            clKalender.Show();
+            clKalender.ShowDialog();
             await VulDGVAsync();
         }
 
