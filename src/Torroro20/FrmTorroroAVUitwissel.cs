@@ -18,9 +18,9 @@ namespace BelvoBex.Torroro20
         string DocumentenDirectory;
         /// <summary>
         /// SchrijfNaarAV loops over every collective header, but dtVerzamelFacturenRegistranten
-        /// already holds the registrants of all collective invoices in the run. This flag makes
-        /// sure those registrants are updated and added to TorroroFacturen only once per click on
-        /// knAVConcepten, however many collective headers succeed.
+        /// already holds the registrants of all collective invoices in the run. Each accepted
+        /// collective header updates only the registrants of its own order. This flag records that
+        /// at least one collective header succeeded in the current click on knAVConcepten.
         /// </summary>
         bool VerzamelFactuurRegistrantenUpdated;// voorkomt dat Factuurregistraties twee keer worden toegevoegd
         MultiColumnComboBox mcbTorroroAVAdministraties = new MultiColumnComboBox();
@@ -803,15 +803,15 @@ namespace BelvoBex.Torroro20
                         UpdateRegistrant(RegistrantID, dtFactuurHeader.Rows[i]["ORD_NR"].ToString(), dtFactuurHeader.Rows[i]["RPL_DEL"].ToString(), VerzamelFactuur);
                     }
                     // Verzamelfactuur is gelukt aan de TorroroRegistranten in de TorroroFacturen
-                    else if (VerzamelFactuurRegistrantenUpdated == false)
+                    else
                     {
                         for (int i2 = 0; i2 < dtVerzamelFacturenRegistranten.Rows.Count; i2++)
                         {
+                            if (dtVerzamelFacturenRegistranten.Rows[i2]["OrderNummer"].ToString() != dtFactuurHeader.Rows[i]["ORD_NR"].ToString()) { continue; }
                             UpdateRegistrant(dtVerzamelFacturenRegistranten.Rows[i2]["RegistrantID"].ToString(), dtVerzamelFacturenRegistranten.Rows[i2]["OrderNummer"].ToString(), dtVerzamelFacturenRegistranten.Rows[i2]["Debiteur"].ToString(), VerzamelFactuur);
                         }
-                        // Set after the first successful collective header. Later successful
-                        // headers in the same run, including those from the next collective step,
-                        // skip the registrant update. knAVConcepten_Click resets the flag.
+                        // Set after a successful collective header. Each header updates only
+                        // the registrants of its own order. knAVConcepten_Click resets the flag.
                         VerzamelFactuurRegistrantenUpdated = true;
                     }
 
@@ -1002,7 +1002,7 @@ namespace BelvoBex.Torroro20
                         DataTable dtRegistranten = await clMisaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "TorroroFacturen where INV_NR = '" + SqlTekst(dtOpenItemsImport.Rows[i]["INV_NR"].ToString()) + "'", "", false);
                         if (dtRegistranten.Rows.Count != 0)
                         {
-                            DataTable dtRegistrantenNieuw = await clMisaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "TorroroFacturen where ORD_NR = 10666", "", false);
+                            DataTable dtRegistrantenNieuw = await ScriptaMySql.dtParameterAsync("Select * from MA" + Program.VestigingString + "TorroroFacturen where ORD_NR = @ORD_NR", false, new MySql.Data.MySqlClient.MySqlParameter("@ORD_NR", dtRegistranten.Rows[0]["ORD_NR"]));
                             for (int i2 = 0; i2 < dtRegistrantenNieuw.Rows.Count; i2++)
                             {
                                 // maak alvast de logregel
@@ -1011,7 +1011,7 @@ namespace BelvoBex.Torroro20
                                 Logboek.pubFactuurNummer = dtOpenItemsImport.Rows[i]["INV_NR"].ToString().Trim();
                                 Logboek.pubGebeurtenis = "Verwerking Open_Items";
                                 Logboek.pubRegistrant = Convert.ToInt32(dtRegistrantenNieuw.Rows[i2]["RegistratieID"].ToString());
-                                Logboek.pubDatum = Convert.ToDateTime(Paid_Date);
+                                if (Paid_Date != "null") { Logboek.pubDatum = Convert.ToDateTime(Paid_Date.Trim('\'')); }
                                 Logboek.pubEvent = "Betaling";
                             }
                         }
@@ -1024,7 +1024,7 @@ namespace BelvoBex.Torroro20
                             Torroro20BewaarRegistrantenLogboek Logboek = new Torroro20BewaarRegistrantenLogboek();
                             Logboek.pubFactuurNummer = dtOpenItemsImport.Rows[i]["INV_NR"].ToString().Trim();
                             Logboek.pubGebeurtenis = "Verwerking Open_Items";
-                            Logboek.pubDatum = Convert.ToDateTime(Rem_Date);
+                            Logboek.pubDatum = Convert.ToDateTime(Rem_Date.Trim('\''));
                             Logboek.pubEvent = "Herinnering";
                         }
                     }
