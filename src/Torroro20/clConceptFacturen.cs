@@ -149,7 +149,7 @@ namespace BelvoBex.Torroro20
 								break;
 							default:
 								ScriptaUtil.ScriptaMessageBoxNew.Show("Type " + strType + "niet gedefinieerd");
-								strValues += ", ";
+								strValues += "\"" + MaakSqlVeilig(dtTorroroImport.Rows[i][strField].ToString()) + "\", ";
 								break;
 							}
 						}
