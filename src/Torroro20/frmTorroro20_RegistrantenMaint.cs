@@ -103,7 +103,7 @@ namespace BelvoBex.Torroro20
             var frmKiesDebiteur = new frmTorroro20DebiteurSelect();
             frmKiesDebiteur.ShowDialog();
 
-            this.tbRegCode.Text = frmKiesDebiteur.pubGekozenDebiteurCode;
+            if (!string.IsNullOrEmpty(frmKiesDebiteur.pubGekozenDebiteurCode)) { this.tbRegCode.Text = frmKiesDebiteur.pubGekozenDebiteurCode; }
 
             // A null pick becomes an empty code, which matches no debtor, so the company fields
             // are left as they were.
