@@ -237,8 +237,16 @@ namespace BelvoBex.Torroro20
                     // The typed text is used as a regular expression pattern, so it matches
                     // anywhere in the value rather than only at the start, and characters such as
                     // '.' or '*' keep their pattern meaning.
-                    System.Text.RegularExpressions.Regex exp =
-                    new System.Text.RegularExpressions.Regex(searchValue);
+                    System.Text.RegularExpressions.Regex exp;
+                    try
+                    {
+                        exp = new System.Text.RegularExpressions.Regex(searchValue);
+                    }
+                    catch (ArgumentException)
+                    {
+                        // Incomplete pattern while typing; wait for more input.
+                        return;
+                    }
                     for (int i2 = 0; i2 < dgvSelect.Rows.Count; i2++)
                     {
                         if (exp.IsMatch(dgvSelect.Rows[i2].Cells[zoekveld].Value.ToString().ToLower()))
