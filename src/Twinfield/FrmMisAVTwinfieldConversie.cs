@@ -276,7 +276,7 @@ namespace BelvoBex.Twinfield
 
                     }
                 }
-                string ExportCred = tbCrediteurenCSVSource.Text.Replace("XAF", "CONV").Replace(".CSV", ".XLSX");
+                string ExportCred = Path.ChangeExtension(tbCrediteurenCSVSource.Text.Replace("XAF", "CONV"), ".XLSX");
                 Excel.exportToExcel(dt, ExportCred, true);
                 ScriptaMessageBoxNew.Show("Open " + ExportCred + " en wijzig kolomnaam emailadres2 in emailadres alvorens in te lezen in Twinfield");
                 string ExportCRED_CSV = tbCrediteurenCSVSource.Text.Replace("XAF", "CONV");
