@@ -10,6 +10,7 @@ namespace BelvoBex
     {
         public static DataTable PubDtUursoorten = new DataTable();
         public static DataTable pubDtArtikelen = new DataTable();
+        private static string prvArtikelenAdmCode = null;
         public static DataTable pubDtEmployee = new DataTable(); 
 
         private static DataTable prvDtAdministraties = new DataTable();
@@ -378,7 +379,8 @@ namespace BelvoBex
 
 
             //vullen
-            if (PubDtUursoorten.Columns.Count == 0)
+            DataTable dtUursoorten = PubDtUursoorten;
+            if (PubDtUursoorten.Columns.Count == 0 || UursoortProductGroepNummer > -1)
             {
                 string forsql = "Select * from MA" + Program.VestigingString + "Uursoorten ";
 
@@ -389,7 +391,11 @@ namespace BelvoBex
 
                 forsql = forsql + " Order by UursoortCode;";
 
-                PubDtUursoorten = await clMisaData.dtAlgemeenAsync(forsql, "");
+                dtUursoorten = await clMisaData.dtAlgemeenAsync(forsql, "");
+                if (UursoortProductGroepNummer <= -1)
+                {
+                    PubDtUursoorten = dtUursoorten;
+                }
 
             }
 
@@ -398,7 +404,7 @@ namespace BelvoBex
             {"UursoortCode", "Code", "50"},
             {"UursoortOmschrijving", "Omschrijving", "200"}};
 
-            await Formulieren.MaakMcbAsync(Formulier, Voorbeeld, PubDtUursoorten, "mcbUursoorten", strColumns, "UursoortNummer", "UursoortCode", ttHelpTekst);
+            await Formulieren.MaakMcbAsync(Formulier, Voorbeeld, dtUursoorten, "mcbUursoorten", strColumns, "UursoortNummer", "UursoortCode", ttHelpTekst);
         }
 
 
@@ -447,9 +453,12 @@ namespace BelvoBex
             //vullen
             DataTable dt = await clMisaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "ProductGroep where ProductGroepActief = true order by ProductGroepCode;", "");
 
-            // Calls the async void overload without waiting, so this returns before the control is
-            // made.
-            mcbProductGroepCreate(Formulier, Voorbeeld, dt, ttHelpTekst);
+            // maken 
+            string[,] strColumns = new string[,]{{"ProductGroepNummer", "Nummer","0"},
+            {"ProductGroepCode", "Code", "50"},
+            {"ProductGroepOmschrijving", "Omschrijving", "250"}};
+
+            await Formulieren.MaakMcbAsync(Formulier, Voorbeeld, dt, "mcbProductGroep", strColumns, "ProductGroepNummer", "ProductGroepCode", ttHelpTekst);
 
         }
 
@@ -525,9 +534,10 @@ namespace BelvoBex
         {
 
             // vullen
-            if (pubDtArtikelen.Columns.Count == 0)
+            if (pubDtArtikelen.Columns.Count == 0 || prvArtikelenAdmCode != Adm_Code)
             {
                 pubDtArtikelen = await clMisaData.dtAlgemeenAsync("select * from MA" + Program.VestigingString + "Artikelen where adm_code = '" + SqlWaarde(Adm_Code) + "'", "");
+                prvArtikelenAdmCode = Adm_Code;
             }
 
 // maken 
