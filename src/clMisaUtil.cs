@@ -28,7 +28,7 @@ namespace BelvoBex
             if (IngevoerdWachtwoord.Length < 7)
             {
                 ScriptaMessageBoxNew.Show("Geef een wachtwoord van minimaal 7 posities", "", MessageBoxButtons.OK, MessageBoxIcon.None, true, "", "n/a");
-                return EncryptWachtwoord("Hatseflats123");
+                return null;
             }
 
             return ScriptaUtils.PhpCompatible.Md5Hash(IngevoerdWachtwoord);
@@ -327,7 +327,7 @@ namespace BelvoBex
                 string sqlUren;
                 string ProjectCode = dgvSelect.Rows[i].Cells["UurProject"].Value.ToString();
 
-                sqlUren = "Select * from MA" + Program.VestigingString + "Uren where  UurProject = '" + SqlTekst(dgvSelect.Rows[i].Cells["UurProject"].Value.ToString()) + "' and month(UurDatum) >= " + Convert.ToInt32(PeriodeVan) + " and month(UurDatum) <= " + Convert.ToInt32(PeriodeTot) + " and UurRegelVerborgen = false  and UurJaar >=  " + (AdmJaar - 2);
+                sqlUren = "Select * from MA" + Program.VestigingString + "Uren where  UurProject = '" + SqlTekst(dgvSelect.Rows[i].Cells["UurProject"].Value.ToString()) + "' and month(UurDatum) >= " + Convert.ToInt32(PeriodeVan) + " and month(UurDatum) <= " + Convert.ToInt32(PeriodeTot) + " and UurRegelVerborgen = false  and UurJaar =  " + AdmJaar;
 
                 if (!InclusiefNulRegels)
                 {
@@ -394,7 +394,7 @@ namespace BelvoBex
                     else
                     {
                         //'KM toevoegen
-                        var dtKM = await clMisaData.dtAlgemeenAsync("Select UurKilometer as UurAantal, UurTariefKM as UurTarief,UurKMOmschrijving as UurOmschrijving, UurDatum, UurGebruiker, UurMedewerker  from MA" + Program.VestigingString + "Uren where UurKilometer <> 0  and UurProject = '" + SqlTekst(dgvSelect.Rows[i].Cells["UurProject"].Value.ToString()) + "' and month(UurDatum) >= " + Convert.ToInt32(PeriodeVan) + " and month(UurDatum) <= " + Convert.ToInt32(PeriodeTot) + " and UurJaar >=  " + (AdmJaar - 2) + " order by UurDatum","");
+                        var dtKM = await clMisaData.dtAlgemeenAsync("Select UurKilometer as UurAantal, UurTariefKM as UurTarief,UurKMOmschrijving as UurOmschrijving, UurDatum, UurGebruiker, UurMedewerker  from MA" + Program.VestigingString + "Uren where UurKilometer <> 0  and UurProject = '" + SqlTekst(dgvSelect.Rows[i].Cells["UurProject"].Value.ToString()) + "' and month(UurDatum) >= " + Convert.ToInt32(PeriodeVan) + " and month(UurDatum) <= " + Convert.ToInt32(PeriodeTot) + " and UurJaar =  " + AdmJaar + " order by UurDatum","");
                         if (dtKM.Rows.Count > 0)
                         {
                             dtTabellen = new DataTable[] { dtUren, dtKM };
@@ -406,7 +406,10 @@ namespace BelvoBex
                         }
                     }
                     var Locatie = ReportProject(dtTabellen, ProjectCode, dgvSelect.Rows[i].Cells["Proj_Desc"].Value.ToString(), dgvSelect.Rows[i].Cells["Emp_Nr"].Value.ToString(), Periode, Totaal, AdmJaar, AdmCode, PeriodeVan, PeriodeTot);
-                    FilenamesCreated.Add(Locatie);
+                    if (Locatie != "Niet afgedrukt")
+                    {
+                        FilenamesCreated.Add(Locatie);
+                    }
 
                     var ProjectOmschrijving = dgvSelect.Rows[i].Cells["Proj_Desc"].Value.ToString().Trim();
 
@@ -578,6 +581,10 @@ namespace BelvoBex
         public static string ZoekLocatiePDFOutput(string AdmCode, string PeriodeVan, string PeriodeTot)
         {
             var Locatie = Program.dtVestiging.Rows[0]["LocatieNacalculatieRapporten"].ToString().Replace("/", "\\");
+            if (Locatie == "")
+            {
+                return @"c:\myfiles\belvobex\" + Program.VestigingString;
+            }
             if (Locatie != "" && !Computer.BestaatMyFiles(Locatie, ""))
             {
                 if (!MessageLocationNotAvailableShown)
