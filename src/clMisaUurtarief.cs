@@ -20,7 +20,7 @@ namespace BelvoBex
         private static double VindUurTariefOpProject(string UursoortTariefEmployee, DateTime UursoortTariefDatum, string ProjectCode)
         {
             string sqlDatum = ScriptaMySql.MaakMySqlDatum(UursoortTariefDatum);
-            string sqlKolom = "UursoortTariefEmployee = '" + UursoortTariefEmployee + "' and UursoortTariefStartDatum <= " + sqlDatum + " and EindDatum >=  " + sqlDatum + " and UursoortProject = '" + ProjectCode + "'";
+            string sqlKolom = "UursoortTariefEmployee = '" + UursoortTariefEmployee.Replace("'", "''") + "' and UursoortTariefStartDatum <= " + sqlDatum + " and EindDatum >=  " + sqlDatum + " and UursoortProject = '" + ProjectCode.Replace("'", "''") + "'";
             DataRow[] arrUurTariefRow = pubdtUurTarieven.Select(sqlKolom);
             DataTable dtUurSoortTariefProject = new DataTable();
             if (arrUurTariefRow.GetUpperBound(0) > -1)
@@ -32,7 +32,7 @@ namespace BelvoBex
                 return Convert.ToDouble(dtUurSoortTariefProject.Rows[0]["UursoortTarief"]);
             }
 
-            sqlKolom = "UursoortTariefEmployee = '" + UursoortTariefEmployee + "' and UursoortTariefStartDatum <= " + sqlDatum + " and EindDatum >=  " + sqlDatum + " and '" + ProjectCode + "' like UursoortProject ";
+            sqlKolom = "UursoortTariefEmployee = '" + UursoortTariefEmployee.Replace("'", "''") + "' and UursoortTariefStartDatum <= " + sqlDatum + " and EindDatum >=  " + sqlDatum + " and '" + ProjectCode.Replace("'", "''") + "' like UursoortProject ";
             arrUurTariefRow = pubdtUurTarieven.Select(sqlKolom);
 
             if (arrUurTariefRow.GetUpperBound(0) == -1)
@@ -170,7 +170,7 @@ namespace BelvoBex
             string strSqlZoeken = "UursoortNummer = 0 " +
                 " and ProductGroepNummer = 0 " +
                 " and (AdviesSoortNummer = 0 or AdviesSoortNummer is null) " +
-                " and UursoortTariefEmployee = '" + UursoortTariefEmployee + "' and UursoortTariefStartDatum <= " + sqlDatum + " and Project = '' and EindDatum >= " + sqlDatum;
+                " and UursoortTariefEmployee = '" + UursoortTariefEmployee.Replace("'", "''") + "' and UursoortTariefStartDatum <= " + sqlDatum + " and Project = '' and EindDatum >= " + sqlDatum;
 
             DataRow[] arrUurTariefRow = pubdtUurTarieven.Select(strSqlZoeken);
             if (arrUurTariefRow.GetUpperBound(0) == -1) { return 0; }
@@ -190,7 +190,7 @@ namespace BelvoBex
             string strSqlZoeken = "UursoortNummer = 0 " +
                 " and ProductGroepNummer = 0 " +
                 " and AdviesSoortNummer = " + AdviesSoort.ToString() +
-                " and UursoortTariefEmployee = '" + UursoortTariefEmployee + "' and UursoortTariefStartDatum <= " + sqlDatum + " and EindDatum >= " + sqlDatum;
+                " and UursoortTariefEmployee = '" + UursoortTariefEmployee.Replace("'", "''") + "' and UursoortTariefStartDatum <= " + sqlDatum + " and EindDatum >= " + sqlDatum;
 
             DataRow[] arrUurTariefRow = pubdtUurTarieven.Select(strSqlZoeken);
 
@@ -198,7 +198,7 @@ namespace BelvoBex
             {
                 strSqlZoeken = "UursoortNummer = 0 " +
                  " and AdviesSoortNummer = " + AdviesSoort.ToString() +
-                 " and UursoortTariefEmployee = '" + UursoortTariefEmployee + "' and UursoortTariefStartDatum <= " + sqlDatum + " and EindDatum >= " + sqlDatum;
+                 " and UursoortTariefEmployee = '" + UursoortTariefEmployee.Replace("'", "''") + "' and UursoortTariefStartDatum <= " + sqlDatum + " and EindDatum >= " + sqlDatum;
                     arrUurTariefRow = pubdtUurTarieven.Select(strSqlZoeken);
             }
 
@@ -214,7 +214,7 @@ namespace BelvoBex
         private static double VindUurTariefOpProductGroep(string UursoortTariefEmployee, DateTime UursoortTariefDatum, int UursoortNummer, int ProductGroepNummer)
         {
             string sqlDatum = ScriptaMySql.MaakMySqlDatum(UursoortTariefDatum);
-            string strSqlZoeken = "UursoortTariefEmployee = '" + UursoortTariefEmployee + "' and UursoortTariefStartDatum <= " + sqlDatum + " and EindDatum >=  " + sqlDatum + " and ProductGroepNummer = '" + ProductGroepNummer.ToString() + "' and (UursoortProject is null or ProjectLengte = 0) ";
+            string strSqlZoeken = "UursoortTariefEmployee = '" + UursoortTariefEmployee.Replace("'", "''") + "' and UursoortTariefStartDatum <= " + sqlDatum + " and EindDatum >=  " + sqlDatum + " and ProductGroepNummer = '" + ProductGroepNummer.ToString() + "' and (UursoortProject is null or ProjectLengte = 0) ";
 
             DataRow[] arrUurTariefRow = pubdtUurTarieven.Select(strSqlZoeken);
 
@@ -231,7 +231,7 @@ namespace BelvoBex
         private static double VindUurTariefOpUurSoort(string UursoortTariefEmployee, DateTime UursoortTariefDatum, int UursoortNummer)
         {
             string sqlDatum = ScriptaMySql.MaakMySqlDatum(UursoortTariefDatum);
-            string sqlKolom = "UursoortTariefEmployee = '" + UursoortTariefEmployee + "' and UursoortTariefStartDatum <= " + sqlDatum + " and EindDatum >=  " + sqlDatum + " and UursoortNummer = '" + UursoortNummer.ToString() + "'";
+            string sqlKolom = "UursoortTariefEmployee = '" + UursoortTariefEmployee.Replace("'", "''") + "' and UursoortTariefStartDatum <= " + sqlDatum + " and EindDatum >=  " + sqlDatum + " and UursoortNummer = '" + UursoortNummer.ToString() + "' and (UursoortProject is null or ProjectLengte = 0) ";
             DataRow[] arrUurTariefRow = pubdtUurTarieven.Select(sqlKolom);
             if (arrUurTariefRow.GetUpperBound(0) == -1) { return 0; }
             DataTable dtUurSoortTariefProject = arrUurTariefRow.CopyToDataTable();
