@@ -539,6 +539,7 @@ namespace BelvoBex.DataLayer
 				{
 					ScriptaMessageBoxNew.Show("Waarschuw Kelmora Advies, bewaren niet gelukt (onjuiste sql instructie)");
 				}
+				return false;
 			}
 			return true;
 		}

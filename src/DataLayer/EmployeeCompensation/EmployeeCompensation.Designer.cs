@@ -323,7 +323,7 @@ namespace BelvoBex.DataLayer.EmployeeCompensation
         }
         public async Task<DataTable> DataLayerDataTable()
         {
-            return await ScriptaUtil.ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "TabelNaamSelected + ", "", "Terug", false);
+            return await ScriptaUtil.ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "EmployeeCompensation", "", "Terug", false);
         }
         /// <summary>
         /// Bewaar vanuit updateabel form naar de datalaag
@@ -416,6 +416,7 @@ namespace BelvoBex.DataLayer.EmployeeCompensation
                 {
                     ScriptaUtil.ScriptaMessageBoxNew.Show("Waarschuw Voorbeeld Helpdesk, bewaren niet gelukt (onjuiste sql instructie)");
                 }
+                return false;
             }
             return true;
         }
@@ -476,7 +477,7 @@ namespace BelvoBex.DataLayer.EmployeeCompensation
                 this.dtFormulierVelden = this.FormulierVelden(Formulier);
             }
             EmployeeCompensationDossier.LaadDataGeneratedSync();
-            bool BewarenGelukt = ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+            bool BewarenGelukt = ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, EmployeeCompensationDossier);
             return BewarenGelukt;
         }
     }

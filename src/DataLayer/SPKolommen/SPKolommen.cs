@@ -236,7 +236,7 @@ namespace BelvoBex.DataLayer.SPKolommen
 
         public async Task<DataTable> DataLayerDataTable()
         {
-            return await ScriptaUtil.ScriptaMySql.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "TabelNaamSelected + ", "", "Terug", false);
+            return await ScriptaUtil.ScriptaMySql.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "SPKolommen", "", "Terug", false);
         }
         private DataTable pubdtFormulierVelden = new DataTable();
 
@@ -313,7 +313,7 @@ namespace BelvoBex.DataLayer.SPKolommen
             {
                dtStamgegeven=drStamgegeven.CopyToDataTable();
             }
-            if ((await pubdtSPKolommen()).Rows.Count == 0)
+            if (dtStamgegeven.Rows.Count == 0)
             {
                 if (Program.ScriptaMedewerker)
                 {
@@ -545,7 +545,7 @@ namespace BelvoBex.DataLayer.SPKolommen
         private async Task<bool> SaveDataGenerated()
         {
             #region Datamismatch detectie
-            ScriptaMySql.MaakMySqlDatumTijd(DateTime.Now, true);
+            pubKolomLastChangeDate = DateTime.Now;
             #region Lokale var's
             string sqlInsert = "";
             #endregion
@@ -607,6 +607,7 @@ namespace BelvoBex.DataLayer.SPKolommen
                 {
                     ScriptaMessageBoxNew.Show("Waarschuw Zendatix Consultancy, bewaren niet gelukt (onjuiste sql instructie)", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, true, "", "n/a");
                 }
+                return false;
             }
             _dtSPKolommen = new DataTable(); // signal to retreive gewijzigde mogelijk veranderde volgorde en wijzigingen
             await pubdtSPKolommen(true);
@@ -645,7 +646,7 @@ namespace BelvoBex.DataLayer.SPKolommen
                 dtFormulierVelden = await FormulierVelden(Formulier);
             }
             await SPKolommenDossier.LaadDataGenerated();
-            return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+            return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, SPKolommenDossier);
         }
     }
 }

@@ -197,7 +197,7 @@ namespace BelvoBex.DataLayer.SPTypes
 
         public async Task<DataTable> DataLayerDataTable()
         {
-            return await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "TabelNaamSelected + ", "", "Terug");
+            return await ScriptaMySql.dtAlgemeenAsync("Select * from MA" + ScriptaUtil.Program.VestigingString + "SPTypes", "", "Terug");
         }
 
         private async Task<bool> SaveDataFromFormGenerated(ScriptaForm frmFormulier)
@@ -305,6 +305,7 @@ namespace BelvoBex.DataLayer.SPTypes
                 {
                     ScriptaMessageBoxNew.Show("Waarschuw Zendatix Consultancy, bewaren niet gelukt (onjuiste sql instructie)", "", MessageBoxButtons.OK);
                 }
+                return false;
             }
             _dtSPTypes = new DataTable();
             await pubdtSPTypes(true);
@@ -368,7 +369,7 @@ namespace BelvoBex.DataLayer.SPTypes
                 dtFormulierVelden = await FormulierVelden(Formulier);
             }
             await SPTypesDossier.LaadDataGenerated();
-            return ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+            return ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, SPTypesDossier);
         }
     }
 }

@@ -512,6 +512,7 @@ namespace BelvoBex.DataLayer.Uursoorten
 				{
 					ScriptaUtil.ScriptaMessageBoxNew.Show("Waarschuw Vendelo Advies, bewaren niet gelukt (onjuiste sql instructie)");
 				}
+				return false;
 			}
 
 			_dtUursoorten = new DataTable();
@@ -596,7 +597,7 @@ namespace BelvoBex.DataLayer.Uursoorten
 					dtFormulierVelden = FormulierVelden(Formulier);
 				}
 				withBlock.LaadDataGeneratedSync();
-				return ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, this);
+				return ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, UursoortenDossier);
 			}
 		}
 
