@@ -134,7 +134,7 @@ namespace BelvoBex
             for (int mdw = 0; mdw < dtMedewerkers.Rows.Count; mdw++)
             {
                 if (dtSelectUurweken.Select("UurweekEmployee = '" +
-                    dtMedewerkers.Rows[mdw]["Emp_Nr"].ToString() + "'").GetUpperBound(0) == -1)
+                    dtMedewerkers.Rows[mdw]["Emp_Nr"].ToString().Replace("'", "''") + "'").GetUpperBound(0) == -1)
                 { //Niks gevonden, nieuwe uurweek maken
                     // Each new record draws its own number from the system table, so every
                     // employee costs one round trip before the insert.

@@ -850,7 +850,7 @@ namespace BelvoBex.Factureren
                 // already included and are dropped from the warning.
                 for (int i = dtUurregels.Rows.Count; i > 0; i--)
                 {
-                    if (dtUrenSamenvattingenSelect.Select("UrenProjectSelectie = '" + dtUurregels.Rows[i - 1]["UurProject"] + "'").GetUpperBound(0) > -1)
+                    if (dtUrenSamenvattingenSelect.Select("UrenProjectSelectie = '" + dtUurregels.Rows[i - 1]["UurProject"].ToString().Replace("'", "''") + "'").GetUpperBound(0) > -1)
                     { 
                         dtUurregels.Rows.Remove(dtUurregels.Rows[i - 1]);
                     }
