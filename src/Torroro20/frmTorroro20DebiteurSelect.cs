@@ -226,9 +226,11 @@ namespace BelvoBex.Torroro20
         {
             if (tbFormulierNaam.Text != "" && dgvSelect.Rows.Count > 0)
             {
-                // The typed text is used as a regular expression pattern. Input that is not a
-                // valid pattern makes the Regex constructor throw.
-                Regex re = new Regex(tbFormulierNaam.Text.Trim().ToLower());
+                // The typed text is used as a regular expression pattern; an incomplete pattern
+                // waits for more input.
+                Regex re;
+                try { re = new Regex(tbFormulierNaam.Text.Trim().ToLower()); }
+                catch (ArgumentException) { return; }
                 for (int i = 0; i < dgvSelect.Rows.Count; i++)
                 {
                     // Scrolls to the first code that matches anywhere in the string, not only at
