@@ -388,6 +388,11 @@ namespace BelvoBex.Tests
 					Assert.Equal(8.0, Convert.ToDouble(dgv.Rows[rij].Cells["EmployeeLeaveHoursUsed"].Value));
 					Assert.Equal(102.0, Convert.ToDouble(dgv.Rows[rij].Cells["EmployeeLeaveHoursBalance"].Value));
 
+					// With an older year shown, the new year is still built from the last created year.
+					Sessie.Uitvoeren("replace into MA01EmployeeLeave (EmployeeLeaveID, EmployeeLeaveEmployee, EmployeeLeaveYear, EmployeeLeaveHoursStart, EmployeeLeaveHoursAccrued) values (9004, 'V9', @p0, 50, 60)", Jaar - 2);
+					Veld<TextBox>(select, "tbJaar").Text = (Jaar - 2).ToString();
+					typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Veld<TextBox>(select, "tbJaar"), new object[] { EventArgs.Empty });
+					await Ui.Wacht(() => Rij(dgv, "EmployeeLeaveEmployee", "V9G") < 0 && Rij(dgv, "EmployeeLeaveEmployee", "V9") >= 0);
 					Klik(select, "knScriptaNieuw");
 					await Ui.Wacht(() => dgv.Columns.Contains("cbGeen"));
 					KlikCel(dgv, "knGeenVerlofJaar", Rij(dgv, "EmployeeLeaveEmployee", "V9G"));

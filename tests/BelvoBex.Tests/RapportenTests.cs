@@ -95,6 +95,7 @@ namespace BelvoBex.Tests
 				Project("VZ03", "Vereniging apart", 701);
 				Sessie.Uitvoeren("update MA01Projects set NietInVerzamel = true where Proj_Code = 'VZ03'");
 				Uur("VZ01", new DateTime(2016, 4, 5), 2, 100);
+				Uur("VZ01", new DateTime(2015, 4, 5), 3, 100);
 				Uur("VZ02", new DateTime(2016, 4, 6), 1, 90, 20);
 				Uur("VZ03", new DateTime(2016, 4, 7), 4, 100);
 				FrmBelvoBexCalcVer frm = await OpenCalcVer(true, "VZ0", "4");

@@ -185,6 +185,24 @@ namespace BelvoBex.Tests
 		}
 
 		[Fact]
+		public void Uurtarief_verwijderen_zonder_reden_laat_de_regel_staan()
+		{
+			Run(async () =>
+			{
+				await Sessie.Start();
+				Sessie.Uitvoeren("replace into MA01UursoortTarieven (UursoortTariefNummer, UursoortTariefEmployee, UursoortTarief, UursoortTariefStartDatum) values (9052, 'ADM', 100, '2020-01-01')");
+				var select = await OpLijst(new FrmBelvoBexUursoortTarieven2015Select(), "Uurtarieven");
+				DataGridView dgv = Lijst(select);
+				Klik(dgv, "UursoortTarief", Rij(dgv, "UursoortTariefNummer", 9052));
+				Task<string> reden = Ui.Beantwoord("reden", DialogResult.Cancel);
+				typeof(FrmBelvoBexUursoortTarieven2015Select).GetMethod("optieDeleteTariefRecord", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(select, new object[] { null, EventArgs.Empty });
+				await reden;
+				await Task.Delay(300);
+				Assert.Equal(1L, Waarde("select count(*) from MA01UursoortTarieven where UursoortTariefNummer = 9052"));
+			});
+		}
+
+		[Fact]
 		public void Jaartarieven_kopieert_projecttarieven_naar_het_nieuwe_jaar()
 		{
 			Run(async () =>

@@ -161,6 +161,11 @@ namespace BelvoBex.Tests
 				clMisaUtil.FormulierOpTabblad(select, "Torroro REG");
 				DataGridView dgv = Grid(select);
 				await Ui.Wacht(() => dgv.Columns.Contains("knBewerk") && dgv.Rows.Cast<DataGridViewRow>().Any(r => r.Cells["RegID"].Value?.ToString() == "5002"));
+				// A search text with an open bracket is not yet a whole pattern and is passed over.
+				TextBox zoek = Veld<TextBox>(select, "tbFormulierNaam");
+				await Ui.Wacht(() => zoek.Text.StartsWith("zoek op"));
+				typeof(Control).GetMethod("OnEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(zoek, new object[] { EventArgs.Empty });
+				zoek.Text = "bakker (";
 
 				Klik(dgv, "RegID", 5002, "knBewerk");
 				frmTorroro20_RegistrantenMaint maint = await Open<frmTorroro20_RegistrantenMaint>();
@@ -171,6 +176,7 @@ namespace BelvoBex.Tests
 				Veld<Button>(maint, "knScriptaBewaar").PerformClick();
 				await Ui.Wacht(() => Sessie.Query("select Achternaam from MA01TorroroRegistranten where ID = 5002").Rows[0][0].ToString() == "Bakker-de Vries", 10);
 				Assert.Equal("D100", Sessie.Query("select DebiteurAV from MA01TorroroRegistranten where ID = 5002").Rows[0][0]);
+				Assert.NotEqual(DBNull.Value, Sessie.Query("select RegLastChangeDate from MA01TorroroRegistranten where ID = 5002").Rows[0][0]);
 			});
 		}
 
@@ -605,6 +611,41 @@ namespace BelvoBex.Tests
 		}
 
 		[Fact]
+		public void Uitwisselen_verzamelfactuur_die_AccountView_weigert_laat_haar_registranten_klaarstaan()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				AccountView();
+				Debiteur("D401", "Verzamel Nieuw", true, 200);
+				Debiteur("D403", "Verzamel Onbekend", true, 100);
+				foreach (int id in new[] { 5094, 5095 }) { Registrant(id, "Nieuw" + id, "D401", ", MaakConcept = 1, DatumRegistratie = '" + Datum(-10) + "'"); }
+				foreach (int id in new[] { 5092, 5093 }) { Registrant(id, "Onbekend" + id, "D403", ", MaakConcept = 1, DatumRegistratie = '" + Datum(-10) + "'"); }
+				FrmTorroroAVUitwissel frm = await Uitwissel();
+				// Both collective steps report the refused header, each in its own dialog.
+				string geweigerd = "";
+				Func<Control, string> tekst = null;
+				tekst = c => c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(tekst));
+				var weigering = new Timer { Interval = 50 };
+				weigering.Tick += (s, e) =>
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && tekst(f).Contains("konden niet naar AccountView")).ToList())
+					{
+						geweigerd += tekst(f) + "|";
+						f.DialogResult = DialogResult.OK;
+					}
+				};
+				weigering.Start();
+				await Klik(frm, "knAVConcepten", "naar AccountView klaar");
+				weigering.Stop();
+				Assert.Contains("D403", geweigerd);
+				Assert.Equal(2L, Getal("select count(*) from MA01TorroroFacturen where SUB_NR = 'D401'"));
+				Assert.Equal(0L, Getal("select count(*) from MA01TorroroFacturen where SUB_NR = 'D403'"));
+				Assert.Equal(2L, Getal("select count(*) from MA01TorroroRegistranten where ID in (5092, 5093) and MaakConcept = 1"));
+			});
+		}
+
+		[Fact]
 		public void Uitwisselen_leest_open_posten_en_verwerkt_factuurnummer_naar_order_en_logboek()
 		{
 			Ui.Run(async () =>
@@ -634,6 +675,16 @@ namespace BelvoBex.Tests
 				Veld<Button>(frm, "knOpenItemImportVerwerken").PerformClick();
 				await Task.Delay(500);
 				Assert.Equal(1L, Getal("select count(*) from MA01TorroroOpenItems where INV_NR = 'F24098'"));
+
+				// A known item whose balance changed, unpaid and then paid, doesn't stop the items after it.
+				Sessie.Uitvoeren("update MA01TorroroOpenItemsImport set ITEM_BAL = 21.5 where INV_NR = 'F24098'");
+				Sessie.Uitvoeren("insert into MA01TorroroOpenItemsImport (SUB_NR, INV_NR, DJ_CODE, ITEM_BAL, TRN_DATE, TRN_DESC) values ('D400', 'F24099', 'SI1', 10, '2024-06-02', 'Los')");
+				Veld<Button>(frm, "knOpenItemImportVerwerken").PerformClick();
+				await Ui.Wacht(() => Getal("select count(*) from MA01TorroroOpenItems where INV_NR = 'F24099'") == 1);
+				Sessie.Uitvoeren("update MA01TorroroOpenItemsImport set ITEM_BAL = 0, DATE_PAID = '2024-06-03' where INV_NR = 'F24098'");
+				Sessie.Uitvoeren("insert into MA01TorroroOpenItemsImport (SUB_NR, INV_NR, DJ_CODE, ITEM_BAL, TRN_DATE, TRN_DESC) values ('D400', 'F24100', 'SI1', 10, '2024-06-04', 'Los')");
+				Veld<Button>(frm, "knOpenItemImportVerwerken").PerformClick();
+				await Ui.Wacht(() => Getal("select count(*) from MA01TorroroOpenItems where INV_NR = 'F24100'") == 1);
 			});
 		}
 

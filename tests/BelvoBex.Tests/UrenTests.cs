@@ -246,11 +246,12 @@ namespace BelvoBex.Tests
                 Stamgegevens();
                 Sessie.Uitvoeren("insert into MA01UursoortTarieven (UursoortTariefNummer, UursoortTariefEmployee, UursoortNummer, ProductGroepNummer, AdviesSoortNummer, UursoortProject, UursoortTarief, UursoortTariefStartDatum, UursoortTariefEindDatum) values " +
                     "(80011, 'TAR', 0, 0, 0, '', 80, '2000-01-01', null), (80012, 'TAR', 8001, 0, 0, '', 90, '2000-01-01', null), " +
-                    "(80013, 'TAR', 0, 0, 0, 'P8002', 120, '2000-01-01', null), (80014, 'TAR', 0, 0, 0, '', 200, '2000-01-01', '2000-12-31')");
+                    "(80013, 'TAR', 0, 0, 0, 'P8002', 120, '2000-01-01', null), (80014, 'TAR', 0, 0, 0, '', 200, '2000-01-01', '2000-12-31'), (80015, 'TAR', 8003, 0, 0, 'P8003', 150, '2000-01-01', null)");
                 clMisaUurtarief.pubdtUurTarieven = new DataTable();
                 DateTime datum = new DateTime(2001, 3, 5);
                 Assert.Equal(120, await clMisaUurtarief.VindTariefUur("TAR", datum, 8001, "P8002"));
                 Assert.Equal(90, await clMisaUurtarief.VindTariefUur("TAR", datum, 8001, "P8001"));
+                Assert.Equal(80, await clMisaUurtarief.VindTariefUur("TAR", datum, 8003, "P8001"));
                 Assert.Equal(80, await clMisaUurtarief.VindTariefUur("TAR", datum, 8002, "P8001"));
                 Assert.Equal(200, await clMisaUurtarief.VindTariefUur("TAR", new DateTime(2000, 6, 1), 8002, "P8001"));
                 Assert.Equal(0, await clMisaUurtarief.VindTariefUur("TAR", new DateTime(1999, 6, 1), 8002, "P8001"));
