@@ -917,14 +917,11 @@ namespace BelvoBex.DataLayer.FactuurAantekeningHistorie
     /// <remarks></remarks>
     public async Task<bool> LaadDataToFormSync(FactuurAantekeningHistorie FactuurAantekeningHistorieDossier, ScriptaForm Formulier)
     {
-      //issue #2125
       if (this.dtFormulierVelden.Rows.Count == 0)
       {
         this.dtFormulierVelden = await FormulierVelden(Formulier);
       }
-      //issue #2126
       await FactuurAantekeningHistorieDossier.LaadDataGenerated();
-      //issue #2125
       return DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, FactuurAantekeningHistorieDossier);
     }
     #endregion
