@@ -531,7 +531,7 @@ if (pubEmployeeLeaveLogDatum == new DateTime()) {pubEmployeeLeaveLogDatum = Date
 
             EmployeeLeaveDossier.LaadDataGeneratedSync();
 
-            return ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm((Form)Formulier, dtFormulierVelden, EmployeeLeaveDossier);
+            return ScriptaUtil.DataLayer.DataLayersUtil.WritePropertiesToForm(Formulier, dtFormulierVelden, EmployeeLeaveDossier);
         }
 
 

@@ -233,7 +233,7 @@ namespace BelvoBex.DataLayer.V_AVAdmin
 			{
 				if (pubdtV_AVAdmin.Rows[0]["AVAdminLastChangeDate"].ToString() == "")
 				{
-					pubAVAdminLastChangeDate = (DateTime)new DateTime();
+					pubAVAdminLastChangeDate = new DateTime();
 				}
 				else
 				{
