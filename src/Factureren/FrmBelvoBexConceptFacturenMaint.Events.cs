@@ -363,7 +363,7 @@ namespace BelvoBex.Factureren
             frmPAM.pubProjectNummer = tbProjectCode.Text;
             if (tbProjectAantekening.Text.Length > 1)
             {
-                frmPAM.pubProjectAantekening = tbProjectAantekening.Text.IndexOf("|") < 0 ? tbProjectAantekening.Text : tbProjectAantekening.Text.Substring(Math.Max(0, tbProjectAantekening.Text.IndexOf("|") + 2));
+                frmPAM.pubProjectAantekening = tbProjectAantekening.Text.IndexOf("|") < 0 ? tbProjectAantekening.Text : tbProjectAantekening.Text.Substring(tbProjectAantekening.Text.IndexOf("|") + 2);
             }
             else
             {
