@@ -144,7 +144,7 @@ namespace BelvoBex
 
 			Formulieren.AddButtonKolom(dgvEmployeeTime, "knOpties", "Opties", 10, "Opties inzake deze tijd definitie regel");
 
-			// The key column is kept in the grid but set to ScriptaBreedte width. Optie1 reads the
+			// The key column is kept in the grid but set to ScriptaBreedte width. optieWissenTijdRegel reads the
 			// row key from it, so it must stay.
 			Formulieren.AddTekstKolom(dgvEmployeeTime, "EmployeeTimeNumber", "ETN", "EmployeeTimeNumber", Program.ScriptaBreedte, 0, "EmployeeTimeNumber");
 
@@ -559,7 +559,7 @@ namespace BelvoBex
 			if ((sKolomNaam == "knOpties"))
 			{
 				ContextMenuStrip contextMenuStrip1 = new ContextMenuStrip();
-				ToolStripMenuItem toolStripMenuItem1 = new ToolStripMenuItem("Wissen", null, Optie1);
+				ToolStripMenuItem toolStripMenuItem1 = new ToolStripMenuItem("Wissen", null, optieWissenTijdRegel);
 
 				toolStripMenuItem1.ToolTipText = "Wissen van deze tijddefinitie regel";
 
@@ -574,7 +574,7 @@ namespace BelvoBex
 		/// Deletes the time row last clicked in the grid by its EmployeeTimeNumber, then reloads
 		/// the grid.
 		/// </summary>
-		private async void Optie1(System.Object sender, System.EventArgs e)
+		private async void optieWissenTijdRegel(System.Object sender, System.EventArgs e)
 		{
 
 			int pmKeyValueInt = Convert.ToInt32(this.dgvEmployeeTime.Rows[RegelNummer].Cells["EmployeeTimeNumber"].Value);
@@ -701,7 +701,7 @@ namespace BelvoBex
 			string sKolomNaam = this.dgvEmployeeLeave.Columns[e.ColumnIndex].Name;
 
 			// This local variable hides the RegelNummer field, so clicks here never change the row
-			// that Optie1 deletes.
+			// that optieWissenTijdRegel deletes.
 			int RegelNummer = -1;
 			RegelNummer = e.RowIndex;
 

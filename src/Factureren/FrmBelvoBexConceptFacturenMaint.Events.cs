@@ -332,7 +332,7 @@ namespace BelvoBex.Factureren
         {
             ContextMenuStrip cmsConceptFactuur = new ContextMenuStrip();
 
-            ToolStripMenuItem mnuStrNaCalculatie = new ToolStripMenuItem("Nacalculatie", null, Optie1);
+            ToolStripMenuItem mnuStrNaCalculatie = new ToolStripMenuItem("Nacalculatie", null, optieNacalculatie);
             mnuStrNaCalculatie.ToolTipText = "Voeg de nacaculatie toe aan de factuur";
             cmsConceptFactuur.Items.Add(mnuStrNaCalculatie);
             ToolStripMenuItem mnuStrInkoopFactuur = new ToolStripMenuItem("Inkoopfactuur", null, optieBijlageInkoopfactuur);
@@ -348,7 +348,7 @@ namespace BelvoBex.Factureren
             ScriptaMessageBoxNew.Show("Functionalteit inkoopfactuur toevoegen nog te programeren, vraag Fabrikam Advies", "", MessageBoxButtons.OK, MessageBoxIcon.None, true);
         }
 
-        private void Optie1(object sender, EventArgs e)
+        private void optieNacalculatie(object sender, EventArgs e)
         {
             ScriptaMessageBoxNew.Show("Functionaliteit Nacalculatie toevoegen aan factuur nog te programmeren, vraag Fabrikam Advies", "", MessageBoxButtons.OK, MessageBoxIcon.None, true);
         }
