@@ -453,12 +453,7 @@ namespace BelvoBex
             //vullen
             DataTable dt = await clMisaData.dtAlgemeenAsync("Select * from MA" + Program.VestigingString + "ProductGroep where ProductGroepActief = true order by ProductGroepCode;", "");
 
-            // maken 
-            string[,] strColumns = new string[,]{{"ProductGroepNummer", "Nummer","0"},
-            {"ProductGroepCode", "Code", "50"},
-            {"ProductGroepOmschrijving", "Omschrijving", "250"}};
-
-            await Formulieren.MaakMcbAsync(Formulier, Voorbeeld, dt, "mcbProductGroep", strColumns, "ProductGroepNummer", "ProductGroepCode", ttHelpTekst);
+            await MaakMcbProductGroep(Formulier, Voorbeeld, dt, ttHelpTekst);
 
         }
 
@@ -485,6 +480,12 @@ namespace BelvoBex
         /// <param name="cbVoorbeeld">control which will be copied with respect to location size etc. </param>
         /// <param name="dtProductGroepen">Dat is een dt van productgroepen, mag ook de gefilterde zijn van de algemene productgroepen</param>
         public static async void mcbProductGroepCreate(System.Windows.Forms.Form Formulier, ScriptaTextBox Voorbeeld, DataTable dtProductGroepen,
+            ToolTip ttHelpTekst)
+        {
+            await MaakMcbProductGroep(Formulier, Voorbeeld, dtProductGroepen, ttHelpTekst);
+        }
+
+        private static async Task MaakMcbProductGroep(System.Windows.Forms.Form Formulier, ScriptaTextBox Voorbeeld, DataTable dtProductGroepen,
             ToolTip ttHelpTekst)
         {
 
