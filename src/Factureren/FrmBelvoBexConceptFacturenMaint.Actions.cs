@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Diagnostics;
 using ScriptaUtil;
 using Edneeis.Controls;
+using MySql.Data.MySqlClient;
 
 namespace BelvoBex.Factureren
 {
@@ -71,7 +72,7 @@ namespace BelvoBex.Factureren
             {
                 Bedrag = Bedrag + Convert.ToDouble(dgvConceptFactuur.Rows[i].Cells["Bedrag"].Value);
                 int RegelNummer = SysteemTabelWaardes[i + 1];
-                clAsync.FireAndForget(clMisaData.RunSQL("Insert into MA"
+                if (await clMisaData.RunSQL("Insert into MA"
                 + Program.VestigingString + "ConceptFactuurRegels ( " +
                 "ConceptFactuurRegelArt_Amt" +
                 ",ConceptFactuurRegelArt_Code" +
@@ -98,11 +99,15 @@ namespace BelvoBex.Factureren
                 "'," + VolgNummer +
                 "," + VolgNummer +
                 "," + RegelNummer +
-                ")"));
+                ")") == -1)
+                {
+                    this.Cursor = Cursors.Default;
+                    return;
+                }
             }
 
             // regel toevoegen aan hoofdtabel ConceptFactuur
-            _ = clMisaData.RunSQL("Insert into MA" + Program.VestigingString + "ConceptFactuur ( " +
+            if (await ScriptaMySql.RunSQLParameterAsync("Insert into MA" + Program.VestigingString + "ConceptFactuur ( " +
                 "ConceptFactuurComputer" +
                 ",ConceptFactuurDatum" +
                 ",ConceptFactuurPeriode" +
@@ -125,18 +130,22 @@ namespace BelvoBex.Factureren
                 ", '" + tbProj_Desc.Text.Replace("'", "`") +
                 "' ,'" + Program.Gebruiker +
                 "'," + Vandaag + "," + VolgNummer +
-                ",'" + tbProjectCode.Text +
-                "','" + tbProj_Desc.Text.Replace("'", "`") +
+                ", @Project" +
+                ",'" + tbProj_Desc.Text.Replace("'", "`") +
                 "','" + pubSubNr +
                 "'," + VolgNummer +
                 ", " + Bedrag.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ", '" + mcbAdministratie.SelectedValue.ToString() +
-                "', '" + tbProjectCode.Text + ", " + pubSubNr + ", periode " + pubPeriode.ToString() +
-                "', '" + tbComment2.Text.Replace("'", "`") +
+                "', @Comment1" +
+                ", '" + tbComment2.Text.Replace("'", "`") +
                 "', '" + tbFactuurTekst.Text.Replace("'", "`") +
-                "' )");
+                "' )", true, new MySqlParameter("@Project", tbProjectCode.Text), new MySqlParameter("@Comment1", tbProjectCode.Text + ", " + pubSubNr + ", periode " + pubPeriode.ToString())) == -1)
+            {
+                this.Cursor = Cursors.Default;
+                return;
+            }
 
-            clMisaData.RunSQL("Update MA" + Program.VestigingString + "Uren set UurGefactureerd = true where ((UurPeriode <= " + pubPeriode.ToString() + " and UurJaar = " + pubJaar.ToString() + ") or UurJaar < " + pubJaar.ToString() + ") and UurGefactureerd = false and UurAfgeboekt = false and UurProject = '" + tbProjectCode.Text + "'");
+            await ScriptaMySql.RunSQLParameterAsync("Update MA" + Program.VestigingString + "Uren set UurGefactureerd = true where ((UurPeriode <= " + pubPeriode.ToString() + " and UurJaar = " + pubJaar.ToString() + ") or UurJaar < " + pubJaar.ToString() + ") and UurGefactureerd = false and UurAfgeboekt = false and UurProject = @Project", true, new MySqlParameter("@Project", tbProjectCode.Text));
 
             DateTime Stopwatch3a = DateTime.Now;
             clMisaUtil.UpdateUurSamenvatting(pubUursamenvattingNummer, tbProjectCode.Text, pubJaar, pubPeriode, AantalKM, AantalUren, BedragKM, BedragUren, 0, false, true);
