@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using ScriptaUtil;
+using MySql.Data.MySqlClient;
 
 namespace BelvoBex
 {
@@ -18,8 +19,8 @@ namespace BelvoBex
          
             tbHighFive.Text = tbHighFive.Text.Replace("\"", "'");
 
-            await ScriptaMySql.RunSQLAutonummer("Insert into MA" + Program.VestigingString + "HighFive (HighFiveDatum, HighFiveInhoud, HighFiveGebruiker, HighFiveComputer)  values  ("
-                + ScriptaMySql.MaakMySqlDatum(DateTime.Today) + ", \"" + tbHighFive.Text.Replace("\\", "\\\\") + "\",'" + Program.Gebruiker + "', '" + Environment.MachineName + "')");
+            await ScriptaMySql.RunSQLParameterAsync("Insert into MA" + Program.VestigingString + "HighFive (HighFiveDatum, HighFiveInhoud, HighFiveGebruiker, HighFiveComputer)  values  (@Datum, @Inhoud, @Gebruiker, @Computer)", true,
+                new MySqlParameter("@Datum", DateTime.Today), new MySqlParameter("@Inhoud", tbHighFive.Text), new MySqlParameter("@Gebruiker", Program.Gebruiker), new MySqlParameter("@Computer", Environment.MachineName));
             this.Close();
 
         }
