@@ -90,10 +90,11 @@ namespace BelvoBex
 			// The new row's key comes from the system table counter named "EmployeeTimeNumber".
 			enr = await clMisaUtil.HaalSysteemTabelIntOpNaam("EmployeeTimeNumber");
 
-			// The total column stores tbCon_T_Tot as it stands. That box is refreshed only when
-			// one of the day boxes loses focus.
+			// The total is worked out again here, because tbCon_T_Tot is otherwise refreshed only
+			// when one of the day boxes loses focus.
+			BerekenTotaalUren();
 			await clMisaData.RunSQL("Insert into MA" + Program.VestigingString + "EmployeeTime (EmployeeTimeNumber, Emp_Nr, Con_Time, Con_T_01, Con_T_02, Con_T_03, Con_T_04, Con_T_05, Con_T_06, Con_T_07, Con_T_Decl, Date_Start )"
-				  + " Values ( " + enr + ", '" + SqlTekst(tbEmp_Nr.Text) + "', " + Convert.ToDouble(tbCon_T_Tot.Text) + ", " + Convert.ToDouble(tbCon_T_01.Text) + ", " + Convert.ToDouble(tbCon_T_02.Text) + ", " + Convert.ToDouble(tbCon_T_03.Text) + ", " + Convert.ToDouble(tbCon_T_04.Text) + ", " + Convert.ToDouble(tbCon_T_05.Text) + ", " + Convert.ToDouble(tbCon_T_06.Text) + ", " + Convert.ToDouble(tbCon_T_07.Text) + ", " + Convert.ToDouble(tbCon_T_Decl.Text) + ", " + ScriptaMySql.MaakMySqlDatum(tbIngangsDatum.Text) + ")");
+				  + " Values ( " + enr + ", '" + SqlTekst(tbEmp_Nr.Text) + "', " + Convert.ToDouble(tbCon_T_Tot.Text).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + Convert.ToDouble(tbCon_T_01.Text).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + Convert.ToDouble(tbCon_T_02.Text).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + Convert.ToDouble(tbCon_T_03.Text).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + Convert.ToDouble(tbCon_T_04.Text).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + Convert.ToDouble(tbCon_T_05.Text).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + Convert.ToDouble(tbCon_T_06.Text).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + Convert.ToDouble(tbCon_T_07.Text).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + Convert.ToDouble(tbCon_T_Decl.Text).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + ScriptaMySql.MaakMySqlDatum(tbIngangsDatum.Text) + ")");
 
 			VulDGV();
 
@@ -196,11 +197,6 @@ namespace BelvoBex
 					return;
 				}
 
-				// pubEmp_Nr is set before the user dialog and before the save. If the save then
-				// stops early, for example on an unknown gender, the next save skips the duplicate
-				// check.
-				pubEmp_Nr = this.tbEmp_Nr.Text;
-
 				//als gebruikersnaam niet bestaat, dan hier aanbieden om dit te doen
 
 				DataTable dtGebruiker = await clMisaData.dtAlgemeenAsync("Select * from MAccGebruikers where Gebruikersnaam = '" + SqlTekst(this.tbEmp_Nr.Text.Trim()) + "'", "");
@@ -242,6 +238,13 @@ namespace BelvoBex
 				// If the gender is invalid, nothing is saved and the text box keeps what was
 				// typed.
 				return;
+			}
+
+			// pubEmp_Nr is set only once the save goes ahead. If it stops early, for example on
+			// an unknown gender, the next save checks the code for duplicates again.
+			if (pubEmp_Nr == "")
+			{
+				pubEmp_Nr = this.tbEmp_Nr.Text;
 			}
 
 			employee.pubEmp_Nr = pubEmp_Nr;
