@@ -177,9 +177,9 @@ namespace BelvoBex.SharePoint
             
             if (PowerShellResult.Count>0)
                     {
-                        return false;
+                        return true;
                     }
-                return true;
+                return false;
             }
         public static async Task<bool> AddMedewerker( string groupID, string Medewerker, bool  Owner=false )
             {
