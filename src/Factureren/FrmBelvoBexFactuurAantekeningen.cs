@@ -31,6 +31,13 @@ namespace BelvoBex.Factureren
                 WhereString = true;
             }
 
+            // Handled (seen) notes are left out unless Gezien is ticked.
+            if (!cbGezien.Checked)
+            {
+                sqlTabel = sqlTabel + (WhereString ? " and " : " where ") + " FactuurAantekeningGezien = false ";
+                WhereString = true;
+            }
+
             // Without the FACTCONC right, only notes whose project leader is the current user are
             // shown.
             if (!await clBevoegdheden.BevoegdheidGebruiker("FACTCONC", Program.Gebruiker))
