@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
@@ -232,6 +233,7 @@ namespace BelvoBex
             }
 
             bool SQLGoedgekeurd = false;
+            List<string> Opdrachten = new List<string>();
             for (int i = 0; i < dtTabellen.Rows.Count; i++)
             {
                 // Only pairs whose last test count was above zero are updated. The counts come
@@ -265,11 +267,12 @@ namespace BelvoBex
                             return;
                         }
                     }
-                    // Updates run one at a time in the order of dtTabellen, each as its own
-                    // statement.
-                    await clMisaData.RunSQL(sSQL);
+                    // The updates are collected in the order of dtTabellen and run below in one
+                    // transaction, so a failing one leaves every table as it was.
+                    Opdrachten.Add(sSQL);
                 }
             }
+            await ScriptaUtil.ScriptaMySql.RunSQLTransactieAsync(Opdrachten);
         }
     }
 }

@@ -311,6 +311,40 @@ namespace ScriptaUtil
             }
         }
 
+        /// <summary>
+        /// Voert de opdrachten na elkaar uit in één transactie op de standaard connectstring: alle of
+        /// geen. Bij een fout wordt alles teruggedraaid, de fout getoond en false teruggegeven.
+        /// </summary>
+        public static async Task<bool> RunSQLTransactieAsync(System.Collections.Generic.List<string> Opdrachten)
+        {
+            string sql = "";
+            try
+            {
+                using (MySqlConnection Verbinding = new MySqlConnection(BepaalConnectString("")))
+                {
+                    await Verbinding.OpenAsync().ConfigureAwait(false);
+                    using (MySqlTransaction Transactie = Verbinding.BeginTransaction())
+                    {
+                        foreach (string Opdracht in Opdrachten)
+                        {
+                            sql = Opdracht;
+                            using (MySqlCommand Commando = new MySqlCommand(sql, Verbinding, Transactie))
+                            {
+                                await Commando.ExecuteNonQueryAsync().ConfigureAwait(false);
+                            }
+                        }
+                        Transactie.Commit();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                ToonFout("RunSQLTransactieAsync", ex, sql);
+                return false;
+            }
+            return true;
+        }
+
         // ************************************************************
         // Hulpfuncties
         // ************************************************************
