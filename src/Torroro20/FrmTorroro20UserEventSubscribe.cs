@@ -25,7 +25,7 @@ namespace BelvoBex.Torroro20
             InitializeComponent();
         }
 
-        private void FrmTorroro20UserEventSubscribe_Load(object sender, EventArgs e)
+        private async void FrmTorroro20UserEventSubscribe_Load(object sender, EventArgs e)
         {
             tbDatumVanaf.Text = DateTime.Now.ToShortDateString();
 
@@ -45,6 +45,17 @@ namespace BelvoBex.Torroro20
                 Cb.Location = new System.Drawing.Point(50, 100 + 25 * i++);
 
                 this.Controls.Add(Cb);
+            }
+
+            // The events this user is subscribed to start ticked, so a save keeps them active.
+            DataTable dtActief = await ScriptaMySql.dtParameterAsync("Select TorroroUserAlertsEvent from MA" + Program.VestigingString + "TorroroLogboekUserAlerts where TorroroUserAlertsActief = true and TorroroUserAlertsUser = @Gebruiker", true,
+                new MySql.Data.MySqlClient.MySqlParameter("@Gebruiker", Program.Gebruiker));
+            foreach (DataRow dr in dtActief.Rows)
+            {
+                if (this.Controls["cb" + dr["TorroroUserAlertsEvent"]] is ScriptaCheckBox Cb)
+                {
+                    Cb.Checked = true;
+                }
             }
         }
 
