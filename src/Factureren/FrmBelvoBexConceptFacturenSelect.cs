@@ -286,7 +286,7 @@ namespace BelvoBex.Factureren
                     DataTable dtUurSamenvattingStapel = await clMisaData.dtAlgemeenAsync(
                            " Select * from (Select SUM(UurAantal-UurAantalGefactureerd - UurAantalVervallen) as TeFactureren, " +
                            " SUM(KMAantal - KMAantalVervallen - KMAantalGefactureerd) as KMTotaal, UurPeriode, UurJaar, UurProject, UurSamenvattingNummer "+
-                           " from MA" + Program.VestigingString + "UurSamenvatting group by UurProject, UurPeriode, UurJaar, UurSamenvattingNummer) as UurSamenvatting " + 
+                           " from MA" + Program.VestigingString + "UurSamenvatting " + (rbActief.Checked ? "where UurSamenvattingActief = true " : "") + "group by UurProject, UurPeriode, UurJaar, UurSamenvattingNummer) as UurSamenvatting " + 
                            " Inner join MA" + Program.VestigingString + "Projects as Projects on UurSamenvatting.UurProject = Projects.Proj_Code " +
                            " inner join MA" + Program.VestigingString + "ProductGroep as ProductGroep " +
                            " on Projects.ProductGroepNummer = ProductGroep.ProductGroepNummer " +
