@@ -166,11 +166,16 @@ namespace BelvoBex.Tests
                 var lijst = await OpTabblad(new FrmBelvoBexFactuurAantekeningen(), "Fact. Aant");
                 string id = dt.Rows[0][0].ToString();
                 await Ui.Wacht(() => Rij(lijst, "dgvSelect", "FactuurAantekeningID", id) > -1);
+                ((CheckBox)C(lijst, "cbGezien")).Checked = true;
                 Task bewerk = In<frmBelvoBexFactuurAantekeningMaint>(f => { C(f, "tbFactuurAantekeningAantekening").Text = "Besproken"; ((CheckBox)C(f, "cbFactuurAantekeningGezien")).Checked = true; Klik(f, "knScriptaBewaar"); }, f => C(f, "tbFactuurAantekeningProjectNummer").Text == "P12N");
                 KlikCel(lijst, "dgvSelect", "knBewerk", Rij(lijst, "dgvSelect", "FactuurAantekeningID", id));
                 await bewerk;
                 Assert.Equal(new object[] { "Besproken", true, 1L }, Sessie.Query("select FactuurAantekeningAantekening, FactuurAantekeningGezien, (select count(*) from MA01FactuurAantekeningHistorie where FactuurAantekeningProjectNummer = 'P12N') from MA01FactuurAantekeningHistorie where FactuurAantekeningID = @p0", id).Rows[0].ItemArray);
                 await Ui.Wacht(() => Convert.ToString(((DataGridView)C(lijst, "dgvSelect")).Rows[Rij(lijst, "dgvSelect", "FactuurAantekeningID", id)].Cells["FactuurAantekeningAantekening"].Value) == "Besproken");
+                // A seen note is listed only with Gezien ticked.
+                ((CheckBox)C(lijst, "cbGezien")).Checked = false;
+                Klik(lijst, "knScriptaVervers");
+                await Ui.Wacht(() => ((DataGridView)C(lijst, "dgvSelect")).Columns.Contains("knBewerk") && Rij(lijst, "dgvSelect", "FactuurAantekeningID", id) == -1);
             });
         }
 
@@ -207,10 +212,17 @@ namespace BelvoBex.Tests
                 Project("P23N", 92301);
                 Sessie.Uitvoeren("update MA01Projects set ProjectAantekening = '01-01-2016 admin | oud' where Proj_Nummer = 92301");
                 Samenvatting(92301, "P23N", 4, 80);
+                // A project whose only summary is non-active is listed only under Alles.
+                Project("P23I", 92306);
+                Samenvatting(92306, "P23I", 2, 80);
+                Sessie.Uitvoeren("update MA01UurSamenvatting set UurSamenvattingActief = 0 where UurSamenvattingNummer = 92306");
                 Samengevat(DateTime.Now.AddMinutes(2));
                 await Sessie.Start();
                 var select = await OpTabblad(new FrmBelvoBexConceptFacturenSelect(), "Concepten");
                 await Ui.Wacht(() => Rij(select, "dgvSelect", "UurProject", "P23N") > -1);
+                Assert.Equal(-1, Rij(select, "dgvSelect", "UurProject", "P23I"));
+                ((RadioButton)C(select, "rbAlles")).Checked = true;
+                await Ui.Wacht(() => Rij(select, "dgvSelect", "UurProject", "P23I") > -1);
                 KlikCel(select, "dgvSelect", "knBewerk", Rij(select, "dgvSelect", "UurProject", "P23N"));
                 FrmBelvoBexConceptFacturenMaint concept = null;
                 await Ui.Wacht(() => (concept = Application.OpenForms.OfType<FrmBelvoBexConceptFacturenMaint>().FirstOrDefault()) != null && concept.Visible);
@@ -236,6 +248,40 @@ namespace BelvoBex.Tests
                 await Ui.Wacht(() => Equals(Waarde("select count(*) from MA01ConceptFactuurRegels r join MA01ConceptFactuur c using (ConceptFactuurVolgnummer) where c.ConceptFactuurProj_Code = 'P23T'"), 1L));
                 Assert.Equal(new object[] { 540m, 540m }, Sessie.Query("select c.ConceptFactuurBedrag, sum(r.ConceptFactuurRegelArt_Amt) from MA01ConceptFactuur c join MA01ConceptFactuurRegels r using (ConceptFactuurVolgnummer) where c.ConceptFactuurProj_Code = 'P23T' group by c.ConceptFactuurVolgnummer").Rows[0].ItemArray);
             });
+        }
+
+        [Fact]
+        public void Conceptfactuur_klaarzetten_met_een_apostrof_in_de_projectcode_en_een_geweigerde_regel()
+        {
+            Ui.Run(async () =>
+            {
+                Project("P23'Q", 92304);
+                Uur("P23'Q", "2016-11-05", 5);
+                Samenvatting(92304, "P23'Q", 5, 80);
+                Project("P23W", 92305);
+                Uur("P23W", "2016-11-05", 3);
+                Samenvatting(92305, "P23W", 3, 80);
+                await Sessie.Start();
+                var concept = await OpTabblad(new FrmBelvoBexConceptFacturenMaint { pubProjectCode = "P23'Q", pubProjectNummer = 92304, pubSubNr = "D100", pubProductGroepNummer = "91", pubPeriode = 11, pubJaar = 2016, pubAdm_Code = "MISA_2016" }, "C P23Q");
+                await Ui.Wacht(() => ((DataGridView)C(concept, "dgvConceptFactuur")).Rows.Count == 1);
+                Klik(concept, "knZetKlaar");
+                await Ui.Wacht(() => concept.IsDisposed, 60);
+                // The hours are marked invoiced before the form closes.
+                Assert.Equal(0L, Waarde("select count(*) from MA01Uren where UurProject = 'P23''Q' and UurGefactureerd = 0"));
+                Assert.Equal(new object[] { 400m, "P23'Q, D100, periode 11" }, Sessie.Query("select ConceptFactuurBedrag, ConceptFactuurComment1 from MA01ConceptFactuur where ConceptFactuurProj_Code = 'P23''Q'").Rows[0].ItemArray);
+
+                // A line text longer than the database holds is refused: no invoice, and the hours stay open.
+                concept = await OpTabblad(new FrmBelvoBexConceptFacturenMaint { pubProjectCode = "P23W", pubProjectNummer = 92305, pubSubNr = "D100", pubProductGroepNummer = "91", pubPeriode = 11, pubJaar = 2016, pubAdm_Code = "MISA_2016" }, "C P23W");
+                DataGridView regels = (DataGridView)C(concept, "dgvConceptFactuur");
+                await Ui.Wacht(() => regels.Rows.Count == 1);
+                regels.Rows[0].Cells["Omschrijving"].Value = new string('x', 300);
+                Task<string> fout = Ui.Beantwoord("Fout bij database opdracht", DialogResult.OK);
+                Klik(concept, "knZetKlaar");
+                await fout;
+                await Task.Delay(500);
+                Assert.Equal(0L, Waarde("select count(*) from MA01ConceptFactuur where ConceptFactuurProj_Code = 'P23W'"));
+                Assert.Equal(0L, Waarde("select count(*) from MA01Uren where UurProject = 'P23W' and UurGefactureerd = 1"));
+            }, 120);
         }
 
         [Fact]

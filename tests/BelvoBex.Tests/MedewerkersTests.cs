@@ -171,6 +171,38 @@ namespace BelvoBex.Tests
 		}
 
 		[Fact]
+		public void Contracturen_toevoegen_met_een_decimale_komma()
+		{
+			Ui.Run(async () =>
+			{
+				await Sessie.Start();
+				System.Globalization.CultureInfo oud = System.Threading.Thread.CurrentThread.CurrentCulture;
+				System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("nl-NL");
+				try
+				{
+					Sessie.Uitvoeren("delete from MA01EmployeeTime where Emp_Nr = 'T9T'");
+					Sessie.Uitvoeren("replace into MA01Employee (Emp_Nr, Ad_Name, EmpEmail, Actief, Emp_Sex) values ('T9T', 'Contract', 't@example.org', 1, 1)");
+					await BelvoBex.DataLayer.Employee.Employee.pubdtEmployee(true);
+					FrmBelvoBexEmployeeMaint emp = new FrmBelvoBexEmployeeMaint { pubEmp_Nr = "T9T" };
+					clMisaUtil.FormulierOpTabblad(emp, "Medewerkers");
+					await Ui.Wacht(() => Veld<TextBox>(emp, "tbAd_Name").Text == "Contract");
+					// Typed in, and no day box has lost focus yet.
+					Veld<TextBox>(emp, "tbCon_T_02").Text = "7,5";
+					Veld<TextBox>(emp, "tbCon_T_03").Text = "8";
+					Task<string> melding = Beantwoord("Nog niet alle controles", DialogResult.OK);
+					Klik(emp, "knAddEmployeeTime");
+					await melding;
+					await Ui.Wacht(() => Veld<DataGridView>(emp, "dgvEmployeeTime").Rows.Count == 1);
+					Assert.Equal(new object[] { 15.5, 7.5, 8.0 }, Sessie.Query("select Con_Time, Con_T_02, Con_T_03 from MA01EmployeeTime where Emp_Nr = 'T9T'").Rows[0].ItemArray);
+				}
+				finally
+				{
+					System.Threading.Thread.CurrentThread.CurrentCulture = oud;
+				}
+			});
+		}
+
+		[Fact]
 		public void Medewerker_bewaren_weigert_bestaande_code_en_onbekend_geslacht()
 		{
 			Ui.Run(async () =>
@@ -195,6 +227,14 @@ namespace BelvoBex.Tests
 				await melding;
 				Assert.Equal(0, Sessie.Query("select * from MA01Employee where Emp_Nr = 'T9D'").Rows.Count);
 				Assert.Equal(0, Sessie.Query("select * from MAccGebruikers where Gebruikersnaam = 'T9D'").Rows.Count);
+
+				// After that refusal the code is checked again: an existing one is still refused.
+				Veld<TextBox>(maint, "tbEmp_Nr").Text = "T9C";
+				Veld<TextBox>(maint, "tbGeslacht").Text = "V";
+				melding = Beantwoord("wordt al gebruikt", DialogResult.OK);
+				Klik(maint, "knScriptaBewaar");
+				await melding;
+				Assert.Equal("Bestaand", Waarde("select Ad_Name from MA01Employee where Emp_Nr = 'T9C'"));
 			});
 		}
 
@@ -355,6 +395,15 @@ namespace BelvoBex.Tests
 				Klik(frm, "knScriptaVervers");
 				await Ui.Wacht(() => dgv.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells["TabelNaam"].Value) == "MAccGebruikersBevoegdheden" && Convert.ToInt32(r.Cells["Aantal"].Value) == 1));
 				Assert.Equal(3, dgv.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToInt32(r.Cells["Aantal"].Value)));
+
+				// A new code that is already a user is refused by the database: no table changes.
+				Veld<TextBox>(frm, "tbNieuw").Text = "admin";
+				Task<string> weiger = Beantwoord("SQL uitvoeren", DialogResult.Yes);
+				Task<string> fout = Beantwoord("Fout bij database opdracht", DialogResult.OK);
+				Klik(frm, "knScriptaNieuw");
+				await weiger;
+				await fout;
+				Assert.Equal(3L, Convert.ToInt64(Waarde("select (select count(*) from MAccGebruikers where Gebruikersnaam = 'oud9') + (select count(*) from MAccGebruikersBevoegdheden where Gebruikersnaam = 'oud9') + (select count(*) from MA01Employee where Emp_Nr = 'oud9')")));
 
 				Veld<TextBox>(frm, "tbNieuw").Text = "nieuw9";
 				Task<string> vraag = Beantwoord("SQL uitvoeren", DialogResult.Yes);

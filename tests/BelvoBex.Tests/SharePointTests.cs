@@ -99,6 +99,12 @@ namespace BelvoBex.Tests
 				Assert.Contains("already exists", await fout);
 				Assert.False(Convert.ToBoolean(LaatsteLog()["LogGelukt"]));
 				Assert.Equal(6, Mappen("delta").Length);
+
+				// A text column: true when it is made, false when PowerShell refuses it.
+				Assert.True(await clTeams2022.AddKolomTekst("delta", "Klant", "Klant"));
+				fout = Ui.Beantwoord("Foutmelding", DialogResult.OK);
+				Assert.False(await clTeams2022.AddKolomTekst("delta", "Klant", "Klant"));
+				Assert.Contains("duplicate field", await fout);
 			});
 		}
 

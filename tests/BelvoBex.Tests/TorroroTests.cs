@@ -318,6 +318,16 @@ namespace BelvoBex.Tests
 				bewaar.PerformClick();
 				await Task.Delay(500);
 				Assert.Equal(3L, mutaties());
+
+				// Opened again, the active subscription starts ticked, so a save keeps it active.
+				abonneer.Close();
+				FrmTorroro20UserEventSubscribe opnieuw = new FrmTorroro20UserEventSubscribe();
+				clMisaUtil.FormulierOpTabblad(opnieuw, "Abonneer");
+				await Ui.Wacht(() => opnieuw.Controls.ContainsKey("cbBetaling") && ((CheckBox)opnieuw.Controls["cbBetaling"]).Checked);
+				Veld<Button>(opnieuw, "knBewaar").PerformClick();
+				await Task.Delay(500);
+				Assert.Equal(1L, actief());
+				Assert.Equal(3L, mutaties());
 			});
 		}
 
