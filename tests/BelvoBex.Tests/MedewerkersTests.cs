@@ -173,32 +173,23 @@ namespace BelvoBex.Tests
 		[Fact]
 		public void Contracturen_toevoegen_met_een_decimale_komma()
 		{
-			Ui.Run(async () =>
+			StamgegevensTests.Run(async () =>
 			{
 				await Sessie.Start();
-				System.Globalization.CultureInfo oud = System.Threading.Thread.CurrentThread.CurrentCulture;
-				System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("nl-NL");
-				try
-				{
-					Sessie.Uitvoeren("delete from MA01EmployeeTime where Emp_Nr = 'T9T'");
-					Sessie.Uitvoeren("replace into MA01Employee (Emp_Nr, Ad_Name, EmpEmail, Actief, Emp_Sex) values ('T9T', 'Contract', 't@example.org', 1, 1)");
-					await BelvoBex.DataLayer.Employee.Employee.pubdtEmployee(true);
-					FrmBelvoBexEmployeeMaint emp = new FrmBelvoBexEmployeeMaint { pubEmp_Nr = "T9T" };
-					clMisaUtil.FormulierOpTabblad(emp, "Medewerkers");
-					await Ui.Wacht(() => Veld<TextBox>(emp, "tbAd_Name").Text == "Contract");
-					// Typed in, and no day box has lost focus yet.
-					Veld<TextBox>(emp, "tbCon_T_02").Text = "7,5";
-					Veld<TextBox>(emp, "tbCon_T_03").Text = "8";
-					Task<string> melding = Beantwoord("Nog niet alle controles", DialogResult.OK);
-					Klik(emp, "knAddEmployeeTime");
-					await melding;
-					await Ui.Wacht(() => Veld<DataGridView>(emp, "dgvEmployeeTime").Rows.Count == 1);
-					Assert.Equal(new object[] { 15.5, 7.5, 8.0 }, Sessie.Query("select Con_Time, Con_T_02, Con_T_03 from MA01EmployeeTime where Emp_Nr = 'T9T'").Rows[0].ItemArray);
-				}
-				finally
-				{
-					System.Threading.Thread.CurrentThread.CurrentCulture = oud;
-				}
+				Sessie.Uitvoeren("delete from MA01EmployeeTime where Emp_Nr = 'T9T'");
+				Sessie.Uitvoeren("replace into MA01Employee (Emp_Nr, Ad_Name, EmpEmail, Actief, Emp_Sex) values ('T9T', 'Contract', 't@example.org', 1, 1)");
+				await BelvoBex.DataLayer.Employee.Employee.pubdtEmployee(true);
+				FrmBelvoBexEmployeeMaint emp = new FrmBelvoBexEmployeeMaint { pubEmp_Nr = "T9T" };
+				clMisaUtil.FormulierOpTabblad(emp, "Medewerkers");
+				await Ui.Wacht(() => Veld<TextBox>(emp, "tbAd_Name").Text == "Contract");
+				// Typed in, and no day box has lost focus yet.
+				Veld<TextBox>(emp, "tbCon_T_02").Text = "7,5";
+				Veld<TextBox>(emp, "tbCon_T_03").Text = "8";
+				Task<string> melding = Beantwoord("Nog niet alle controles", DialogResult.OK);
+				Klik(emp, "knAddEmployeeTime");
+				await melding;
+				await Ui.Wacht(() => Veld<DataGridView>(emp, "dgvEmployeeTime").Rows.Count == 1);
+				Assert.Equal(new object[] { 15.5, 7.5, 8.0 }, Sessie.Query("select Con_Time, Con_T_02, Con_T_03 from MA01EmployeeTime where Emp_Nr = 'T9T'").Rows[0].ItemArray);
 			});
 		}
 

@@ -19,7 +19,7 @@ namespace BelvoBex.Tests
 		/// Runs the test as a user of the firm does: in the Dutch culture (dates as 31-12-2025), which the program's
 		/// date texts and their parsing assume; the culture of the shared UI thread is restored afterwards.
 		/// </summary>
-		static void Run(Func<Task> body) => Ui.Run(async () =>
+		internal static void Run(Func<Task> body) => Ui.Run(async () =>
 		{
 			CultureInfo oud = Thread.CurrentThread.CurrentCulture;
 			Thread.CurrentThread.CurrentCulture = new CultureInfo("nl-NL");
