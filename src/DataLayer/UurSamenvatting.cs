@@ -401,10 +401,10 @@ namespace BelvoBex.DataLayer
 				return false;
 			}
 
-			pubKMAantal = Convert.ToDouble("0" + pubdtUurSamenvatting.Rows[0]["KMAantal"].ToString());
-			pubKMAantalGefactureerd = Convert.ToDouble("0" + pubdtUurSamenvatting.Rows[0]["KMAantalGefactureerd"].ToString());
-			pubKMAantalVervallen = Convert.ToDouble("0" + pubdtUurSamenvatting.Rows[0]["KMAantalVervallen"].ToString());
-			pubKMTarief = Convert.ToDouble("0" + pubdtUurSamenvatting.Rows[0]["KMTarief"].ToString());
+			pubKMAantal = Convert.ToDouble(pubdtUurSamenvatting.Rows[0].IsNull("KMAantal") ? 0 : pubdtUurSamenvatting.Rows[0]["KMAantal"]);
+			pubKMAantalGefactureerd = Convert.ToDouble(pubdtUurSamenvatting.Rows[0].IsNull("KMAantalGefactureerd") ? 0 : pubdtUurSamenvatting.Rows[0]["KMAantalGefactureerd"]);
+			pubKMAantalVervallen = Convert.ToDouble(pubdtUurSamenvatting.Rows[0].IsNull("KMAantalVervallen") ? 0 : pubdtUurSamenvatting.Rows[0]["KMAantalVervallen"]);
+			pubKMTarief = Convert.ToDouble(pubdtUurSamenvatting.Rows[0].IsNull("KMTarief") ? 0 : pubdtUurSamenvatting.Rows[0]["KMTarief"]);
 			pubOpnieuwBerekend = false;
 			try
 			{
@@ -412,9 +412,9 @@ namespace BelvoBex.DataLayer
 			}
 			catch
 			{ }
-			pubUurAantal = Convert.ToDouble("0" + pubdtUurSamenvatting.Rows[0]["UurAantal"].ToString());
-			pubUurAantalGefactureerd = Convert.ToDouble("0" + pubdtUurSamenvatting.Rows[0]["UurAantalGefactureerd"].ToString());
-			pubUurAantalVervallen = Convert.ToDouble("0" + pubdtUurSamenvatting.Rows[0]["UurAantalVervallen"].ToString());
+			pubUurAantal = Convert.ToDouble(pubdtUurSamenvatting.Rows[0].IsNull("UurAantal") ? 0 : pubdtUurSamenvatting.Rows[0]["UurAantal"]);
+			pubUurAantalGefactureerd = Convert.ToDouble(pubdtUurSamenvatting.Rows[0].IsNull("UurAantalGefactureerd") ? 0 : pubdtUurSamenvatting.Rows[0]["UurAantalGefactureerd"]);
+			pubUurAantalVervallen = Convert.ToDouble(pubdtUurSamenvatting.Rows[0].IsNull("UurAantalVervallen") ? 0 : pubdtUurSamenvatting.Rows[0]["UurAantalVervallen"]);
 			pubUurComputer = pubdtUurSamenvatting.Rows[0]["UurComputer"].ToString();
 			if (pubdtUurSamenvatting.Rows[0]["UurDatum"].ToString() != "")
 			{
@@ -455,7 +455,7 @@ namespace BelvoBex.DataLayer
 			{ }
 			pubUurSamenvattingNummer = Formulieren.ScriptaConvertToInt32("0" + pubdtUurSamenvatting.Rows[0]["UurSamenvattingNummer"].ToString(), 0);
 			pubUurSoort = Formulieren.ScriptaConvertToInt32("0" + pubdtUurSamenvatting.Rows[0]["UurSoort"].ToString(), 0);
-			pubUurTarief = Convert.ToDouble("0" + pubdtUurSamenvatting.Rows[0]["UurTarief"].ToString());
+			pubUurTarief = Convert.ToDouble(pubdtUurSamenvatting.Rows[0].IsNull("UurTarief") ? 0 : pubdtUurSamenvatting.Rows[0]["UurTarief"]);
 			return true;
 		}
 
