@@ -46,8 +46,8 @@ namespace BelvoBex.Factureren
                 this.Cursor = Cursors.Default;
                 return;
             }
-            DataTable dtProductGROEP = Program.pubDtProductGroep.Select(SqlString).CopyToDataTable();
-            ArtCode = dtProductGROEP.Rows[0]["ArtikelNummer"].ToString().Trim();
+            DataRow[] drProductGROEP = Program.pubDtProductGroep.Select(SqlString);
+            ArtCode = drProductGROEP.Length == 0 ? "" : drProductGROEP[0]["ArtikelNummer"].ToString().Trim();
             if (ArtCode == "")
             {
                 ScriptaMessageBoxNew.Show("De artikelcode moet nog gedefinieerd worden in de artikelgroep, bewerking afgebroken");
@@ -253,7 +253,7 @@ namespace BelvoBex.Factureren
                 return;
             }
             int Periode = DateTime.Today.Month- 1;
-            try { Periode = Convert.ToInt32(InputBox.Show("Voor welke periode moet dit project samengevat worden?", "Periode", Periode.ToString()).Text); } catch { }
+            try { Periode = Convert.ToInt32(InputBox.Show("Voor welke periode moet dit project samengevat worden?", "Periode", Periode.ToString()).Text); } catch { return; }
 
             await clMisaUtil.SamenvattenUren(mcbAdministratie.SelectedValue.ToString(), Convert.ToInt32(mcbAdministratie.GetSelectedColumn("Jaar")), Periode, tbProjectCode.Text, true, true);
             VulDGVUren();
@@ -269,9 +269,9 @@ namespace BelvoBex.Factureren
             }
 
             int Periode = DateTime.Today.Month- 1;
-            try { Periode = Convert.ToInt32(InputBox.Show("Vanaf welke periode moet dit project samengevat worden?", "Periode", Periode.ToString()).Text); } catch { }
+            try { Periode = Convert.ToInt32(InputBox.Show("Vanaf welke periode moet dit project samengevat worden?", "Periode", Periode.ToString()).Text); } catch { return; }
             int PeriodeTot = Periode;
-            try { PeriodeTot = Convert.ToInt32(InputBox.Show("Tot en met welke periode moet dit project samengevat worden?", "PeriodeTot", PeriodeTot.ToString()).Text); } catch { }
+            try { PeriodeTot = Convert.ToInt32(InputBox.Show("Tot en met welke periode moet dit project samengevat worden?", "PeriodeTot", PeriodeTot.ToString()).Text); } catch { return; }
 
             if (Periode < 0 || Periode > 12 || PeriodeTot > 12)
             {
