@@ -563,7 +563,7 @@ namespace BelvoBex.Factureren
                 Formulieren.AddTekstKolom(dgvSelect, "ProjectTypeNummer", "Type", "ProjectTypeNummer", Program.ScriptaBreedte, 0, "", "L", false, true, false, false, "");
                 Formulieren.AddTekstKolom(dgvSelect, "TeFactureren", "Uren", "TeFactureren", 10, 2, "Uren geboekt minus uren gefactureerd minus uren vervallen", "R", false, true, false, false, "");
                 Formulieren.AddCheckBoxKolom(dgvSelect, "KMsNietFactureren", "KM", "KMsNietFactureren", 5, "KM's niet factureren", false);
-                Formulieren.AddTekstKolom(dgvSelect, "KMAantal", "KM", "KMTotaal", 5, 2, "Totaal aantal kilometers", "R", false, true, false, false, "");
+                Formulieren.AddTekstKolom(dgvSelect, "KMAantal", "KM", DataSourceMethodeJuli2023 ? "KMAantal" : "KMTotaal", 5, 2, "Totaal aantal kilometers", "R", false, true, false, false, "");
 
                 if (!rbActief.Checked || Program.ScriptaMedewerker)
                 {
