@@ -28,6 +28,8 @@ namespace BelvoBex
 
 		private int RegelNummerGemarkeerd = -1;
 
+		private int RegelNummerGemarkeerdVerlof = -1;
+
 		private int RegelNummer = -1;
 
 
@@ -690,8 +692,8 @@ namespace BelvoBex
 
 
 		/// <summary>
-		/// The leave grid uses the same RegelNummerGemarkeerd field as the time grid for row
-		/// marking.
+		/// The leave grid keeps its marked row in its own field, RegelNummerGemarkeerdVerlof, apart
+		/// from the time grid's.
 		/// </summary>
 		private void dgvEmployeeLeave_CellClick(System.Object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
 		{
@@ -710,14 +712,14 @@ namespace BelvoBex
 
 			pubFirstDisplayScrollingRowIndexVerlof = this.dgvEmployeeLeave.FirstDisplayedScrollingRowIndex;
 
-			if ((RegelNummerGemarkeerd > -1))
+			if ((RegelNummerGemarkeerdVerlof > -1))
 			{
-				Formulieren.DGVMarkeerRegel(dgvEmployeeLeave, RegelNummerGemarkeerd, false);
+				Formulieren.DGVMarkeerRegel(dgvEmployeeLeave, RegelNummerGemarkeerdVerlof, false);
 			}
 
-			RegelNummerGemarkeerd = RegelNummer;
+			RegelNummerGemarkeerdVerlof = RegelNummer;
 
-			Formulieren.DGVMarkeerRegel(dgvEmployeeLeave, RegelNummerGemarkeerd, true);
+			Formulieren.DGVMarkeerRegel(dgvEmployeeLeave, RegelNummerGemarkeerdVerlof, true);
 
 			if ((sKolomNaam == "knBewerk"))
 			{
