@@ -578,8 +578,8 @@ namespace BelvoBex
         }
 
         /// <summary>
-        /// Asks for a team name and adds the standard folders to the first team whose NaamDisplay
-        /// matches. The folders are created by MailNickName, not by the display name entered.
+        /// Asks for a team's nickname and adds the standard folders to the team whose MailNickName
+        /// matches.
         /// </summary>
         private static async void TsmSharePointTeamMappen_Click(object sender, EventArgs e)
         {
@@ -587,9 +587,9 @@ namespace BelvoBex
             string TeamNickName = ScriptaUtil.InputBox.Show(("Wat is de nickname van het team waar mappen aan toegevoegd moeten worden?"), "").Text;
             // haal het team op
             DataTable dtTeam = (await SharePoint.clTeams2022.GetAllTeams());
-            // DataTable.Select uses the typed name inside a quoted filter expression. A name
-            // containing a single quote therefore breaks the filter expression.
-            DataRow[] foundRows = dtTeam.Select("NaamDisplay = '" + TeamNickName + "'");
+            // DataTable.Select uses the typed name inside a quoted filter expression, so a single
+            // quote in it is doubled.
+            DataRow[] foundRows = dtTeam.Select("MailNickName = '" + TeamNickName.Replace("'", "''") + "'");
             // GetUpperBound(0) is -1 only for an empty array, meaning no team matched.
             if (foundRows.GetUpperBound(0) == -1)
             {
@@ -2331,9 +2331,9 @@ namespace BelvoBex
 
         private static async void tsmVestiging_Click(object sender, EventArgs e)
         {
-            // Convert.ToInt32 throws on input that is not a whole number. Program.Vestiging
+            // Cancel or input that is not a whole number leaves the branch as it is. Program.Vestiging
             // changes before SetProgramVariables reloads the branch data.
-            Program.Vestiging = Convert.ToInt32((ScriptaUtil.InputBox.Show("geef de nieuwe vestiging", "")).Text);
+            try { Program.Vestiging = Convert.ToInt32((ScriptaUtil.InputBox.Show("geef de nieuwe vestiging", "")).Text); } catch { return; }
             await clMisaUtil.SetProgramVariables(Program.Vestiging);
 
         }
