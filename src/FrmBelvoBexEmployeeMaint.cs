@@ -259,7 +259,7 @@ namespace BelvoBex
 			// a saved employee code.
 			EnableVeldenNewEmployee(true);//het is nu immer herhaaldelijk bewaar mogelijk...
 
-			clMisaData.VerversStamtabellen();
+			await clMisaData.VerversStamtabellen();
 		
 		}
 

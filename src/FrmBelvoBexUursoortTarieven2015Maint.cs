@@ -163,7 +163,7 @@ namespace BelvoBex
             tbUursoortTariefComputer.Text = System.Environment.MachineName;
             tbUursoortTariefDatum.Text = System.DateTime.Today.ToShortDateString();
 
-            clMisaData.VerversStamtabellen();
+            await clMisaData.VerversStamtabellen();
 
             await base.Bewaar();
 

@@ -2379,9 +2379,9 @@ namespace BelvoBex
             clMisaUtil.FormulierOpTabblad(new FrmBelvoBexTestformulier(), "Test");
         }
 
-        private static void tsmVerversStamtabellen_Click(object sender, EventArgs e)
+        private static async void tsmVerversStamtabellen_Click(object sender, EventArgs e)
         {
-            clMisaData.VerversStamtabellen();
+            await clMisaData.VerversStamtabellen();
         }
 
         private static void tsmUurTarieven_Click(object sender, EventArgs e)

@@ -34,7 +34,7 @@ namespace BelvoBex
             return await ScriptaUtil.ScriptaMySql.RunSQLAutonummer( sql);
         }
 
-        public static async void VerversStamtabellen()
+        public static async Task VerversStamtabellen()
         {
             Program.pubDtProductGroep = new DataTable();
             clMisaUurtarief.pubdtUurTarieven = new DataTable();
