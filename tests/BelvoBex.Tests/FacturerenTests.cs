@@ -74,7 +74,7 @@ namespace BelvoBex.Tests
         }
 
         /// <summary>Answers the next input box whose question contains vraag with tekst.</summary>
-        static async Task Invoer(string vraag, string tekst)
+        internal static async Task Invoer(string vraag, string tekst)
         {
             Form f = null;
             await Ui.Wacht(() => (f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Name == "FrmScriptaInputBox" && x.Controls["lblVraag"].Text.Contains(vraag))) != null);
@@ -212,6 +212,7 @@ namespace BelvoBex.Tests
                 Project("P23N", 92301);
                 Sessie.Uitvoeren("update MA01Projects set ProjectAantekening = '01-01-2016 admin | oud' where Proj_Nummer = 92301");
                 Samenvatting(92301, "P23N", 4, 80);
+                Sessie.Uitvoeren("update MA01UurSamenvatting set KMAantal = 30, KMAantalGefactureerd = 10 where UurSamenvattingNummer = 92301");
                 // A project whose only summary is non-active is listed only under Alles.
                 Project("P23I", 92306);
                 Samenvatting(92306, "P23I", 2, 80);
@@ -221,6 +222,8 @@ namespace BelvoBex.Tests
                 var select = await OpTabblad(new FrmBelvoBexConceptFacturenSelect(), "Concepten");
                 await Ui.Wacht(() => Rij(select, "dgvSelect", "UurProject", "P23N") > -1);
                 Assert.Equal(-1, Rij(select, "dgvSelect", "UurProject", "P23I"));
+                // The KM column shows the open kilometres, which Handmatig passes on.
+                Assert.Equal(20d, Convert.ToDouble(((DataGridView)C(select, "dgvSelect")).Rows[Rij(select, "dgvSelect", "UurProject", "P23N")].Cells["KMAantal"].Value));
                 ((RadioButton)C(select, "rbAlles")).Checked = true;
                 await Ui.Wacht(() => Rij(select, "dgvSelect", "UurProject", "P23I") > -1);
                 KlikCel(select, "dgvSelect", "knBewerk", Rij(select, "dgvSelect", "UurProject", "P23N"));
@@ -281,7 +284,40 @@ namespace BelvoBex.Tests
                 await Task.Delay(500);
                 Assert.Equal(0L, Waarde("select count(*) from MA01ConceptFactuur where ConceptFactuurProj_Code = 'P23W'"));
                 Assert.Equal(0L, Waarde("select count(*) from MA01Uren where UurProject = 'P23W' and UurGefactureerd = 1"));
+
+                // A product group that has no row gives no article code: the job stops with its message.
+                concept = await OpTabblad(new FrmBelvoBexConceptFacturenMaint { pubProjectCode = "P23W", pubProjectNummer = 92305, pubSubNr = "D100", pubProductGroepNummer = "99", pubPeriode = 11, pubJaar = 2016, pubAdm_Code = "MISA_2016" }, "C P23W");
+                await Ui.Wacht(() => ((DataGridView)C(concept, "dgvConceptFactuur")).Rows.Count == 1);
+                fout = Ui.Beantwoord("artikelcode", DialogResult.OK);
+                Klik(concept, "knZetKlaar");
+                await fout;
+                Assert.Equal(Cursors.Default, concept.Cursor);
+                Assert.Equal(0L, Waarde("select count(*) from MA01ConceptFactuur where ConceptFactuurProj_Code = 'P23W'"));
             }, 120);
+        }
+
+        [Fact]
+        public void Samenvatten_vanuit_de_conceptfactuur_doet_niets_als_de_periode_geannuleerd_wordt()
+        {
+            Ui.Run(async () =>
+            {
+                Project("P23S", 92307);
+                Samenvatting(92307, "P23S", 4, 80);
+                await Sessie.Start();
+                var concept = await OpTabblad(new FrmBelvoBexConceptFacturenMaint { pubProjectCode = "P23S", pubProjectNummer = 92307, pubSubNr = "D100", pubProductGroepNummer = "91", pubPeriode = 11, pubJaar = 2016, pubAdm_Code = "MISA_2016" }, "C P23S");
+                await Ui.Wacht(() => ((DataGridView)C(concept, "dgvConceptFactuur")).Rows.Count == 1);
+                object log = Waarde("select count(*) from MA01UrenSamenvattingen");
+                // The items Leeg samenvatting and Samenvatten of the Opties menu.
+                foreach (string item in new[] { "knSamenvattenLegen_Click", "knSamenvatten_Click" })
+                {
+                    Task<string> periode = Ui.Beantwoord("samengevat worden", DialogResult.Cancel);
+                    typeof(FrmBelvoBexConceptFacturenMaint).GetMethod(item, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(concept, new object[] { null, EventArgs.Empty });
+                    await periode;
+                }
+                await Task.Delay(1000);
+                Assert.Equal(1L, Waarde("select count(*) from MA01UurSamenvatting where UurProject = 'P23S'"));
+                Assert.Equal(log, Waarde("select count(*) from MA01UrenSamenvattingen"));
+            });
         }
 
         [Fact]

@@ -130,7 +130,8 @@ namespace BelvoBex.Tests
 			{
 				await Sessie.Start();
 				Sessie.Uitvoeren("replace into MA01Employee (Emp_Nr, Ad_Name, EmpEmail, Actief, Date_In, Emp_Sex) values ('T9E', 'Oude Naam', 'e@example.org', 1, '2020-02-01', 2)");
-				Sessie.Uitvoeren("replace into MA01EmployeeLeave (EmployeeLeaveID, EmployeeLeaveEmployee, EmployeeLeaveYear, EmployeeLeaveHoursStart, EmployeeLeaveHoursAccrued) values (9004, 'T9E', @p0, 0, 80)", Jaar - 1);
+				Sessie.Uitvoeren("replace into MA01EmployeeLeave (EmployeeLeaveID, EmployeeLeaveEmployee, EmployeeLeaveYear, EmployeeLeaveHoursStart, EmployeeLeaveHoursAccrued) values (9004, 'T9E', @p0, 0, 80), (9005, 'T9E', @p1, 0, 80)", Jaar - 1, Jaar - 2);
+				Sessie.Uitvoeren("replace into MA01EmployeeTime (EmployeeTimeNumber, Emp_Nr, Date_Start, Con_Time) values (9006, 'T9E', '2020-02-01', 38)");
 				Sessie.Uitvoeren("replace into MA01UurwekenDefinitie (UurweekDefinitieNummer, UurweekDefinitieJaar, UurweekDefinitieWeek, UurweekDefinitieStartDatum) values (9001, @p0, 1, @p1)", Jaar, new DateTime(Jaar, 1, 1));
 				// The row went into MariaDB behind the program's back: its employee cache is read again, as at a start.
 				await BelvoBex.DataLayer.Employee.Employee.pubdtEmployee(true);
@@ -141,9 +142,15 @@ namespace BelvoBex.Tests
 				KlikCel(dgv, "knBewerk", Rij(dgv, "Emp_Nr", "T9E"));
 				FrmBelvoBexEmployeeMaint maint = await Open<FrmBelvoBexEmployeeMaint>();
 				DataGridView verlof = Veld<DataGridView>(maint, "dgvEmployeeLeave");
-				await Ui.Wacht(() => verlof.Rows.Count == 1 && Veld<TextBox>(maint, "tbGeslacht").Text == "V");
+				DataGridView tijd = Veld<DataGridView>(maint, "dgvEmployeeTime");
+				await Ui.Wacht(() => verlof.Rows.Count == 2 && tijd.Rows.Count == 1 && Veld<TextBox>(maint, "tbGeslacht").Text == "V");
 				Assert.Equal("Oude Naam", Veld<TextBox>(maint, "tbAd_Name").Text);
 				Assert.Equal(80.0, Convert.ToDouble(verlof.Rows[0].Cells["EmployeeLeaveHoursAccrued"].Value));
+				// Each grid keeps its own marked row: a click in the time grid in between leaves one leave row marked.
+				KlikCel(verlof, "EmployeeLeaveHoursAccrued", 1);
+				KlikCel(tijd, "Date_Start", 0);
+				KlikCel(verlof, "EmployeeLeaveHoursAccrued", 0);
+				Assert.Equal(new[] { false, true }, new[] { 1, 0 }.Select(i => verlof.Rows[i].DefaultCellStyle.BackColor != System.Drawing.Color.Empty));
 				Veld<TextBox>(maint, "tbAd_Name").Text = "Nieuwe Naam";
 				Klik(maint, "knScriptaBewaar");
 				await Ui.Wacht(() => Convert.ToString(Waarde("select Ad_Name from MA01Employee where Emp_Nr = 'T9E'")) == "Nieuwe Naam");

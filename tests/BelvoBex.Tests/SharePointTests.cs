@@ -83,9 +83,19 @@ namespace BelvoBex.Tests
 			{
 				await Start();
 				await Team("Project Delta", "delta");
-				// As the menu's handler: all teams, the row with the name asked, its MailNickName.
-				DataRow[] gevonden = (await clTeams2022.GetAllTeams()).Select("NaamDisplay = 'Project Delta'");
-				await clTeams2022.AddStandaardMappen(gevonden[0]["MailNickName"].ToString());
+				// SharePoint > Mappen asks the team's nickname; one with a quote is simply not found.
+				ToolStripItem mappen = null;
+				await Ui.Wacht(() => (mappen = Application.OpenForms.OfType<FrmBelvoBexContainer>().First().MainMenuStrip?.Items.OfType<ToolStripMenuItem>()
+					.FirstOrDefault(i => i.Text.Replace("&", "") == "SharePoint")?.DropDownItems.OfType<ToolStripItem>().FirstOrDefault(i => i.Text == "Mappen")) != null);
+				Task<string> fout = Ui.Beantwoord("niet gevonden", DialogResult.OK);
+				Task nickname = FacturerenTests.Invoer("nickname", "d'elta");
+				mappen.PerformClick();
+				await nickname;
+				await fout;
+				nickname = FacturerenTests.Invoer("nickname", "delta");
+				mappen.PerformClick();
+				await nickname;
+				await Ui.Wacht(() => Mappen("delta").Length == 6);
 				Assert.Equal(new[] { "Shared Documents", "Shared Documents/General", "Shared Documents/General/10 Algemeen", "Shared Documents/General/20 KAM",
 					"Shared Documents/General/30 Milieu", "Shared Documents/General/40 MVO" }, Mappen("delta"));
 				DataRow log = LaatsteLog();
@@ -94,7 +104,7 @@ namespace BelvoBex.Tests
 				Assert.Equal("admin", log["LogGebruiker"]);
 
 				// A second time the folders exist: PowerShell's error is shown and logged as failed.
-				Task<string> fout = Ui.Beantwoord("Foutmelding", DialogResult.OK);
+				fout = Ui.Beantwoord("Foutmelding", DialogResult.OK);
 				await clTeams2022.AddStandaardMappen("delta");
 				Assert.Contains("already exists", await fout);
 				Assert.False(Convert.ToBoolean(LaatsteLog()["LogGelukt"]));
