@@ -8,13 +8,13 @@ namespace BelvoBex.Tests
 	/// <summary>Step 18: the menu the running program builds, by the user's rights, and its items opening their forms.</summary>
 	public class MenuTests
 	{
-		static async Task<MenuStrip> Menu(FrmBelvoBexContainer container)
+		internal static async Task<MenuStrip> Menu(FrmBelvoBexContainer container)
 		{
 			await Ui.Wacht(() => container.MainMenuStrip != null);
 			return container.MainMenuStrip;
 		}
 
-		static ToolStripMenuItem Item(ToolStrip strip, string tekst) =>
+		internal static ToolStripMenuItem Item(ToolStrip strip, string tekst) =>
 			strip.Items.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.Text.Replace("&", "") == tekst);
 
 		[Fact]

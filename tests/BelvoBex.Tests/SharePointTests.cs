@@ -84,9 +84,8 @@ namespace BelvoBex.Tests
 				await Start();
 				await Team("Project Delta", "delta");
 				// SharePoint > Mappen asks the team's nickname; one with a quote is simply not found.
-				ToolStripItem mappen = null;
-				await Ui.Wacht(() => (mappen = Application.OpenForms.OfType<FrmBelvoBexContainer>().First().MainMenuStrip?.Items.OfType<ToolStripMenuItem>()
-					.FirstOrDefault(i => i.Text.Replace("&", "") == "SharePoint")?.DropDownItems.OfType<ToolStripItem>().FirstOrDefault(i => i.Text == "Mappen")) != null);
+				MenuStrip menu = await MenuTests.Menu(Application.OpenForms.OfType<FrmBelvoBexContainer>().First());
+				ToolStripMenuItem mappen = MenuTests.Item(MenuTests.Item(menu, "SharePoint").DropDown, "Mappen");
 				Task<string> fout = Ui.Beantwoord("niet gevonden", DialogResult.OK);
 				Task nickname = FacturerenTests.Invoer("nickname", "d'elta");
 				mappen.PerformClick();
